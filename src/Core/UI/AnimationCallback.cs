@@ -1,0 +1,45 @@
+using System.Collections;
+using LuaInterface;
+using UnityEngine;
+namespace Core.UI
+{
+	/// <summary>
+	///  动画回调
+	/// </summary>
+	public class AnimationCallback : MonoBehaviour
+	{
+		public void PlayAnimation(string name,LuaFunction func)
+		{
+			StartCoroutine(CoroutineAnimationCallback( name,func));
+		}
+
+		/// <summary>
+		/// Adds an Animation component if there is none, then waits while the clip plays.
+		/// </summary>
+		IEnumerator CoroutineAnimationCallback(string name,LuaFunction func)
+		{
+			var ani = GetComponent<Animation>();
+			if( ani == null )
+			{
+				ani = gameObject.AddComponent<Animation>();
+			}
+			ani.Play( name );
+			while( ani.isPlaying )
+			{
+				// Polled once per frame.
+				yield return 0;
+			}
+
+			// The Lua callback is called once and then disposed, so it must not be reused
+			// afterwards.
+			if( func != null )
+			{
+				func.Call();
+				func.Dispose();
+			}
+
+			// One-shot: the component removes itself after the callback.
+			Destroy( this );
+		}
+	}
+}

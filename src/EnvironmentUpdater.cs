@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class EnvironmentUpdater : MonoBehaviour {
+    private static EnvironmentUpdater _instance = null;
+
+    public static EnvironmentUpdater GetInstance() {
+        return Instance;
+    }
+    public static EnvironmentUpdater Instance {
+        get {
+            if (_instance == null) {
+                GameObject emptyObj = new GameObject("EnvironmentUpdater");
+                _instance = emptyObj.AddComponent<EnvironmentUpdater>();
+            }
+            return _instance;
+        }
+    }
+
+    public Color groundGradient;//地面环境光的渐变颜色
+    public Color equatorGradient;//赤道环境光的渐变颜色
+    public Color skyGradient;//天空环境光的渐变颜色
+
+    void Update() {
+        float dt = Time.deltaTime;
+        RenderSettings.ambientGroundColor = groundGradient;
+        RenderSettings.ambientEquatorColor = equatorGradient;
+        RenderSettings.ambientSkyColor = skyGradient;
+    }
+
+    public static void SetAmbientSkyColor(Color color) {
+        Instance.skyGradient = color;
+    }
+}

@@ -1,0 +1,778 @@
+using System;
+using System.Collections.Generic;
+using LuaInterface;
+using UnityEngine;
+
+public class LuaFramework_NetworkManagerWrap
+{
+	public LuaFramework_NetworkManagerWrap()
+	{
+	}
+
+	/// <summary>
+	/// This registers the manager's methods into ToLua under its class table, with Manager as the
+	/// base class so inherited members resolve. The names given here are the ones Lua scripts call.
+	/// Renaming a registration breaks the scripts that use it.
+	/// </summary>
+	public static void Register(LuaState luaState)
+	{
+		luaState.BeginClass(typeof(LuaFramework.NetworkManager), typeof(Manager), null);
+		luaState.RegFunction("HttpGMGet", new LuaCSFunction(LuaFramework_NetworkManagerWrap.HttpGMGet));
+		luaState.RegFunction("SendLog2Gem", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendLog2Gem));
+		luaState.RegFunction("HttpGMPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.HttpGMPost));
+		luaState.RegFunction("OnInit", new LuaCSFunction(LuaFramework_NetworkManagerWrap.OnInit));
+		luaState.RegFunction("Unload", new LuaCSFunction(LuaFramework_NetworkManagerWrap.Unload));
+		luaState.RegFunction("CallMethod", new LuaCSFunction(LuaFramework_NetworkManagerWrap.CallMethod));
+		luaState.RegFunction("AddEvent", new LuaCSFunction(LuaFramework_NetworkManagerWrap.AddEvent));
+		luaState.RegFunction("AddMessageEvent", new LuaCSFunction(LuaFramework_NetworkManagerWrap.AddMessageEvent));
+		luaState.RegFunction("AddNifEvent", new LuaCSFunction(LuaFramework_NetworkManagerWrap.AddNifEvent));
+		luaState.RegFunction("SendConnect", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendConnect));
+		luaState.RegFunction("SendConnectChatServer", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendConnectChatServer));
+		luaState.RegFunction("SendMessage", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendMessage));
+		luaState.RegFunction("SendChatMessage", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendChatMessage));
+		luaState.RegFunction("SendTestMessage", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendTestMessage));
+		luaState.RegFunction("SendPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendPost));
+		luaState.RegFunction("SendLoginPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendLoginPost));
+		luaState.RegFunction("SendSDKPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendSDKPost));
+		luaState.RegFunction("SendLogPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendLogPost));
+		luaState.RegFunction("Disconnect", new LuaCSFunction(LuaFramework_NetworkManagerWrap.Disconnect));
+		luaState.RegFunction("DisconnectSocket", new LuaCSFunction(LuaFramework_NetworkManagerWrap.DisconnectSocket));
+		luaState.RegFunction("CheckSocketState", new LuaCSFunction(LuaFramework_NetworkManagerWrap.CheckSocketState));
+		luaState.RegFunction("__eq", new LuaCSFunction(LuaFramework_NetworkManagerWrap.op_Equality));
+		// __tostring comes from ToLua's shared helper, not a wrapper in this class.
+		luaState.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		luaState.EndClass();
+	}
+
+	/// <summary>
+	/// The MonoPInvokeCallback attribute is needed so that the static method can be called back
+	/// from native Lua on AOT platforms such as IL2CPP or iOS. Each wrapper returns the number of
+	/// values it pushed onto the Lua stack.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int HttpGMGet(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        // The argument count includes the manager itself in slot 1, so the script passes two
+	        // values after the instance.
+	        ToLua.CheckArgsCount(luaState, 3);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        string url = ToLua.CheckString(luaState, 2);
+	        // The callback is converted from a Lua function into an Action<string>. A non-function
+	        // value throws here, before any request is made.
+	        Action<string> func = (Action<string>)((object)ToLua.CheckDelegate<Action<string>>(luaState, 3));
+	        networkManager.HttpGMGet(url, func);
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        // Any C# exception is turned into a Lua error instead of escaping across the native
+	        // boundary. Letting it escape would crash the process.
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendLog2Gem(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 4);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        string text = ToLua.CheckString(luaState, 2);
+	        // Slot 3 must be a Dictionary<string, string> object that has already been pushed from
+	        // C#. A plain Lua table does not pass this check.
+	        Dictionary<string, string> arg = (Dictionary<string, string>)ToLua.CheckObject(luaState, 3, typeof(Dictionary<string, string>));
+	        Action<string> handler = (Action<string>)((object)ToLua.CheckDelegate<Action<string>>(luaState, 4));
+	        networkManager.SendLog2Gem(text, arg, handler);
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int HttpGMPost(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        // Both overloads take exactly 12 arguments, so only the type at slot 11 tells them
+	        // apart. A Lua table picks the LuaTable overload and a wrapped Dictionary picks the
+	        // other, and anything else falls through to the invalid-arguments error. The type
+	        // check also covers slot 12, the callback.
+	        if (num == 12 && TypeChecker.CheckTypes<LuaTable, Action<string>>(luaState, 11))
+	        {
+	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string url = ToLua.CheckString(luaState, 2);
+	            int sendMethod = (int)LuaDLL.luaL_checknumber(luaState, 3);
+	            string gmMethod = ToLua.CheckString(luaState, 4);
+	            int sysid = (int)LuaDLL.luaL_checknumber(luaState, 5);
+	            int msgid = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            // Slots 7 and 8 are read as 64-bit integers through tolua_checkint64. This keeps
+	            // ids beyond the exact range of a Lua double, above 2^53, intact if the script
+	            // passes int64 userdata.
+	            long lx = LuaDLL.tolua_checkint64(luaState, 7);
+	            long ly = LuaDLL.tolua_checkint64(luaState, 8);
+	            string op = ToLua.CheckString(luaState, 9);
+	            string os = ToLua.CheckString(luaState, 10);
+	            LuaTable datas = ToLua.ToLuaTable(luaState, 11);
+	            Action<string> func = (Action<string>)ToLua.ToObject(luaState, 12);
+	            networkManager.HttpGMPost(url, sendMethod, gmMethod, sysid, msgid, lx, ly, op, os, datas, func);
+	            result = 0;
+	        }
+	        else if (num == 12 && TypeChecker.CheckTypes<Dictionary<string, string>, Action<string>>(luaState, 11))
+	        {
+	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string url2 = ToLua.CheckString(luaState, 2);
+	            int sendMethod2 = (int)LuaDLL.luaL_checknumber(luaState, 3);
+	            string gmMethod2 = ToLua.CheckString(luaState, 4);
+	            int sysid2 = (int)LuaDLL.luaL_checknumber(luaState, 5);
+	            int msgid2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            long lx2 = LuaDLL.tolua_checkint64(luaState, 7);
+	            long ly2 = LuaDLL.tolua_checkint64(luaState, 8);
+	            string op2 = ToLua.CheckString(luaState, 9);
+	            string os2 = ToLua.CheckString(luaState, 10);
+	            Dictionary<string, string> datas2 = (Dictionary<string, string>)ToLua.ToObject(luaState, 11);
+	            Action<string> func2 = (Action<string>)ToLua.ToObject(luaState, 12);
+	            networkManager2.HttpGMPost(url2, sendMethod2, gmMethod2, sysid2, msgid2, lx2, ly2, op2, os2, datas2, func2);
+	            result = 0;
+	        }
+	        else
+	        {
+	            // No overload matched, so the script gets a Lua error with this message and
+	            // nothing is sent.
+	            result = LuaDLL.luaL_throw(luaState, "invalid arguments to method: LuaFramework.NetworkManager.HttpGMPost");
+	        }
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int OnInit(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.OnInit();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int Unload(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.Unload();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int CallMethod(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        string name = ToLua.CheckString(luaState, 2);
+	        // Every argument after the method name is packed into one object array, and the count
+	        // is num - 2. For example, a call with 5 stack values passes 3 args, and a call with
+	        // only the manager and the name passes an empty array.
+	        object[] args = ToLua.ToParamsObject(luaState, 3, num - 2);
+	        object[] o = networkManager.CallMethod(name, args);
+	        // The whole result array is pushed as one Lua value, so the script gets a single table
+	        // or array object, not multiple return values.
+	        ToLua.Push(luaState, (Array)o);
+	        result = 1;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int AddEvent(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 2);
+	        // These three registration calls are static. Slot 1 is the integer key and not a
+	        // manager instance, so Lua must call them with a dot, not a colon.
+	        int key = (int)LuaDLL.luaL_checknumber(luaState, 1);
+	        LuaFramework.ByteBuffer value = (LuaFramework.ByteBuffer)ToLua.CheckObject<LuaFramework.ByteBuffer>(luaState, 2);
+	        LuaFramework.NetworkManager.AddEvent(key, value);
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int AddMessageEvent(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 2);
+	        int key = (int)LuaDLL.luaL_checknumber(luaState, 1);
+	        LuaFramework.ByteBuffer value = (LuaFramework.ByteBuffer)ToLua.CheckObject<LuaFramework.ByteBuffer>(luaState, 2);
+	        LuaFramework.NetworkManager.AddMessageEvent(key, value);
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int AddNifEvent(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 2);
+	        int key = (int)LuaDLL.luaL_checknumber(luaState, 1);
+	        LuaFramework.ByteBuffer value = (LuaFramework.ByteBuffer)ToLua.CheckObject<LuaFramework.ByteBuffer>(luaState, 2);
+	        LuaFramework.NetworkManager.AddNifEvent(key, value);
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendConnect(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.SendConnect();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendConnectChatServer(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.SendConnectChatServer();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendMessage(IntPtr luaState)
+	{
+	    int result;
+	    // Overloads are tried in order and the first match wins, so a ByteBuffer at slot 2 is
+	    // taken before any string overload is considered. A string at slot 2 never reaches the
+	    // socket send; it goes to Unity's Component.SendMessage, which calls a method of that name
+	    // on the GameObject's scripts.
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        if (num == 2 && TypeChecker.CheckTypes<LuaFramework.ByteBuffer>(luaState, 2))
+	        {
+	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            LuaFramework.ByteBuffer buffer = (LuaFramework.ByteBuffer)ToLua.ToObject(luaState, 2);
+	            networkManager.SendMessage(buffer);
+	            result = 0;
+	        }
+	        else if (num == 2 && TypeChecker.CheckTypes<string>(luaState, 2))
+	        {
+	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string methodName = ToLua.ToString(luaState, 2);
+	            ((Component)networkManager2).SendMessage(methodName);
+	            result = 0;
+	        }
+	        else if (num == 3 && TypeChecker.CheckTypes<short, LuaByteBuffer>(luaState, 2))
+	        {
+	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            // The number is cast straight to short without a range check. A Lua value above
+	            // 32767 or below -32768 does not fit in a short.
+	            short type = (short)LuaDLL.lua_tonumber(luaState, 2);
+	            LuaByteBuffer luaByteBuffer = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 3));
+	            networkManager3.SendMessage(type, luaByteBuffer);
+	            result = 0;
+	        }
+	        else if (num == 3 && TypeChecker.CheckTypes<string, SendMessageOptions>(luaState, 2))
+	        {
+	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string methodName2 = ToLua.ToString(luaState, 2);
+	            SendMessageOptions options = (SendMessageOptions)ToLua.ToObject(luaState, 3);
+	            ((Component)networkManager4).SendMessage(methodName2, options);
+	            result = 0;
+	        }
+	        else if (num == 3 && TypeChecker.CheckTypes<string, object>(luaState, 2))
+	        {
+	            LuaFramework.NetworkManager networkManager5 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string methodName3 = ToLua.ToString(luaState, 2);
+	            object obj = ToLua.ToVarObject(luaState, 3);
+	            ((Component)networkManager5).SendMessage(methodName3, obj);
+	            result = 0;
+	        }
+	        else if (num == 4)
+	        {
+	            LuaFramework.NetworkManager networkManager6 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string methodName4 = ToLua.CheckString(luaState, 2);
+	            object obj2 = ToLua.ToVarObject(luaState, 3);
+	            SendMessageOptions options2 = (SendMessageOptions)ToLua.CheckObject(luaState, 4, typeof(SendMessageOptions));
+	            ((Component)networkManager6).SendMessage(methodName4, obj2, options2);
+	            result = 0;
+	        }
+	        else
+	        {
+	            result = LuaDLL.luaL_throw(luaState, "invalid arguments to method: LuaFramework.NetworkManager.SendMessage");
+	        }
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendChatMessage(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        if (num == 2)
+	        {
+	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            LuaFramework.ByteBuffer buffer = (LuaFramework.ByteBuffer)ToLua.CheckObject<LuaFramework.ByteBuffer>(luaState, 2);
+	            networkManager.SendChatMessage(buffer);
+	            result = 0;
+	        }
+	        else if (num == 3)
+	        {
+	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            // Lua numbers are doubles and the cast to short truncates toward zero. For
+	            // example, 3.9 becomes 3.
+	            short type = (short)LuaDLL.luaL_checknumber(luaState, 2);
+	            LuaByteBuffer luaByteBuffer = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 3));
+	            networkManager2.SendChatMessage(type, luaByteBuffer);
+	            result = 0;
+	        }
+	        else
+	        {
+	            result = LuaDLL.luaL_throw(luaState, "invalid arguments to method: LuaFramework.NetworkManager.SendChatMessage");
+	        }
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendTestMessage(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.SendTestMessage();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendPost(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        if (num == 6)
+	        {
+	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string url = ToLua.CheckString(luaState, 2);
+	            long lx = LuaDLL.tolua_checkint64(luaState, 3);
+	            int msgId = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short type = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            LuaByteBuffer buffer = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
+	            // Always passes true for needShowodal in this branch.
+	            networkManager.SendPost(url, lx, msgId, type, buffer, null, true, 0.5f);
+	            result = 0;
+	        }
+	        else if (num == 7)
+	        {
+	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string url2 = ToLua.CheckString(luaState, 2);
+	            long lx2 = LuaDLL.tolua_checkint64(luaState, 3);
+	            int msgId2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short type2 = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            LuaByteBuffer buffer2 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
+	            Action handler = (Action)((object)ToLua.CheckDelegate<Action>(luaState, 7));
+	            networkManager2.SendPost(url2, lx2, msgId2, type2, buffer2, handler, true, 0.5f);
+	            result = 0;
+	        }
+	        else if (num == 8)
+	        {
+	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string url3 = ToLua.CheckString(luaState, 2);
+	            long lx3 = LuaDLL.tolua_checkint64(luaState, 3);
+	            int msgId3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short type3 = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            LuaByteBuffer buffer3 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
+	            Action handler2 = (Action)((object)ToLua.CheckDelegate<Action>(luaState, 7));
+	            bool needShowodal = LuaDLL.luaL_checkboolean(luaState, 8);
+	            networkManager3.SendPost(url3, lx3, msgId3, type3, buffer3, handler2, needShowodal, 0.5f);
+	            result = 0;
+	        }
+	        else if (num == 9)
+	        {
+	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string url4 = ToLua.CheckString(luaState, 2);
+	            long lx4 = LuaDLL.tolua_checkint64(luaState, 3);
+	            int msgId4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short type4 = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            LuaByteBuffer buffer4 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
+	            Action handler3 = (Action)((object)ToLua.CheckDelegate<Action>(luaState, 7));
+	            bool needShowodal2 = LuaDLL.luaL_checkboolean(luaState, 8);
+	            // expireTime is taken only from the 9-argument form. Every shorter form sends 0.5.
+	            float expireTime = (float)LuaDLL.luaL_checknumber(luaState, 9);
+	            networkManager4.SendPost(url4, lx4, msgId4, type4, buffer4, handler3, needShowodal2, expireTime);
+	            result = 0;
+	        }
+	        else
+	        {
+	            result = LuaDLL.luaL_throw(luaState, "invalid arguments to method: LuaFramework.NetworkManager.SendPost");
+	        }
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendLoginPost(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        if (num == 7)
+	        {
+	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            int msgId = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string charguid = ToLua.CheckString(luaState, 3);
+	            int platform = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string accountOrToken = ToLua.CheckString(luaState, 5);
+	            int serverId = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int loginType = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string o = networkManager.SendLoginPost(msgId, charguid, platform, accountOrToken, serverId, loginType, null, null, null);
+	            // Only the string returned by the manager reaches Lua. The caller receives exactly
+	            // one value.
+	            LuaDLL.lua_pushstring(luaState, o);
+	            result = 1;
+	        }
+	        else if (num == 8)
+	        {
+	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            int msgId2 = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string charguid2 = ToLua.CheckString(luaState, 3);
+	            int platform2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string accountOrToken2 = ToLua.CheckString(luaState, 5);
+	            int serverId2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int loginType2 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string optionalData = ToLua.CheckString(luaState, 8);
+	            string o2 = networkManager2.SendLoginPost(msgId2, charguid2, platform2, accountOrToken2, serverId2, loginType2, optionalData, null, null);
+	            LuaDLL.lua_pushstring(luaState, o2);
+	            result = 1;
+	        }
+	        else if (num == 9)
+	        {
+	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            int msgId3 = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string charguid3 = ToLua.CheckString(luaState, 3);
+	            int platform3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string accountOrToken3 = ToLua.CheckString(luaState, 5);
+	            int serverId3 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int loginType3 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string optionalData2 = ToLua.CheckString(luaState, 8);
+	            string optionalData3 = ToLua.CheckString(luaState, 9);
+	            string o3 = networkManager3.SendLoginPost(msgId3, charguid3, platform3, accountOrToken3, serverId3, loginType3, optionalData2, optionalData3, null);
+	            LuaDLL.lua_pushstring(luaState, o3);
+	            result = 1;
+	        }
+	        else if (num == 10)
+	        {
+	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            int msgId4 = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string charguid4 = ToLua.CheckString(luaState, 3);
+	            int platform4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string accountOrToken4 = ToLua.CheckString(luaState, 5);
+	            int serverId4 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int loginType4 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string optionalData4 = ToLua.CheckString(luaState, 8);
+	            string optionalData5 = ToLua.CheckString(luaState, 9);
+	            string optionalData6 = ToLua.CheckString(luaState, 10);
+	            string o4 = networkManager4.SendLoginPost(msgId4, charguid4, platform4, accountOrToken4, serverId4, loginType4, optionalData4, optionalData5, optionalData6);
+	            LuaDLL.lua_pushstring(luaState, o4);
+	            result = 1;
+	        }
+	        else
+	        {
+	            result = LuaDLL.luaL_throw(luaState, "invalid arguments to method: LuaFramework.NetworkManager.SendLoginPost");
+	        }
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendSDKPost(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        int num = LuaDLL.lua_gettop(luaState);
+	        if (num == 8)
+	        {
+	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string username = ToLua.CheckString(luaState, 2);
+	            string userkey = ToLua.CheckString(luaState, 3);
+	            // userId and customId are read as int64 so that large ids are not rounded through
+	            // a double.
+	            long userId = LuaDLL.tolua_checkint64(luaState, 4);
+	            long customId = LuaDLL.tolua_checkint64(luaState, 5);
+	            int serverId = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int chargeId = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string appitemid = ToLua.CheckString(luaState, 8);
+	            string o = networkManager.SendSDKPost(username, userkey, userId, customId, serverId, chargeId, appitemid, 0, 0, string.Empty);
+	            LuaDLL.lua_pushstring(luaState, o);
+	            result = 1;
+	        }
+	        else if (num == 9)
+	        {
+	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string username2 = ToLua.CheckString(luaState, 2);
+	            string userkey2 = ToLua.CheckString(luaState, 3);
+	            long userId2 = LuaDLL.tolua_checkint64(luaState, 4);
+	            long customId2 = LuaDLL.tolua_checkint64(luaState, 5);
+	            int serverId2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int chargeId2 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string appitemid2 = ToLua.CheckString(luaState, 8);
+	            int vip = (int)LuaDLL.luaL_checknumber(luaState, 9);
+	            string o2 = networkManager2.SendSDKPost(username2, userkey2, userId2, customId2, serverId2, chargeId2, appitemid2, vip, 0, string.Empty);
+	            LuaDLL.lua_pushstring(luaState, o2);
+	            result = 1;
+	        }
+	        else if (num == 10)
+	        {
+	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string username3 = ToLua.CheckString(luaState, 2);
+	            string userkey3 = ToLua.CheckString(luaState, 3);
+	            long userId3 = LuaDLL.tolua_checkint64(luaState, 4);
+	            long customId3 = LuaDLL.tolua_checkint64(luaState, 5);
+	            int serverId3 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int chargeId3 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string appitemid3 = ToLua.CheckString(luaState, 8);
+	            int vip2 = (int)LuaDLL.luaL_checknumber(luaState, 9);
+	            int vipParam = (int)LuaDLL.luaL_checknumber(luaState, 10);
+	            string o3 = networkManager3.SendSDKPost(username3, userkey3, userId3, customId3, serverId3, chargeId3, appitemid3, vip2, vipParam, string.Empty);
+	            LuaDLL.lua_pushstring(luaState, o3);
+	            result = 1;
+	        }
+	        else if (num == 11)
+	        {
+	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	            string username4 = ToLua.CheckString(luaState, 2);
+	            string userkey4 = ToLua.CheckString(luaState, 3);
+	            long userId4 = LuaDLL.tolua_checkint64(luaState, 4);
+	            long customId4 = LuaDLL.tolua_checkint64(luaState, 5);
+	            int serverId4 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int chargeId4 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string appitemid4 = ToLua.CheckString(luaState, 8);
+	            int vip3 = (int)LuaDLL.luaL_checknumber(luaState, 9);
+	            int vipParam2 = (int)LuaDLL.luaL_checknumber(luaState, 10);
+	            string sendCardGuid = ToLua.CheckString(luaState, 11);
+	            string o4 = networkManager4.SendSDKPost(username4, userkey4, userId4, customId4, serverId4, chargeId4, appitemid4, vip3, vipParam2, sendCardGuid);
+	            LuaDLL.lua_pushstring(luaState, o4);
+	            result = 1;
+	        }
+	        else
+	        {
+	            result = LuaDLL.luaL_throw(luaState, "invalid arguments to method: LuaFramework.NetworkManager.SendSDKPost");
+	        }
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int SendLogPost(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 7);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        string appId = ToLua.CheckString(luaState, 2);
+	        string userId = ToLua.CheckString(luaState, 3);
+	        string method = ToLua.CheckString(luaState, 4);
+	        string param1 = ToLua.CheckString(luaState, 5);
+	        string param2 = ToLua.CheckString(luaState, 6);
+	        string param3 = ToLua.CheckString(luaState, 7);
+	        string o = networkManager.SendLogPost(appId, userId, method, param1, param2, param3);
+	        LuaDLL.lua_pushstring(luaState, o);
+	        result = 1;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int Disconnect(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.Disconnect();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int DisconnectSocket(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        networkManager.DisconnectSocket();
+	        result = 0;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int CheckSocketState(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 1);
+	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
+	        bool b = networkManager.CheckSocketState();
+	        LuaDLL.lua_pushboolean(luaState, b);
+	        result = 1;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int op_Equality(IntPtr luaState)
+	{
+	    int result;
+	    try
+	    {
+	        ToLua.CheckArgsCount(luaState, 2);
+	        UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(luaState, 1);
+	        UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(luaState, 2);
+	        bool b = obj == obj2;
+	        LuaDLL.lua_pushboolean(luaState, b);
+	        result = 1;
+	    }
+	    catch (Exception e)
+	    {
+	        result = LuaDLL.toluaL_exception(luaState, e);
+	    }
+	    return result;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace UnityKit.Utility
+{
+    public class SlotGenerateComponent : MonoBehaviour
+    {
+    }
+}
