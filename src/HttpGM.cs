@@ -20,7 +20,7 @@ public class HttpGM
     /// the same tid.
     /// </summary>
     public static string gameTID = Util.GetUUID().ToString();
-    private static string rsaString = "-----BEGIN PUBLIC KEY-----\r\nMIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC3zc4PIoSTUfjff3ZDa35LAtQu\r\n7ceqGBeWapXXXupYfPZ5idUZVX2IXn1PQLn0+d2hk1NItcCsR/FXjjg8Y48iWEjB\r\nLmJM/eVset3ozwnySgcXgu5Gn3l5qeJg4D70DeaEe+OzM0nrcJW6RttNDLVCcAvc\r\niBiBeHdKxkycKfi3lQIDAQAB\r\n-----END PUBLIC KEY-----\r\n";
+    internal static string rsaString = "-----BEGIN PUBLIC KEY-----\r\nMIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC3zc4PIoSTUfjff3ZDa35LAtQu\r\n7ceqGBeWapXXXupYfPZ5idUZVX2IXn1PQLn0+d2hk1NItcCsR/FXjjg8Y48iWEjB\r\nLmJM/eVset3ozwnySgcXgu5Gn3l5qeJg4D70DeaEe+OzM0nrcJW6RttNDLVCcAvc\r\niBiBeHdKxkycKfi3lQIDAQAB\r\n-----END PUBLIC KEY-----\r\n";
 
     /// <summary>
     /// GM 使用的Get
@@ -160,7 +160,7 @@ public class HttpLogClient
         dicData.Add("itype", itype);
         dicData.Add("t", t);
 
-        dicData.Add("data", Util.GetRSAEnctrpt(string.Empty, content));
+        dicData.Add("data", Util.GetRSAEnctrpt(HttpGM.rsaString, content));
 
         string result = string.Empty;
 

@@ -179,6 +179,7 @@ namespace LuaFramework
             //绑定 UI
             loadingProgress = loadingPanelObj.transform.Find("Progress/Fill").GetComponent<Image>();
             progressText = loadingPanelObj.transform.Find("Progress/Text").GetComponent<Text>();
+            isInitPanelOver = true;
             InitLoadingTip();
             
             

@@ -16,7 +16,7 @@ namespace LuaFramework
         }
 
         private const float WAIT_TIME = 1f;
-        private const short REQUEST_COUNT = 2;
+        internal const short REQUEST_COUNT = 2;
 
         /// <summary>
         /// Countdown in seconds. SendPost overwrites it when loading is requested, and Update

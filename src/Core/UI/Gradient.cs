@@ -10,6 +10,9 @@ namespace Core.UI
     [AddComponentMenu("UI/Effects/UGUI_Gradient")]
     public class Gradient : BaseMeshEffect
     {
+        public enum Type { Horizontal, Vertical }
+        public enum Blend { Override, Add, Multiply }
+
         [SerializeField]private Type _gradientType = Type.Horizontal;
         [Range(-1f,1f)][SerializeField]private float _offset = 0f;
         [SerializeField]private Blend _blendMode = Blend.Multiply;

@@ -1,0 +1,46 @@
+// Stand-in for Unity's events (UnityEngine.Events): UnityEvent and UnityAction. Not Unity's code.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+    public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
+
+    [Serializable]
+    public abstract class UnityEventBase
+    {
+        [NonSerialized] List<Delegate> calls; // runtime listeners: a copied event starts with none
+        List<Delegate> List { get { return calls ?? (calls = new List<Delegate>()); } }
+        protected void AddCall(Delegate d) { if (d != null) List.Add(d); }
+        protected void RemoveCall(Delegate d) { List.RemoveAll(x => x.Equals(d)); }
+        public void RemoveAllListeners() { List.Clear(); }
+        protected Delegate[] Calls() { return List.ToArray(); }
+    }
+
+    [Serializable]
+    public class UnityEvent : UnityEventBase
+    {
+        public void AddListener(UnityAction call) { AddCall(call); }
+        public void RemoveListener(UnityAction call) { RemoveCall(call); }
+        public void Invoke() { foreach (UnityAction a in Calls()) a(); }
+    }
+
+    [Serializable]
+    public class UnityEvent<T0> : UnityEventBase
+    {
+        public void AddListener(UnityAction<T0> call) { AddCall(call); }
+        public void RemoveListener(UnityAction<T0> call) { RemoveCall(call); }
+        public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in Calls()) a(arg0); }
+    }
+
+    [Serializable]
+    public class UnityEvent<T0, T1> : UnityEventBase
+    {
+        public void AddListener(UnityAction<T0, T1> call) { AddCall(call); }
+        public void RemoveListener(UnityAction<T0, T1> call) { RemoveCall(call); }
+        public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> a in Calls()) a(arg0, arg1); }
+    }
+}
