@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class LuaInterface_InjectTypeWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginEnum(typeof(LuaInterface.InjectType));
+		L.EndEnum();
+	}
+}

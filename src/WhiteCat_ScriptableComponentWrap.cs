@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class WhiteCat_ScriptableComponentWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(WhiteCat.ScriptableComponent), typeof(UnityEngine.MonoBehaviour), null);
+		L.EndClass();
+	}
+}
