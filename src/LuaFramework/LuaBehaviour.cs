@@ -79,7 +79,7 @@ namespace LuaFramework {
 
             //lua Button绑定方法-C#侧↓
             coms.onClick.AddListener(delegate() {
-                luafunc.Call(go);
+                if (buttons.ContainsValue(luafunc)) luafunc.Call(go);
             });
         }
         

@@ -275,6 +275,7 @@ namespace LuaFramework
                     if (poolMgr.IsHasPool(name))
                     {
                         effectGameObject.effect = poolMgr.Get(name);
+                        effectGameObject.effect.name = name;
                         PlayParticleEffectFromPool(effectGameObject);
                     }
                     else

@@ -250,6 +250,8 @@ namespace UnityEngine
             int i = Find(name);
             if (i < 0) return null;
             var o = Make(entries[i].Key, entries[i].Value);
+            // a bundle here holds no audio: a text asset asked for as an AudioClip is a silent one-second clip of its name
+            if (o is TextAsset && type == typeof(AudioClip)) return AudioClip.Create(o.name, 44100, 1, 44100, false);
             return type.IsInstanceOfType(o) ? o : null;
         }
         public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
