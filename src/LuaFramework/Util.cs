@@ -90,11 +90,10 @@ namespace LuaFramework
             {
                 string stringTest = content.Substring(m, 7);
                 // Example: for "ab<color=red>x</color>" with dialogIndex 3, m is 2 and the read is
-                // "<color=". The first "</color>" is at 14, so 21 is returned. The closing tag is
-                // looked up from the start of the whole string, not from m.
+                // "<color=". The first "</color>" after m is at 14, so 21 is returned.
                 if (stringTest == "<color=")
                 {
-                    int end_pos = content.IndexOf("</color>");
+                    int end_pos = content.IndexOf("</color>", m);
                     // A closing tag at index 0 is treated like a missing one, and dialogIndex is
                     // returned unchanged.
                     if (end_pos > 0)//极限处理
@@ -169,9 +168,9 @@ namespace LuaFramework
         {
 
 
-            // This gives the seconds from now until t1, which is negative once t1 has passed. The
-            // cast to int truncates toward zero. The string is parsed with the current culture.
-            long ticks = Convert.ToDateTime(t1).Ticks - DateTime.Now.Ticks;
+            // This gives the seconds from t2 until t1, which is negative when t1 is earlier. The
+            // cast to int truncates toward zero. The strings are parsed with the current culture.
+            long ticks = Convert.ToDateTime(t1).Ticks - Convert.ToDateTime(t2).Ticks;
 
             TimeSpan t = new TimeSpan(ticks);
             return (int)t.TotalSeconds;
@@ -1890,7 +1889,7 @@ namespace LuaFramework
         {
             // The $ anchor also matches before a trailing newline. The length check of 11 is what
             // rules out input such as the number followed by "\n".
-            Regex regex = new Regex(@"^(13[0-9]|14[5|7]|15[0|1|2|3|5|6|7|8|9]|18[0|1|2|3|5|6|7|8|9])\d{8}$", RegexOptions.Singleline);
+            Regex regex = new Regex(@"^(13[0-9]|14[57]|15[012356789]|18[012356789])\d{8}$", RegexOptions.Singleline);
             MatchCollection mc = regex.Matches(input);
             return mc.Count == 1 && input.Length == 11;
         }
