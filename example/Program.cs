@@ -13,6 +13,9 @@ static class Program
         string dir = AppContext.BaseDirectory.TrimEnd('/', '\\').Replace('\\', '/');
         Application.dataPath = dir + "/Assets";
         Application.persistentDataPath = dir + "/Persistent";
+        // The game's servers are looked for on this machine (stubs/Server), never at the fixed addresses.
+        AppConst.SocketAddress = "127.0.0.1";
+        AppConst.ChatSocketAddress = "127.0.0.1";
 
         // The first scene.
         new GameObject("MainCanvas", typeof(Canvas)).tag = "MainCanvas";

@@ -11,7 +11,15 @@ namespace UnityEngine
 {
     static class WebFetch
     {
-        static readonly HttpClient client = new HttpClient { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+        static readonly HttpClient client = new HttpClient(new SocketsHttpHandler { Proxy = new SystemProxy() }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+
+        // The machine's proxy setting (HttpClient.DefaultProxy) as it is at each request, not only at the first.
+        sealed class SystemProxy : System.Net.IWebProxy
+        {
+            public System.Net.ICredentials Credentials { get; set; }
+            public Uri GetProxy(Uri destination) { return HttpClient.DefaultProxy.GetProxy(destination); }
+            public bool IsBypassed(Uri host) { return HttpClient.DefaultProxy.IsBypassed(host); }
+        }
 
         internal class Result
         {
