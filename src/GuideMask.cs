@@ -27,7 +27,7 @@ public class GuideMask : MaskableGraphic, ICanvasRaycastFilter
     {
         gameObject.SetActive(true);
 
-        var calcTargetBounds = RectTransformUtility.CalculateRelativeRectTransformBounds(transform, target);
+        _target = target;
 
         LateUpdate();
     }

@@ -104,7 +104,7 @@ public class PoolCenterOnChild : MonoBehaviour, IEndDragHandler,IDragHandler
     public void MoveToIndex(int index)
     {
         Debug.Log(string.Format("=============MoveToIndex index:{0}", index));
-        if (index < childCount)
+        if (index >= 0 && index < childCount)
         {
             Centering = true;
             _targetPos = FindClosestPos(_childrenPos[index]);

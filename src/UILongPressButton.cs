@@ -41,7 +41,7 @@ public class UILongPressButton : MonoBehaviour, IPointerDownHandler, IPointerUpH
         touchBegin = Time.time;  
         isTouchDown = true;  
         isLongpress = false;  
-          
+        OnPressDownHanlder(eventData, this.gameObject);
     }  
     
     public void OnPointerUp (PointerEventData eventData) {  

@@ -69,7 +69,7 @@ public class UIMoveTool : MonoBehaviour {
             return;
         }
 
-        if (_isSmooth && _is3D)
+        if (_is3D)
         {
             UpdateValue3DSmooth();
         }

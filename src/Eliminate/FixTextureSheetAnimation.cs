@@ -9,7 +9,7 @@ namespace Eliminate
         private float _startFrame = 0;
         private ParticleSystem _particle;
 
-        void Start()
+        void Awake()
         {
             _particle = GetComponent<ParticleSystem>();
         }

@@ -8,8 +8,10 @@ namespace Core.UI
 	/// </summary>
 	public class AnimationCallback : MonoBehaviour
 	{
+		int pending;
 		public void PlayAnimation(string name,LuaFunction func)
 		{
+			pending++;
 			StartCoroutine(CoroutineAnimationCallback( name,func));
 		}
 
@@ -38,8 +40,8 @@ namespace Core.UI
 				func.Dispose();
 			}
 
-			// One-shot: the component removes itself after the callback.
-			Destroy( this );
+			// The component removes itself after the last pending callback.
+			if( --pending == 0 ) Destroy( this );
 		}
 	}
 }

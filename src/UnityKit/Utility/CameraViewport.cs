@@ -21,7 +21,7 @@ namespace UnityKit.Utility
 
         private void Reset()
         {
-            float resizeScreen = (Screen.height - this.height) / Screen.height;
+            float resizeScreen = (Screen.height - Screen.width * this.height / this.width) / Screen.height;
             if (resizeScreen > 0)
             {
                 camera.rect = new Rect(0, resizeScreen / 2, 1, 1 - resizeScreen);
