@@ -239,7 +239,10 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         Assert.Equal(2, Load(url).sprite.texture.height);
         Assert.Single(web.Got);
 
-        Assert.Null(Load(web.Url + "missing.png", 300).sprite);
+        var missing = Load(web.Url + "missing.png", 0);
+        Until(() => web.Got.Count == 2);
+        Until(() => false, 300);
+        Assert.Null(missing.sprite);
         Assert.Equal(2, web.Got.Count);
         Assert.False(File.Exists(Util.DataPath + "ImageCache/" + (web.Url + "missing.png").GetHashCode()));
     }
