@@ -1,14 +1,6 @@
 /// <summary>
-/// An event name with its parameter.
+/// Named by LuaBinder's delegate factory (System.Action&lt;NotiData&gt;); nothing in the project fills it.
 /// </summary>
 public class NotiData
 {
-    public string evName;
-    public object evParam;
-
-    public NotiData(string name, object param)
-    {
-        evName = name;
-        evParam = param;
-    }
 }
