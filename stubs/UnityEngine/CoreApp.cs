@@ -1,6 +1,5 @@
 // Stand-in for Unity's Debug, Application, Screen, SystemInfo, Input, Ping, LayerMask, attributes and AndroidJava* (UnityEngine). Not Unity's code.
 using System;
-using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -16,13 +15,9 @@ namespace UnityEngine
             Application.RaiseLog(msg, stack ?? "", type);
         }
         public static void Log(object message) { Emit(LogType.Log, message?.ToString() ?? "Null", null); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Emit(LogType.Warning, message?.ToString() ?? "Null", null); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Emit(LogType.Error, message?.ToString() ?? "Null", null); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Emit(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
-        public static void LogException(Exception exception, Object context) { LogException(exception); }
     }
 
     public enum RuntimePlatform
@@ -59,17 +54,13 @@ namespace UnityEngine
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static bool isConsolePlatform { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-        public static void Quit() { PlayerPrefs.Save(); }
-        public static void OpenURL(string url) { } // no browser here
 
         internal static void Reset()
         {
             dataP = persistentP = streamingP = null;
             platform = RuntimePlatform.OSXEditor;
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-            version = "1.0"; identifier = "com.example.game"; targetFrameRate = -1; runInBackground = false;
+            version = "1.0"; identifier = "com.example.game";
             PlayerPrefs.DropCache();
         }
     }
@@ -100,8 +91,6 @@ namespace UnityEngine
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
     public struct Touch
     {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -132,29 +121,25 @@ namespace UnityEngine
     public static class Input
     {
         static readonly bool[] held = new bool[3];
-        static readonly int[] downFrame = { -1, -1, -1 }, upFrame = { -1, -1, -1 };
+        static readonly int[] downFrame = { -1, -1, -1 };
         static Touch[] touches = new Touch[0];
         public static Vector3 mousePosition { get; set; } // setter: stand-in only
         public static LocationService location { get; private set; } = new LocationService();
-        public static bool GetMouseButton(int button) { return held[button]; }
         public static bool GetMouseButtonDown(int button) { return downFrame[button] == Time.frameCount; }
-        public static bool GetMouseButtonUp(int button) { return upFrame[button] == Time.frameCount; }
         public static int touchCount { get { return touches.Length; } }
         public static Touch GetTouch(int index) { return touches[index]; }
 
-        // stand-in only: press/release a mouse button; Down/Up report it during the next frame run
+        // stand-in only: press/release a mouse button; Down reports it during the next frame run
         public static void SetMouseButton(int button, bool down)
         {
             if (held[button] == down) return;
             held[button] = down;
-            if (down) downFrame[button] = Time.frameCount + 1; else upFrame[button] = Time.frameCount + 1;
+            if (down) downFrame[button] = Time.frameCount + 1;
         }
-        // stand-in only: the touches reported from now on
-        public static void SetTouches(params Touch[] current) { touches = current ?? new Touch[0]; }
 
         internal static void Reset()
         {
-            for (int i = 0; i < 3; i++) { held[i] = false; downFrame[i] = upFrame[i] = -1; }
+            for (int i = 0; i < 3; i++) { held[i] = false; downFrame[i] = -1; }
             touches = new Touch[0];
             mousePosition = default;
             location = new LocationService();
@@ -190,23 +175,10 @@ namespace UnityEngine
         static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         int mask;
         public int value { get { return mask; } set { mask = value; } }
-        public static implicit operator int(LayerMask m) { return m.mask; }
-        public static implicit operator LayerMask(int i) { return new LayerMask { mask = i }; }
         public static int NameToLayer(string layerName) { int i = Array.IndexOf(names, layerName); return string.IsNullOrEmpty(layerName) ? -1 : i; }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < names.Length ? names[layer] : ""; }
-        public static int GetMask(params string[] layerNames)
-        {
-            int m = 0;
-            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; }
-            return m;
-        }
     }
 
-    public interface ISerializationCallbackReceiver
-    {
-        void OnBeforeSerialize();
-        void OnAfterDeserialize();
-    }
+    public interface ISerializationCallbackReceiver { }
 
     public class PropertyAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
@@ -215,43 +187,31 @@ namespace UnityEngine
     {
         public Type m_Type0, m_Type1, m_Type2;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
     }
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AddComponentMenu : Attribute
     {
-        public AddComponentMenu(string menuName) { componentMenu = menuName; }
-        public AddComponentMenu(string menuName, int order) { componentMenu = menuName; componentOrder = order; }
-        public string componentMenu { get; }
-        public int componentOrder { get; }
+        public AddComponentMenu(string menuName) { }
     }
     [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class RangeAttribute : PropertyAttribute
     {
-        public readonly float min, max;
-        public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
+        public RangeAttribute(float min, float max) { }
     }
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     public sealed class ContextMenu : Attribute
     {
-        public readonly string menuItem;
-        public ContextMenu(string itemName) { menuItem = itemName; }
+        public ContextMenu(string itemName) { }
     }
     public class AndroidJavaObject : IDisposable
     {
-        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
-        internal readonly string className;
+        public AndroidJavaObject(string className, params object[] args) { }
         static T Default<T>() { return typeof(AndroidJavaObject).IsAssignableFrom(typeof(T)) ? (T)(object)new AndroidJavaObject(typeof(T).Name) : default; }
-        public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return Default<T>(); }
         public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) { return Default<T>(); }
-        public T Get<T>(string fieldName) { return Default<T>(); }
-        public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) { return Default<T>(); }
-        public void SetStatic<T>(string fieldName, T val) { }
         public void Dispose() { }
     }
     public class AndroidJavaClass : AndroidJavaObject
@@ -263,11 +223,7 @@ namespace UnityEngine
 namespace UnityEngine.Serialization
 {
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class FormerlySerializedAsAttribute : Attribute
-    {
-        public FormerlySerializedAsAttribute(string oldName) { this.oldName = oldName; }
-        public string oldName { get; }
-    }
+    public class FormerlySerializedAsAttribute : Attribute { }
 }
 
 namespace UnityEngine.SceneManagement

@@ -42,11 +42,8 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) { return Prefs.TryGetValue(key, out var v) && v is int i ? i : defaultValue; }
         public static float GetFloat(string key) { return GetFloat(key, 0f); }
         public static float GetFloat(string key, float defaultValue) { return Prefs.TryGetValue(key, out var v) && v is float f ? f : defaultValue; }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Prefs.TryGetValue(key, out var v) && v is string s ? s : defaultValue; }
         public static bool HasKey(string key) { return Prefs.ContainsKey(key); }
-        public static void DeleteKey(string key) { Prefs.Remove(key); }
-        public static void DeleteAll() { Prefs.Clear(); }
         public static void Save()
         {
             if (prefs == null) return;
@@ -72,7 +69,6 @@ namespace UnityEngine
         public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(byte[] bytes, string assetName) { data = bytes; name = assetName; }
         public string text { get { return Encoding.UTF8.GetString(data); } }
-        public byte[] bytes { get { return data; } }
         public override string ToString() { return text; }
     }
 
@@ -100,7 +96,6 @@ namespace UnityEngine
         static readonly string[] textExt = { ".txt", ".json", ".bytes", ".xml", ".csv", ".lua", ".html", ".htm", ".yaml", ".fnt" };
         static readonly string[] imageExt = { ".png", ".jpg", ".jpeg" };
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
@@ -137,7 +132,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type)
         {
@@ -242,7 +236,6 @@ namespace UnityEngine
             return -1;
         }
 
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type)
         {
@@ -253,13 +246,6 @@ namespace UnityEngine
             // a bundle here holds no audio: a text asset asked for as an AudioClip is a silent one-second clip of its name
             if (o is TextAsset && type == typeof(AudioClip)) return AudioClip.Create(o.name, 44100, 1, 44100, false);
             return type.IsInstanceOfType(o) ? o : null;
-        }
-        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
-        public Object[] LoadAllAssets(Type type)
-        {
-            var list = new List<Object>();
-            if (!destroyed) foreach (var e in entries) { var o = Make(e.Key, e.Value); if (type.IsInstanceOfType(o)) list.Add(o); }
-            return list.ToArray();
         }
         public void Unload(bool unloadAllLoadedObjects)
         {

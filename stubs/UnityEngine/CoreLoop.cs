@@ -15,7 +15,6 @@ namespace UnityEngine
         public static float time { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
         internal static double exactTime;
         internal static void Advance(float step)
@@ -26,7 +25,7 @@ namespace UnityEngine
             exactTime += deltaTime;
             time = (float)exactTime;
         }
-        internal static void Reset() { exactTime = 0; deltaTime = unscaledDeltaTime = time = 0f; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; }
+        internal static void Reset() { exactTime = 0; deltaTime = unscaledDeltaTime = time = 0f; frameCount = 0; timeScale = 1f; }
     }
 
     public class YieldInstruction { }
@@ -47,7 +46,6 @@ namespace UnityEngine
     {
         internal bool done;
         public bool isDone { get { return done; } }
-        public virtual float progress { get { return done ? 1f : 0f; } }
         Action<AsyncOperation> onDone;
         public event Action<AsyncOperation> completed
         {

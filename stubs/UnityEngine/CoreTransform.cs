@@ -61,7 +61,6 @@ namespace UnityEngine
             l.Remove(this);
             l.Insert(System.Math.Max(0, System.Math.Min(index, l.Count)), this);
         }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public virtual Vector3 localPosition { get { return localPos; } set { localPos = value; } }
@@ -87,27 +86,22 @@ namespace UnityEngine
             get { return parentT == null ? localRot : parentT.rotation * localRot; }
             set { localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale
         {
             get { return parentT == null ? localScl : Vector3.Scale(parentT.lossyScale, localScl); }
         }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 p) { return localToWorldMatrix.MultiplyPoint3x4(p); }
         public Vector3 InverseTransformPoint(Vector3 p) { return worldToLocalMatrix.MultiplyPoint3x4(p); }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
-        public void Translate(Vector3 t) { Translate(t, Space.Self); }
         public void Translate(Vector3 t, Space relativeTo) { position += relativeTo == Space.World ? t : TransformDirection(t); }
         public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
     }
 
     public class RectTransform : Transform
     {
-        public enum Axis { Horizontal = 0, Vertical = 1 }
         public delegate void ReapplyDrivenProperties(RectTransform driven);
 
         Vector2 aMin = new Vector2(0.5f, 0.5f), aMax = new Vector2(0.5f, 0.5f), aPos, size = new Vector2(100f, 100f), piv = new Vector2(0.5f, 0.5f);
@@ -155,13 +149,6 @@ namespace UnityEngine
         {
             get { var r = AnchorReference() + aPos; return new Vector3(r.x, r.y, posZ); }
             set { aPos = new Vector2(value.x, value.y) - AnchorReference(); posZ = value.z; }
-        }
-        public void SetSizeWithCurrentAnchors(Axis axis, float s)
-        {
-            int i = (int)axis;
-            var d = size;
-            d[i] = s - ParentRect().size[i] * (aMax[i] - aMin[i]);
-            sizeDelta = d;
         }
         public void GetLocalCorners(Vector3[] corners)
         {

@@ -100,7 +100,6 @@ namespace UnityEngine
             if (body.Length > 0) body.Append('&');
             body.Append(System.Net.WebUtility.UrlEncode(fieldName)).Append('=').Append(System.Net.WebUtility.UrlEncode(value ?? ""));
         }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
         public byte[] data { get { return Encoding.UTF8.GetBytes(body.ToString()); } }
         public Dictionary<string, string> headers { get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; } }
     }
@@ -119,7 +118,6 @@ namespace UnityEngine
         public string url { get; }
         public override bool keepWaiting { get { return result == null; } }
         public bool isDone { get { return result != null; } }
-        public float progress { get { return isDone ? 1f : 0f; } }
         public string error { get { return result == null ? null : result.error ?? result.httpError; } }
         public byte[] bytes { get { return result?.data ?? new byte[0]; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
@@ -142,18 +140,14 @@ namespace UnityEngine.Networking
     public class DownloadHandler : IDisposable
     {
         byte[] got;
-        internal void Receive(byte[] d) { got = d; isDone = true; }
-        public bool isDone { get; private set; }
+        internal void Receive(byte[] d) { got = d; }
         public byte[] data { get { return got; } }
         public string text { get { return got == null ? null : Encoding.UTF8.GetString(got); } }
         public void Dispose() { }
     }
     public sealed class DownloadHandlerBuffer : DownloadHandler { }
 
-    public class UnityWebRequestAsyncOperation : AsyncOperation
-    {
-        public UnityWebRequest webRequest { get; internal set; }
-    }
+    public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
     public class UnityWebRequest : IDisposable
     {
@@ -163,8 +157,6 @@ namespace UnityEngine.Networking
         UnityWebRequestAsyncOperation op;
         WebFetch.Result result;
 
-        public UnityWebRequest() { }
-        public UnityWebRequest(string url) { this.url = url; }
         public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
 
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerBuffer() }; }
@@ -183,13 +175,12 @@ namespace UnityEngine.Networking
         public bool isNetworkError { get { return result != null && result.network; } }
         public bool isHttpError { get { return result != null && !result.network && result.code >= 400; } }
         public string error { get { return result == null ? null : result.network ? result.error : result.code >= 400 ? "HTTP/1.1 " + result.httpError : null; } }
-        public long responseCode { get { return result?.code ?? -1; } }
         public void SetRequestHeader(string name, string value) { reqHeaders[name] = value; }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             if (op != null) throw new InvalidOperationException("UnityWebRequest has already been sent; its request cannot be sent again");
-            op = new UnityWebRequestAsyncOperation { webRequest = this };
+            op = new UnityWebRequestAsyncOperation();
             WebFetch.Start(url, method, body, reqHeaders, timeout, cts.Token, r =>
             {
                 result = r;

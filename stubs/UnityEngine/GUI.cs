@@ -3,15 +3,7 @@ namespace UnityEngine
 {
     public enum ScaleMode { StretchToFill = 0, ScaleAndCrop = 1, ScaleToFit = 2 }
 
-    public class GUIContent
-    {
-        public string text = "";
-        public Texture image;
-        public string tooltip = "";
-        public GUIContent() { }
-        public GUIContent(string text) { this.text = text; }
-        public GUIContent(Texture image) { this.image = image; }
-    }
+    public class GUIContent { }
 
     public class GUIStyle { }
 

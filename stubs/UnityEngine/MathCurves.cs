@@ -9,35 +9,12 @@ namespace UnityEngine
     public struct Keyframe
     {
         public float time, value, inTangent, outTangent;
-        public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = 0; outTangent = 0; }
-        public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
 
     public class AnimationCurve
     {
         readonly List<Keyframe> _keys = new List<Keyframe>();
         public WrapMode preWrapMode = WrapMode.ClampForever, postWrapMode = WrapMode.ClampForever;
-        public AnimationCurve() { }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
-        public Keyframe[] keys { get => _keys.ToArray(); set { _keys.Clear(); if (value != null) _keys.AddRange(value); _keys.Sort((a, b) => a.time.CompareTo(b.time)); } }
-        public int length => _keys.Count;
-        public Keyframe this[int i] => _keys[i];
-        public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
-        public int AddKey(Keyframe k)
-        {
-            int i = 0;
-            while (i < _keys.Count && _keys[i].time < k.time) i++;
-            if (i < _keys.Count && _keys[i].time == k.time) return -1;
-            _keys.Insert(i, k);
-            return i;
-        }
-        public static AnimationCurve Constant(float t0, float t1, float v) => new AnimationCurve(new Keyframe(t0, v), new Keyframe(t1, v));
-        public static AnimationCurve Linear(float t0, float v0, float t1, float v1)
-        {
-            float s = t1 == t0 ? 0 : (v1 - v0) / (t1 - t0);
-            return new AnimationCurve(new Keyframe(t0, v0, 0, s), new Keyframe(t1, v1, s, 0));
-        }
-        public static AnimationCurve EaseInOut(float t0, float v0, float t1, float v1) => new AnimationCurve(new Keyframe(t0, v0), new Keyframe(t1, v1));
 
         public float Evaluate(float t)
         {
@@ -89,8 +66,6 @@ namespace UnityEngine
         GradientAlphaKey[] _alphas = { new GradientAlphaKey(1, 0), new GradientAlphaKey(1, 1) };
         public GradientMode mode = GradientMode.Blend;
         public GradientColorKey[] colorKeys { get => (GradientColorKey[])_colors.Clone(); set { _colors = (GradientColorKey[])value.Clone(); Array.Sort(_colors, (a, b) => a.time.CompareTo(b.time)); } }
-        public GradientAlphaKey[] alphaKeys { get => (GradientAlphaKey[])_alphas.Clone(); set { _alphas = (GradientAlphaKey[])value.Clone(); Array.Sort(_alphas, (a, b) => a.time.CompareTo(b.time)); } }
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys) { this.colorKeys = colorKeys; this.alphaKeys = alphaKeys; }
 
         public Color Evaluate(float time)
         {

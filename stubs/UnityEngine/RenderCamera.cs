@@ -1,6 +1,5 @@
 // Stand-in for Unity's cameras, lights and render settings (UnityEngine.Camera, Light, QualitySettings, KeyCode ...): state kept, nothing drawn. Not Unity's code.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -9,27 +8,20 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
-        public static CameraCallback onPreCull, onPreRender, onPostRender;
 
         public bool orthographic;
-        public float orthographicSize = 5f, fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f, depth;
-        public int cullingMask = -1, eventMask = -1;
-        public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-        public Color backgroundColor = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
+        public float orthographicSize = 5f, fieldOfView = 60f, nearClipPlane = 0.3f;
         public RenderTexture targetTexture;
         public Rect rect = new Rect(0, 0, 1, 1);
         float? fixedAspect;
 
         public float aspect { get { if (fixedAspect.HasValue) return fixedAspect.Value; var p = pixelRect; return p.height > 0 ? p.width / p.height : 1f; } set { fixedAspect = value; } }
-        public void ResetAspect() { fixedAspect = null; }
         Vector2 Target => targetTexture != null ? new Vector2(targetTexture.width, targetTexture.height) : new Vector2(Screen.width, Screen.height);
         public Rect pixelRect
         {
             get { Vector2 s = Target; Rect r = rect; return Rect.MinMaxRect(Mathf.Clamp01(r.xMin) * s.x, Mathf.Clamp01(r.yMin) * s.y, Mathf.Clamp01(r.xMax) * s.x, Mathf.Clamp01(r.yMax) * s.y); }
             set { Vector2 s = Target; rect = new Rect(value.x / s.x, value.y / s.y, value.width / s.x, value.height / s.y); }
         }
-        public int pixelWidth => (int)pixelRect.width;
-        public int pixelHeight => (int)pixelRect.height;
 
         public static Camera main
         {
@@ -38,16 +30,6 @@ namespace UnityEngine
                 foreach (Camera c in FindObjectsOfType(typeof(Camera)))
                     if (c.isActiveAndEnabled && c.CompareTag("MainCamera")) return c;
                 return null;
-            }
-        }
-        public static Camera[] allCameras
-        {
-            get
-            {
-                var l = new List<Camera>();
-                foreach (Camera c in FindObjectsOfType(typeof(Camera))) if (c.isActiveAndEnabled) l.Add(c);
-                l.Sort((a, b) => a.depth.CompareTo(b.depth));
-                return l.ToArray();
             }
         }
 
@@ -95,12 +77,7 @@ namespace UnityEngine
 
     public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3, Rectangle = 3, Disc = 4 }
 
-    public class Light : Behaviour
-    {
-        public LightType type = LightType.Point;
-        public Color color = Color.white;
-        public float intensity = 1f, range = 10f, spotAngle = 30f;
-    }
+    public class Light : Behaviour { }
 
     public class ReflectionProbe : Behaviour
     {
@@ -110,11 +87,8 @@ namespace UnityEngine
 
     public static class QualitySettings
     {
-        static int level = 2;
-        public static string[] names => new[] { "Very Low", "Low", "Medium", "High", "Very High", "Ultra" };
-        public static int GetQualityLevel() { return level; }
         public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = Mathf.Clamp(index, 0, names.Length - 1); }
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { }
     }
 
     public static class RenderSettings
@@ -132,9 +106,5 @@ namespace UnityEngine
         Mouse0 = 323, Mouse1, Mouse2
     }
 
-    public static class SleepTimeout
-    {
-        public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
-    }
+    public static class SleepTimeout { }
 }

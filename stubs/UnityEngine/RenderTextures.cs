@@ -1,4 +1,4 @@
-// Stand-in for Unity's textures, sprites and meshes (UnityEngine.Texture, Texture2D, RenderTexture, Sprite, Mesh): pixels kept in memory. Not Unity's code.
+// Stand-in for Unity's textures and sprites (UnityEngine.Texture, Texture2D, RenderTexture, Sprite): pixels kept in memory. Not Unity's code.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,8 +7,6 @@ using System.IO.Compression;
 namespace UnityEngine
 {
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, ETC_RGB4 = 34, ASTC_RGBA_4x4 = 54 }
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, DefaultHDR = 9 }
     public enum RenderTextureReadWrite { Default = 0, Linear = 1, sRGB = 2 }
     public enum SpriteMeshType { FullRect = 0, Tight = 1 }
@@ -19,8 +17,6 @@ namespace UnityEngine
         internal Color32[] px;
         public virtual int width => w;
         public virtual int height => h;
-        public FilterMode filterMode = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode = TextureWrapMode.Repeat;
         internal void Alloc(int nw, int nh) { w = Math.Max(0, nw); h = Math.Max(0, nh); px = new Color32[w * h]; }
         internal Color32 Pixel(int x, int y) => px == null || w == 0 || h == 0 ? default : px[Math.Clamp(y, 0, h - 1) * w + Math.Clamp(x, 0, w - 1)];
         internal void Pixel(int x, int y, Color32 c) { if (px != null && x >= 0 && y >= 0 && x < w && y < h) px[y * w + x] = c; }
@@ -29,13 +25,9 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         byte[] image;
-        public TextureFormat format { get; private set; }
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain) { Alloc(width, height); this.format = format; }
-        public Color GetPixel(int x, int y) => Pixel(x, y);
-        public void SetPixel(int x, int y, Color c) { Pixel(x, y, c); }
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain) { Alloc(width, height); }
         public void Apply() { image = null; }
-        public void Apply(bool updateMipmaps) { Apply(); }
         // reads from RenderTexture.active (bottom-left origin)
         public void ReadPixels(Rect source, int destX, int destY)
         {
@@ -58,7 +50,6 @@ namespace UnityEngine
         public byte[] EncodeToPNG() => image != null && IsPng(image) ? (byte[])image.Clone() : Png();
         // no JPEG encoder here: the loaded JPEG bytes, else the PNG encoding
         public byte[] EncodeToJPG() => image != null && IsJpeg(image) ? (byte[])image.Clone() : EncodeToPNG();
-        public byte[] EncodeToJPG(int quality) => EncodeToJPG();
 
         static bool IsPng(byte[] d) => d.Length >= 24 && d[0] == 0x89 && d[1] == 'P' && d[2] == 'N' && d[3] == 'G';
         static bool IsJpeg(byte[] d) => d.Length >= 4 && d[0] == 0xFF && d[1] == 0xD8;
@@ -119,15 +110,7 @@ namespace UnityEngine
         public static RenderTexture active;
         public int depth;
         public RenderTextureFormat format;
-        bool created;
-        public RenderTexture(int width, int height, int depth) : this(width, height, depth, RenderTextureFormat.Default) { }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { Alloc(width, height); this.depth = depth; this.format = format; }
-        public bool Create() { created = true; return true; }
-        public void Release() { created = false; }
-        public bool IsCreated() => created;
-        public static RenderTexture GetTemporary(int width, int height) => GetTemporary(width, height, 0, RenderTextureFormat.Default, RenderTextureReadWrite.Default);
-        public static RenderTexture GetTemporary(int width, int height, int depth) => GetTemporary(width, height, depth, RenderTextureFormat.Default, RenderTextureReadWrite.Default);
-        public static RenderTexture GetTemporary(int width, int height, int depth, RenderTextureFormat format) => GetTemporary(width, height, depth, format, RenderTextureReadWrite.Default);
         public static RenderTexture GetTemporary(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite)
         {
             lock (pool)
@@ -145,50 +128,12 @@ namespace UnityEngine
     {
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Rect textureRect => rect;
-        public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; }
-        public Vector4 border { get; private set; }
-        public Bounds bounds => new Bounds(new Vector3((rect.width / 2f - pivot.x) / pixelsPerUnit, (rect.height / 2f - pivot.y) / pixelsPerUnit, 0), new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0.2f));
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero);
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero);
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude) => Create(texture, rect, pivot, pixelsPerUnit, extrude, SpriteMeshType.Tight, Vector4.zero);
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType) => Create(texture, rect, pivot, pixelsPerUnit, extrude, meshType, Vector4.zero);
-        // pivot is given relative to rect and kept in pixels
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
         {
             if (texture == null) return null;
-            return new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height), pixelsPerUnit = pixelsPerUnit > 0 ? pixelsPerUnit : 100f, border = border, name = texture.name };
-        }
-    }
-
-    public class Mesh : Object
-    {
-        public Vector3[] vertices = new Vector3[0], normals = new Vector3[0];
-        public Vector4[] tangents = new Vector4[0];
-        public Vector2[] uv = new Vector2[0], uv2 = new Vector2[0];
-        public Color[] colors = new Color[0];
-        public Color32[] colors32 = new Color32[0];
-        public int[] triangles = new int[0];
-        public Bounds bounds;
-        public int vertexCount => vertices.Length;
-        public void Clear()
-        {
-            vertices = new Vector3[0]; normals = new Vector3[0]; tangents = new Vector4[0]; uv = new Vector2[0]; uv2 = new Vector2[0];
-            colors = new Color[0]; colors32 = new Color32[0]; triangles = new int[0]; bounds = default;
-        }
-        public void SetVertices(List<Vector3> v) { vertices = v.ToArray(); }
-        public void SetColors(List<Color32> c) { colors32 = c.ToArray(); }
-        public void SetUVs(int channel, List<Vector2> u) { if (channel == 0) uv = u.ToArray(); else if (channel == 1) uv2 = u.ToArray(); }
-        public void SetNormals(List<Vector3> n) { normals = n.ToArray(); }
-        public void SetTangents(List<Vector4> t) { tangents = t.ToArray(); }
-        public void SetTriangles(List<int> t, int submesh) { triangles = t.ToArray(); }
-        public void RecalculateBounds()
-        {
-            if (vertices.Length == 0) { bounds = default; return; }
-            var b = new Bounds(vertices[0], Vector3.zero);
-            foreach (var v in vertices) b.Encapsulate(v);
-            bounds = b;
+            return new Sprite { texture = texture, rect = rect, pixelsPerUnit = pixelsPerUnit > 0 ? pixelsPerUnit : 100f, name = texture.name };
         }
     }
 }

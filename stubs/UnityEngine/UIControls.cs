@@ -6,16 +6,9 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
+    public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
     {
-        public enum Transition { None = 0, ColorTint = 1, SpriteSwap = 2, Animation = 3 }
         [SerializeField] bool m_Interactable = true;
-        [SerializeField] Graphic m_TargetGraphic;
-        public Transition transition { get; set; } = Transition.ColorTint;
-        public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
-        public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
-
-        protected override void Awake() { base.Awake(); if (m_TargetGraphic == null) m_TargetGraphic = GetComponent<Graphic>(); }
 
         // off when this is not interactable or a CanvasGroup above says so
         public virtual bool IsInteractable()
@@ -38,23 +31,20 @@ namespace UnityEngine.UI
             if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) Select();
         }
         public virtual void OnPointerUp(PointerEventData eventData) { }
-        public virtual void OnPointerEnter(PointerEventData eventData) { }
-        public virtual void OnPointerExit(PointerEventData eventData) { }
         public virtual void OnSelect(BaseEventData eventData) { }
         public virtual void OnDeselect(BaseEventData eventData) { }
     }
 
-    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
+    public class Button : Selectable, IPointerClickHandler
     {
         [Serializable] public class ButtonClickedEvent : UnityEvent { }
         [NonSerialized] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
         public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
         void Press() { if (IsActive() && IsInteractable()) m_OnClick.Invoke(); }
         public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) Press(); }
-        public virtual void OnSubmit(BaseEventData eventData) { Press(); }
     }
 
-    public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
+    public class Toggle : Selectable, IPointerClickHandler
     {
         [Serializable] public class ToggleEvent : UnityEvent<bool> { }
         [NonSerialized] ToggleEvent m_OnValueChanged = new ToggleEvent();
@@ -83,7 +73,6 @@ namespace UnityEngine.UI
         }
         void Flip() { if (IsActive() && IsInteractable()) isOn = !isOn; }
         public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) Flip(); }
-        public virtual void OnSubmit(BaseEventData eventData) { Flip(); }
         protected override void OnEnable() { base.OnEnable(); SetGroup(m_Group); }
         protected override void OnDisable() { if (m_Group != null) m_Group.UnregisterToggle(this); base.OnDisable(); }
     }
@@ -101,15 +90,6 @@ namespace UnityEngine.UI
             foreach (var t in toggles.ToArray()) if (t != toggle) t.Set(false, sendCallback);
         }
         public bool AnyTogglesOn() { return toggles.Exists(t => t.isOn); }
-        public IEnumerable<Toggle> ActiveToggles() { return toggles.FindAll(t => t.isOn); }
-        public void SetAllTogglesOff() { SetAllTogglesOff(true); }
-        public void SetAllTogglesOff(bool sendCallback)
-        {
-            bool keep = allowSwitchOff;
-            allowSwitchOff = true;
-            foreach (var t in toggles.ToArray()) t.Set(false, sendCallback);
-            allowSwitchOff = keep;
-        }
     }
 
     public class Slider : Selectable
@@ -118,16 +98,7 @@ namespace UnityEngine.UI
         [NonSerialized] SliderEvent m_OnValueChanged = new SliderEvent();
         [SerializeField] float m_Min, m_Max = 1f, m_Value;
         [SerializeField] bool m_WholeNumbers;
-        public SliderEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public float minValue { get { return m_Min; } set { m_Min = value; Set(m_Value, true); } }
-        public float maxValue { get { return m_Max; } set { m_Max = value; Set(m_Value, true); } }
-        public bool wholeNumbers { get { return m_WholeNumbers; } set { m_WholeNumbers = value; Set(m_Value, true); } }
         public virtual float value { get { return m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; } set { Set(value, true); } }
-        public float normalizedValue
-        {
-            get { return Mathf.Approximately(m_Min, m_Max) ? 0f : Mathf.InverseLerp(m_Min, m_Max, value); }
-            set { this.value = Mathf.Lerp(m_Min, m_Max, value); }
-        }
         protected virtual void Set(float input, bool sendCallback)
         {
             float v = Mathf.Clamp(input, Mathf.Min(m_Min, m_Max), Mathf.Max(m_Min, m_Max));
@@ -138,19 +109,7 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Scrollbar : Selectable
-    {
-        [Serializable] public class ScrollEvent : UnityEvent<float> { }
-        [NonSerialized] ScrollEvent m_OnValueChanged = new ScrollEvent();
-        [SerializeField] float m_Value, m_Size = 0.2f;
-        public ScrollEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public float size { get { return m_Size; } set { m_Size = Mathf.Clamp01(value); } }
-        public float value
-        {
-            get { return m_Value; }
-            set { float v = Mathf.Clamp01(value); if (m_Value == v) return; m_Value = v; m_OnValueChanged.Invoke(v); }
-        }
-    }
+    public class Scrollbar : Selectable { }
 
     public class ScrollRect : UIBehaviour
     {
@@ -160,12 +119,9 @@ namespace UnityEngine.UI
         [NonSerialized] Vector2 lastPos;
         public RectTransform content;
         public RectTransform viewport;
-        public bool horizontal = true, vertical = true, inertia = true;
         public MovementType movementType = MovementType.Elastic;
-        public float elasticity = 0.1f;
         public Vector2 velocity { get; set; }
         public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public void StopMovement() { velocity = Vector2.zero; }
 
         RectTransform viewRect { get { return viewport != null ? viewport : transform as RectTransform; } }
         // content's rect in the view's space
@@ -215,47 +171,18 @@ namespace UnityEngine.UI
         protected override void OnEnable() { base.OnEnable(); if (content != null) lastPos = content.anchoredPosition; }
     }
 
-    public class InputField : Selectable, ISubmitHandler
+    public class InputField : Selectable
     {
-        public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
         [Serializable] public class OnChangeEvent : UnityEvent<string> { }
         [Serializable] public class SubmitEvent : UnityEvent<string> { }
-        [NonSerialized] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
         [NonSerialized] SubmitEvent m_OnEndEdit = new SubmitEvent();
         [SerializeField] string m_Text = "";
         [NonSerialized] bool focused;
-        public Text textComponent;
-        public int characterLimit;
-        public ContentType contentType;
-        public OnValidateInput onValidateInput { get; set; }
-        public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
         public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
-        public bool isFocused { get { return focused; } }
 
-        // the text passes onValidateInput char by char (a '\0' result drops the char) and is cut at characterLimit
-        public string text
-        {
-            get { return m_Text; }
-            set
-            {
-                string v = value ?? "";
-                if (onValidateInput != null)
-                {
-                    var sb = new System.Text.StringBuilder();
-                    foreach (char ch in v) { char r = onValidateInput(sb.ToString(), sb.Length, ch); if (r != '\0') sb.Append(r); }
-                    v = sb.ToString();
-                }
-                if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
-                if (m_Text == v) return;
-                m_Text = v;
-                if (textComponent != null) textComponent.text = contentType == ContentType.Password || contentType == ContentType.Pin ? new string('*', v.Length) : v;
-                m_OnValueChanged.Invoke(v);
-            }
-        }
         public void ActivateInputField() { if (IsActive() && IsInteractable()) focused = true; }
         public void DeactivateInputField() { if (!focused) return; focused = false; m_OnEndEdit.Invoke(m_Text); }
-        public virtual void OnSubmit(BaseEventData eventData) { DeactivateInputField(); }
         public override void OnDeselect(BaseEventData eventData) { DeactivateInputField(); base.OnDeselect(eventData); }
         public override void OnSelect(BaseEventData eventData) { base.OnSelect(eventData); ActivateInputField(); }
         protected override void OnDisable() { focused = false; base.OnDisable(); }
@@ -264,9 +191,5 @@ namespace UnityEngine.UI
     public class Dropdown : Selectable
     {
         [Serializable] public class DropdownEvent : UnityEvent<int> { }
-        [NonSerialized] DropdownEvent m_OnValueChanged = new DropdownEvent();
-        [SerializeField] int m_Value;
-        public DropdownEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public int value { get { return m_Value; } set { if (m_Value == value) return; m_Value = value; m_OnValueChanged.Invoke(value); } }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI graphics (UnityEngine.UI): Graphic, Image, RawImage, mesh building and mesh effects. Not Unity's code.
+// Stand-in for Unity's UI graphics (UnityEngine.UI): Graphic, Image, mesh building and mesh effects. Not Unity's code.
 using System;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
@@ -47,31 +47,12 @@ namespace UnityEngine.UI
         public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { AddVert(position, color, uv0, Vector2.zero, UIVertex.simpleVert.normal, UIVertex.simpleVert.tangent); }
         public void AddVert(UIVertex v) { AddVert(v.position, v.color, v.uv0, v.uv1, v.uv2, v.uv3, v.normal, v.tangent); }
         public void AddTriangle(int idx0, int idx1, int idx2) { idx.Add(idx0); idx.Add(idx1); idx.Add(idx2); }
-        public void AddUIVertexQuad(UIVertex[] verts)
-        {
-            int s = currentVertCount;
-            for (int i = 0; i < 4; i++) AddVert(verts[i]);
-            AddTriangle(s, s + 1, s + 2);
-            AddTriangle(s + 2, s + 3, s);
-        }
-        public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
-        {
-            if (verts != null) foreach (var v in verts) AddVert(v);
-            if (indices != null) idx.AddRange(indices);
-        }
         public void AddUIVertexTriangleStream(List<UIVertex> verts)
         {
             if (verts == null) return;
             int s = currentVertCount;
             foreach (var v in verts) AddVert(v);
             for (int i = 0; i + 2 < verts.Count; i += 3) AddTriangle(s + i, s + i + 1, s + i + 2);
-        }
-        public void FillMesh(Mesh mesh)
-        {
-            mesh.Clear();
-            mesh.SetVertices(pos); mesh.SetColors(col); mesh.SetUVs(0, t0); mesh.SetUVs(1, t1);
-            mesh.SetNormals(nrm); mesh.SetTangents(tan); mesh.SetTriangles(idx, 0);
-            mesh.RecalculateBounds();
         }
         // one vertex per index: a triangle list
         public void GetUIVertexStream(List<UIVertex> stream)
@@ -133,27 +114,16 @@ namespace UnityEngine.UI
         }
     }
 
-    public abstract class MaskableGraphic : Graphic
-    {
-        public bool maskable { get; set; } = true;
-    }
+    public abstract class MaskableGraphic : Graphic { }
 
     public class Image : MaskableGraphic
     {
-        public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
-        public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
         [SerializeField] Sprite m_Sprite;
         [NonSerialized] Sprite m_OverrideSprite;
         [SerializeField] float m_FillAmount = 1f;
         public Sprite sprite { get { return m_Sprite; } set { if (m_Sprite == value) return; m_Sprite = value; SetAllDirty(); } }
         public Sprite overrideSprite { get { return m_OverrideSprite != null ? m_OverrideSprite : sprite; } set { if (m_OverrideSprite == value) return; m_OverrideSprite = value; SetAllDirty(); } }
-        public Type type { get; set; }
-        public bool preserveAspect { get; set; }
-        public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
         public float fillAmount { get { return m_FillAmount; } set { value = Mathf.Clamp01(value); if (m_FillAmount == value) return; m_FillAmount = value; SetVerticesDirty(); } }
-        public bool fillClockwise { get; set; } = true;
-        public int fillOrigin { get; set; }
-        public float alphaHitTestMinimumThreshold { get; set; }
         public float pixelsPerUnit { get { return overrideSprite == null ? 1f : overrideSprite.pixelsPerUnit / 100f; } }
         public override Texture mainTexture { get { return overrideSprite != null ? overrideSprite.texture : base.mainTexture; } }
         public override void SetNativeSize()
@@ -164,15 +134,6 @@ namespace UnityEngine.UI
             rectTransform.sizeDelta = new Vector2(s.rect.width / pixelsPerUnit, s.rect.height / pixelsPerUnit);
             SetAllDirty();
         }
-    }
-
-    public class RawImage : MaskableGraphic
-    {
-        [SerializeField] Texture m_Texture;
-        [SerializeField] Rect m_UVRect = new Rect(0f, 0f, 1f, 1f);
-        public Texture texture { get { return m_Texture; } set { if (m_Texture == value) return; m_Texture = value; SetAllDirty(); } }
-        public Rect uvRect { get { return m_UVRect; } set { m_UVRect = value; SetVerticesDirty(); } }
-        public override Texture mainTexture { get { return m_Texture; } }
     }
 
     public abstract class BaseMeshEffect : UIBehaviour, IMeshModifier
@@ -191,16 +152,5 @@ namespace UnityEngine.UI
             get { var c = GetComponent<Canvas>(); return c == null || c.renderMode == RenderMode.ScreenSpaceOverlay ? null : c.worldCamera; }
         }
         public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { } // nothing is drawn, so nothing is hit
-    }
-
-    public class Mask : UIBehaviour
-    {
-        public bool showMaskGraphic { get; set; } = true;
-        public RectTransform rectTransform { get { return transform as RectTransform; } }
-    }
-
-    public class RectMask2D : UIBehaviour
-    {
-        public RectTransform rectTransform { get { return transform as RectTransform; } }
     }
 }

@@ -4,33 +4,22 @@ using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
-    public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
-    public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
     public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
     public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
 
     public class Font : Object
     {
-        public Font() { }
-        public Font(string name) { this.name = name; }
         public Material material { get; set; }
     }
 
     public struct TextGenerationSettings
     {
-        public Font font;
-        public Color color;
         public int fontSize;
         public float lineSpacing;
         public bool richText;
-        public float scaleFactor;
-        public FontStyle fontStyle;
-        public TextAnchor textAnchor;
-        public bool resizeTextForBestFit;
         public VerticalWrapMode verticalOverflow;
         public HorizontalWrapMode horizontalOverflow;
         public Vector2 generationExtents;
-        public Vector2 pivot;
     }
 
     // lays text out with a plain estimate: a CJK or full-width character is fontSize wide, any other one half of it
@@ -85,11 +74,8 @@ namespace UnityEngine.UI
         public virtual string text { get { return m_Text; } set { value = value ?? ""; if (m_Text == value) return; m_Text = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public Font font { get { return m_Font; } set { if (m_Font == value) return; m_Font = value; SetAllDirty(); } }
         public int fontSize { get; set; } = 14;
-        public FontStyle fontStyle { get; set; }
-        public TextAnchor alignment { get; set; }
         public float lineSpacing { get; set; } = 1f;
         public bool supportRichText { get; set; } = true;
-        public bool resizeTextForBestFit { get; set; }
         public HorizontalWrapMode horizontalOverflow { get; set; }
         public VerticalWrapMode verticalOverflow { get; set; }
         public override Texture mainTexture { get { return font != null && font.material != null ? font.material.mainTexture : base.mainTexture; } }
@@ -98,10 +84,8 @@ namespace UnityEngine.UI
         {
             return new TextGenerationSettings
             {
-                font = font, color = color, fontSize = fontSize, lineSpacing = lineSpacing, richText = supportRichText, scaleFactor = 1f,
-                fontStyle = fontStyle, textAnchor = alignment, resizeTextForBestFit = resizeTextForBestFit,
-                verticalOverflow = verticalOverflow, horizontalOverflow = horizontalOverflow, generationExtents = extents,
-                pivot = rectTransform != null ? rectTransform.pivot : new Vector2(0.5f, 0.5f)
+                fontSize = fontSize, lineSpacing = lineSpacing, richText = supportRichText,
+                verticalOverflow = verticalOverflow, horizontalOverflow = horizontalOverflow, generationExtents = extents
             };
         }
 

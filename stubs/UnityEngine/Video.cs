@@ -1,9 +1,7 @@
 // Stand-in for Unity's video playback (UnityEngine.Video): play state and time kept over frames, nothing decoded. Not Unity's code.
-using System;
 
 namespace UnityEngine.Video
 {
-    public enum VideoRenderMode { CameraFarPlane = 0, CameraNearPlane = 1, RenderTexture = 2, MaterialOverride = 3, APIOnly = 4 }
     public enum VideoSource { VideoClip = 0, Url = 1 }
 
     public sealed class VideoClip : Object
@@ -11,7 +9,6 @@ namespace UnityEngine.Video
         // set: stand-in only (Unity reads them from the file)
         public double length { get; set; }
         public double frameRate { get; set; } = 30;
-        public ulong frameCount => (ulong)Math.Round(length * frameRate);
     }
 
     public sealed class VideoPlayer : Behaviour
@@ -29,22 +26,14 @@ namespace UnityEngine.Video
         string vurl;
         bool playing, paused, prepared, startedOnce;
         public VideoSource source;
-        public VideoRenderMode renderMode = VideoRenderMode.CameraFarPlane;
-        public RenderTexture targetTexture;
-        public Camera targetCamera;
         public bool playOnAwake = true, isLooping, sendFrameReadyEvents;
         public float playbackSpeed = 1f;
         public double time;
 
         public VideoClip clip { get => vclip; set { vclip = value; source = VideoSource.VideoClip; Rewind(); } }
-        public string url { get => vurl; set { vurl = value; source = VideoSource.Url; Rewind(); } }
         void Rewind() { playing = paused = prepared = false; time = 0; }
-        public bool isPlaying => playing && !paused;
-        public bool isPaused => paused;
-        public bool isPrepared => prepared;
         // a url gives no length here: it plays until stopped
         public double length => source == VideoSource.VideoClip && vclip != null ? vclip.length : 0;
-        public ulong frameCount => source == VideoSource.VideoClip && vclip != null ? vclip.frameCount : 0;
         public float frameRate => source == VideoSource.VideoClip && vclip != null ? (float)vclip.frameRate : 0;
         public long frame { get => (long)(time * (frameRate > 0 ? frameRate : 30)); set => time = value / (double)(frameRate > 0 ? frameRate : 30); }
         bool HasSource => source == VideoSource.VideoClip ? vclip != null : !string.IsNullOrEmpty(vurl);
@@ -64,8 +53,6 @@ namespace UnityEngine.Video
             playing = true; paused = false;
             if (fresh || !startedOnce) { startedOnce = true; started?.Invoke(this); }
         }
-        public void Pause() { if (!prepared) Prepare(); if (prepared) { playing = true; paused = true; } }
-        public void Stop() { playing = paused = prepared = startedOnce = false; time = 0; }
 
         void Awake() { if (playOnAwake && HasSource) Play(); }
         void Update()
