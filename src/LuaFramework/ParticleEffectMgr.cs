@@ -474,6 +474,7 @@ namespace LuaFramework
                     if (poolMgr.IsHasPool(name))
                     {
                         effectGameObject.goEffect = poolMgr.Get(name);
+                        effectGameObject.goEffect.name = name;
                         PlayEffectMoveFromPool(effectGameObject);
                     }
                     else
