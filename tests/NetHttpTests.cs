@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -90,12 +89,6 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
     static NetworkManager Net { get { return NetSocketTests.Net; } }
     static string Got(LuaManager lua, int count) { return NetSocketTests.Got(lua, count); }
 
-    static void Until(Func<bool> done, int ms = 5000)
-    {
-        var sw = Stopwatch.StartNew();
-        while (!done() && sw.ElapsedMilliseconds < ms) { Host.RunFrame(); Thread.Sleep(2); }
-    }
-
     static string Keys(Dictionary<string, string> form) { return string.Join(" ", form.Keys); }
 
     // RSA PKCS#1 blocks of a 1024-bit key, in Base64.
@@ -157,10 +150,10 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         using var web = new LocalWeb((line, n) => line.Contains("/down") ? (500, "down") : (200, "gm " + line));
         var texts = new List<string>();
         Net.HttpGMGet(web.Url + "q?x=1", s => texts.Add(s));
-        Until(() => texts.Count == 1);
+        TestEnv.Until(() => texts.Count == 1);
         var info = (LuaTable)TestEnv.Lua(lua, "return { role = 'r2', extra = 'e' }")[0];
         Net.HttpGMPost(web.Url + "gm", 20098, "login", 2, 1, 10, 20, "role", "tok", info, s => texts.Add(s));
-        Until(() => texts.Count == 2);
+        TestEnv.Until(() => texts.Count == 2);
         Assert.Equal(new[] { "gm GET /q?x=1", "gm POST /gm" }, texts);
         var form = web.Got.Last().form;
         Assert.Equal("gssid uuid ltype t isset data", Keys(form));
@@ -170,7 +163,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         // A failed GET calls nothing back; a failed POST is sent five times, then calls back once.
         Net.HttpGMGet(web.Url + "down", s => texts.Add("get " + s));
         Net.HttpGMPost(web.Url + "down", 20098, "login", 2, 1, 10, 20, "role", "tok", info, s => texts.Add(s));
-        Until(() => texts.Count == 3);
+        TestEnv.Until(() => texts.Count == 3);
         Host.RunFrames(10);
         Assert.Equal("down", texts.Last());
         Assert.Equal(3, texts.Count);
@@ -197,7 +190,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         Assert.Equal("POST /cmd uid=99 token=1234 protocalId=300 data=AQID", line + " " + string.Join(" ", form.Select(kv => kv.Key + "=" + kv.Value)));
 
         Net.SendPost(DeadUrl(), 99, 1234, 300, new LuaByteBuffer(new byte[0]), () => failed++, false);
-        Until(() => failed > 0);
+        TestEnv.Until(() => failed > 0);
         Host.RunFrames(5);
         Assert.Equal("tips:common_net_data_error", Got(lua, 1));
         Assert.Equal(1, failed);
@@ -214,7 +207,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         Assert.Null(Net.SendSDKPost(web.Url, "i", 1, 2, 1, 1, "gw"));
         Net.HttpGMPost(web.Url, 1, "t", 2, 1, 1, 1, "r", "k", (LuaTable)TestEnv.Lua(lua, "return {}")[0], s => called = true);
         Net.SendPost(web.Url, 1, 1, 5, new LuaByteBuffer(new byte[0]), () => called = true);
-        Until(() => web.Got.Count > 0, 300);
+        TestEnv.Until(() => web.Got.Count > 0, 300);
         Assert.Equal("dialog:net_not_avaliable:true dialog:net_not_avaliable:true suspension:common_net_link_unusual", Got(lua, 3));
         Assert.False(called);
         Assert.Empty(web.Got);
@@ -230,7 +223,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         {
             var img = new GameObject("icon").AddComponent<Image>();
             AsyncImageDownload.LoadImageAsync(url, img.gameObject);
-            Until(() => img.sprite != null, ms);
+            TestEnv.Until(() => img.sprite != null, ms);
             return img;
         }
         string url = web.Url + "face.png";
@@ -240,8 +233,8 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         Assert.Single(web.Got);
 
         var missing = Load(web.Url + "missing.png", 0);
-        Until(() => web.Got.Count == 2);
-        Until(() => false, 300);
+        TestEnv.Until(() => web.Got.Count == 2);
+        TestEnv.Until(() => false, 300);
         Assert.Null(missing.sprite);
         Assert.Equal(2, web.Got.Count);
         Assert.False(File.Exists(Util.DataPath + "ImageCache/" + (web.Url + "missing.png").GetHashCode()));
@@ -255,7 +248,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         Host.RunFrame();
         string answer = null;
         PhoneLocationUtil.Instance.GetPhoneLocation(s => answer = s);
-        Until(() => answer != null);
+        TestEnv.Until(() => answer != null);
         Assert.Equal("2|", answer);
 
         // The map service's host is fixed in the code: its request goes only to a local proxy that fails it.
@@ -266,14 +259,14 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         {
             var probe = UnityWebRequest.Get("http://127.0.0.1:1/probe");
             probe.SendWebRequest();
-            Until(() => probe.isDone);
+            TestEnv.Until(() => probe.isDone);
             Assert.Equal("GET http://127.0.0.1:1/probe", proxy.Got.Single().line);
 
             Input.location.isEnabledByUser = true;
             Input.location.lastData = new LocationInfo(39.99f, 116.48f, 0f, 5f, 0);
             answer = null;
             util.GetPhoneLocation(s => answer = s);
-            Until(() => answer != null);
+            TestEnv.Until(() => answer != null);
             Assert.Equal("4|", answer);
             string line = proxy.Got.Last().line;
             Assert.StartsWith("GET http://restapi.amap.com/v3/geocode/regeo?", line);

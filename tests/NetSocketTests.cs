@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -39,12 +38,7 @@ Network = { OnSocket = rec('S'), OnMessage = rec('M'), OnNifMessage = rec('N') }
     // Runs frames until Lua has recorded `count` calls (or 5 s pass), then takes the record.
     internal static string Got(LuaManager lua, int count)
     {
-        var sw = Stopwatch.StartNew();
-        while (Convert.ToInt32(TestEnv.Lua(lua, "return #got")[0]) < count && sw.ElapsedMilliseconds < 5000)
-        {
-            Host.RunFrame();
-            Thread.Sleep(2);
-        }
+        TestEnv.Until(() => Convert.ToInt32(TestEnv.Lua(lua, "return #got")[0]) >= count);
         return (string)TestEnv.Lua(lua, "local s = table.concat(got, ' ') got = {} return s")[0];
     }
 

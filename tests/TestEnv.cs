@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using LuaFramework;
 using UnityEngine;
 using Xunit;
@@ -43,5 +45,12 @@ static class TestEnv
     public static object[] Lua(LuaManager lua, string chunk)
     {
         return lua.CallFunction("Run", chunk);
+    }
+
+    /// <summary>Runs frames, in real time, until done is true or ms milliseconds have passed.</summary>
+    public static void Until(Func<bool> done, int ms = 5000)
+    {
+        var sw = Stopwatch.StartNew();
+        while (!done() && sw.ElapsedMilliseconds < ms) { Host.RunFrame(); Thread.Sleep(2); }
     }
 }
