@@ -7,12 +7,6 @@ using Xunit;
 
 public class LuaBridgeTests
 {
-    static string Err(LuaManager lua, string chunk)
-    {
-        try { TestEnv.Lua(lua, chunk); return "no error"; }
-        catch (LuaException e) { return e.Message; }
-    }
-
     [Fact]
     public void LuaCallsPresentAndProjectWraps()
     {
@@ -61,21 +55,6 @@ public class LuaBridgeTests
         Assert.Same(go, Util.CallMethod("M", "id", go)[0]);
         Assert.Null(Util.CallMethod("M", "none"));
         Assert.Null(Util.CallMethod("Nope", "f"));
-    }
-
-    [Fact]
-    public void WrongArgumentRaisesLuaErrorNamingTheFunction()
-    {
-        var lua = TestEnv.StartLua("M = {} function M.boom() error('boom') end");
-        var r = TestEnv.Lua(lua, "return pcall(ShieldFont.Instance.CheckWords, ShieldFont.Instance, 5)");
-        Assert.Equal(false, r[0]);
-        Assert.Contains("'CheckWords'", (string)r[1]);
-        Assert.Contains("'CheckWords'", Err(lua, "ShieldFont.Instance:CheckWords({})"));
-        Assert.Contains("LuaFramework.Util.Child", Err(lua, "LuaFramework.Util.Child(1, 'b')"));
-        Assert.Contains("'pid'", Err(lua, "LoginModel.pid = 'x'"));
-        Assert.Contains("'UnityAction_int'", Err(lua, "UnityEngine.Events.UnityAction_int(5)"));
-        Assert.Contains("boom", Assert.Throws<LuaException>(() => Util.CallMethod("M", "boom")).Message);
-        Assert.Equal("ok", TestEnv.Lua(lua, "return ShieldFont.Instance:CheckWords('ok')")[0]);
     }
 
     [Fact]

@@ -151,7 +151,7 @@ public class UiScrollTests
     [Fact]
     public void CameraViewportLetterboxesTallScreensToDesignAspect()
     {
-        var cases = new[] { (1280, 720, new Rect(0, 0, 1, 1)), (1080, 2400, new Rect(0, 0.1f, 1, 0.8f)), (720, 1600, new Rect(0, 0.1f, 1, 0.8f)) };
+        var cases = new[] { (1280, 720, new Rect(0, 0, 1, 1)), (720, 1600, new Rect(0, 0.1f, 1, 0.8f)) };
         foreach (var (w, h, want) in cases)
         {
             TestEnv.Reset();

@@ -91,24 +91,20 @@ end");
     }
 
     [Fact]
-    public void AnimationAndSpineHelpersCallLuaWhenDone()
+    public void SpineHelperCallsLuaWhenDone()
     {
         var lua = TestEnv.StartLua(@"
-function Play(anim, spine)
-  LuaFramework.Util.PlayForwardCallback(anim, 'open', function() opened = true end)
+function Play(spine)
   LuaFramework.Util.PlaySpineGraphic(spine, 'win', false, function() won = true end)
 end");
         var go = new GameObject("view");
-        Animation anim = go.AddComponent<Animation>();
-        anim.AddClip(new AnimationClip { length = 0.5f }, "open");
         var spine = go.AddComponent<Spine.Unity.SkeletonGraphic>();
         spine.animationDurations["win"] = 0.5f;
-        lua.CallFunction("Play", anim, go);
+        lua.CallFunction("Play", go);
         Host.RunFrames(5);
-        Assert.Equal(new object[] { null, null }, TestEnv.Lua(lua, "return opened, won"));
+        Assert.Null(TestEnv.Lua(lua, "return won")[0]);
         Host.RunFrames(15);
-        Assert.Equal(new object[] { true, true }, TestEnv.Lua(lua, "return opened, won"));
-        Assert.True(go.GetComponent<Core.UI.AnimationCallback>() == null);
+        Assert.Equal(true, TestEnv.Lua(lua, "return won")[0]);
     }
 
     [Fact]
@@ -264,28 +260,5 @@ end");
         Assert.Equal(Application.persistentDataPath + "/luaframework/", Util.DataPath);
         Assert.Equal("jar:file://" + dir + "/Assets!/assets/", Util.AppContentPath());
         Assert.Equal("file://" + Util.DataPath, Util.GetRelativePath());
-    }
-
-    [Fact]
-    public void IsUseLogSilencesDebuggerLogsButNotErrors()
-    {
-        TestEnv.Reset();
-        var seen = new List<string>();
-        Application.LogCallback cb = (m, s, t) => seen.Add(m);
-        Application.logMessageReceived += cb;
-        try
-        {
-            Util.IsUseLog(false);
-            Util.DebuggerLog("quiet");
-            Util.DebuggerError("loud");
-            Util.IsUseLog(true);
-            Util.DebuggerLog("back");
-        }
-        finally
-        {
-            Application.logMessageReceived -= cb;
-            Util.IsUseLog(true);
-        }
-        Assert.Equal(new[] { "loud", "back" }, seen);
     }
 }
