@@ -27,9 +27,9 @@ public class GuideMask : MaskableGraphic, ICanvasRaycastFilter
     {
         gameObject.SetActive(true);
 
-        _target = target;
+        var calcTargetBounds = RectTransformUtility.CalculateRelativeRectTransformBounds(transform, target);
 
-        LateUpdate();
+        PlaceTarget(transform.TransformPoint(calcTargetBounds.center), calcTargetBounds.size);
     }
 
     public void PlaySlot(Transform target)
@@ -37,10 +37,15 @@ public class GuideMask : MaskableGraphic, ICanvasRaycastFilter
         Vector3 pos = LuaFramework.Util.GetPositionCameraToCamera("MainCamera", "UICamera",target.position);
         gameObject.SetActive(true);
 
+        PlaceTarget(pos, new Vector2(82, 82));
+    }
+
+    void PlaceTarget(Vector3 pos, Vector2 size)
+    {
         _target.anchorMax = new Vector2(0.5f, 0.5f);
         _target.anchorMin = new Vector2(0.5f, 0.5f);
         _target.pivot = new Vector2(0.5f, 0.5f);
-        _target.sizeDelta = new Vector2(82, 82);
+        _target.sizeDelta = size;
         _target.position = pos;
         _target.anchoredPosition3D = new Vector3(_target.anchoredPosition3D.x, _target.anchoredPosition3D.y, 0);
 

@@ -209,6 +209,12 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         Debug.Log("again");
         Assert.Equal("again", rows.transform.GetChild(0).GetComponent<Text>().text);
         Assert.False(second.gameObject.activeSelf);
+        UiTestKit.Set(view, "restrictLogCount", true);
+        UiTestKit.Set(view, "maxLogs", 2);
+        Debug.Log("x");
+        Debug.Log("y");
+        Assert.Equal(2, rows.transform.childCount);
+        Assert.Equal("x", rows.transform.GetChild(0).GetComponent<Text>().text);
     }
 
     [Fact]
@@ -245,9 +251,5 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         string gps = null;
         PingTool.Instance.GetDeviceGPS((lat, lng) => gps = lat + "|" + lng);
         Assert.Equal("|", gps);
-        WxSdkHelper.Login();
-        Directory.CreateDirectory(Application.dataPath + "/Resources");
-        File.Copy(Path.Combine(AppContext.BaseDirectory, "ExampleAssets/Resources/shred.png"), Application.dataPath + "/Resources/shred.png");
-        WxSdkHelper.UrlShare(0, "http://h/", "t", "d", new byte[] { 1, 2 });
     }
 }

@@ -29,12 +29,8 @@ function Attach(go) target = go foo = LC.Add(go, Foo) bar = LC.Add(go, Bar) end
         Assert.Single(go.GetComponents<LuaComponent>());
     }
 
-    [Fact]
-    public void EffectPlayedAgainIsTakenFromItsPoolAndReleasedBackToIt()
+    static ObjectPoolManager StartEffects(LuaManager lua)
     {
-        LuaManager lua = TestEnv.StartLua(@"
-function Play(name) return fx:PlayParticleEffect('effect', name, 0, 0.1, 0.05, nil, {x = 1, y = 2, z = 3}) end
-");
         GameObject mgr = lua.gameObject;
         AppFacade.Instance.AddManager(ManagerName.Resource, mgr.AddComponent<ResourceManager>());
         ObjectPoolManager pools = mgr.AddComponent<ObjectPoolManager>();
@@ -43,7 +39,16 @@ function Play(name) return fx:PlayParticleEffect('effect', name, 0, 0.1, 0.05, n
         File.WriteAllText(Util.DataPath + "effect.unity3d",
             "{\"Spark\":{\"name\":\"Spark\",\"components\":[\"UnityEngine.ParticleSystem\"]},\"Smoke\":{\"name\":\"Smoke\"}}");
         TestEnv.Lua(lua, "fx = LuaFramework.ParticleEffectMgr.Instance");
+        return pools;
+    }
 
+    [Fact]
+    public void EffectPlayedAgainIsTakenFromItsPoolAndReleasedBackToIt()
+    {
+        LuaManager lua = TestEnv.StartLua(@"
+function Play(name) return fx:PlayParticleEffect('effect', name, 0, 0.1, 0.05, nil, {x = 1, y = 2, z = 3}) end
+");
+        ObjectPoolManager pools = StartEffects(lua);
         var first = (ParticleEffectMgr.EffectGameObject)TestEnv.Lua(lua, "return Play('Spark')")[0];
         Assert.Null(first.effect);
         Host.RunFrames(2);
@@ -66,6 +71,22 @@ function Play(name) return fx:PlayParticleEffect('effect', name, 0, 0.1, 0.05, n
         Assert.False(a.effect.activeSelf || b.effect.activeSelf);
         Assert.Contains(pools.Get("Smoke"), new[] { a.effect, b.effect });
         Assert.Contains(pools.Get("Smoke"), new[] { a.effect, b.effect });
+    }
+
+    [Fact]
+    public void MovingEffectPlayedAgainFromItsPoolIsShown()
+    {
+        LuaManager lua = TestEnv.StartLua(@"
+function Move() fx:PlayEffectMove('effect', 'Spark', {x = 0, y = 0, z = 0}, {x = 1, y = 0, z = 0}, 5, function(go) fly = go end) end
+");
+        ObjectPoolManager pools = StartEffects(lua);
+        lua.CallFunction("Move");
+        Host.RunFrames(30);
+        Assert.True(pools.IsHasPool("Spark"));
+        lua.CallFunction("Move");
+        var fly = (GameObject)TestEnv.Lua(lua, "return fly")[0];
+        Assert.True(fly.activeSelf);
+        Assert.Equal(Vector3.zero, fly.transform.position);
     }
 
     [Fact]

@@ -96,6 +96,16 @@ function Bind(l, b) lb, btn = l, b lb:AddClick(btn, function(go) clicked = go en
     }
 
     [Fact]
+    public void ShowPanelOfANewPanelKeepsThePreviousAsLastRecord()
+    {
+        Start();
+        CreateBag();
+        Run("panelMgr:ShowPanel('Shop')");
+        Host.RunFrames(2);
+        Assert.Equal("Shop Bag", Run("return panelMgr:GetCurrentPanelRecord() .. ' ' .. panelMgr:GetLastPanelRecord()"));
+    }
+
+    [Fact]
     public void ClosePanelDestroysItCallsOnDestroyAndUnloadsItsBundle()
     {
         Start();

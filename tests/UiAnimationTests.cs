@@ -33,17 +33,28 @@ public class UiAnimationTests
     public void PlayTextAnimationRevealsTextThenActs()
     {
         TestEnv.Reset();
-        var go = new GameObject("line");
-        go.SetActive(false);
-        go.AddComponent<Text>().text = "abcdef";
-        var play = go.AddComponent<PlayTextAnimation>();
-        play.moveSpeed = 30;
-        play.action = new UnityEvent();
         int acted = 0;
-        play.action.AddListener(() => acted++);
-        go.SetActive(true);
-        var text = go.GetComponent<Text>();
+        Text Line(string s, float speed)
+        {
+            var go = new GameObject("line");
+            go.SetActive(false);
+            go.AddComponent<Text>().text = s;
+            var play = go.AddComponent<PlayTextAnimation>();
+            play.moveSpeed = speed;
+            play.action = new UnityEvent();
+            play.action.AddListener(() => acted++);
+            go.SetActive(true);
+            return go.GetComponent<Text>();
+        }
 
+        // 2 characters a frame step past the 13th without landing on it
+        var hello = Line("Hello, world!", 60);
+        Host.RunFrames(8);
+        Assert.Equal("Hello, world!", hello.text);
+        Assert.Equal(1, acted);
+
+        acted = 0;
+        var text = Line("abcdef", 30);
         Host.RunFrames(3);
         Assert.Equal("abc", text.text);
         Input.SetMouseButton(0, true);

@@ -90,6 +90,7 @@ public class UiMeshTests
         var ui = UiTestKit.Rect("ui", null, 800, 800);
         var mask = UiTestKit.Rect("mask", ui, 400, 400).gameObject.AddComponent<GuideMask>();
         var target = UiTestKit.Rect("target", ui, 50, 50, 100, 60);
+        UiTestKit.Set(mask, "_target", UiTestKit.Rect("hole", mask.transform, 10, 10));
         mask.Close();
         mask.Play(target);
         Assert.True(mask.gameObject.activeSelf);
@@ -102,10 +103,6 @@ public class UiMeshTests
         Assert.False(mask.IsRaycastLocationValid(new Vector2(100, 60), null));
         Assert.True(mask.IsRaycastLocationValid(new Vector2(0, 0), null));
 
-        target.anchoredPosition = new Vector2(-100, -60);
-        Host.RunFrame();
-        Assert.Equal(new Vector3(-125, -85, 0), V(mask.BuildMesh(), 1).position);
-
         // a slot in the 3D scene, brought over to the UI camera
         Cam("MainCamera", 5, -10);
         Cam("UICamera", 360, -100);
@@ -117,6 +114,8 @@ public class UiMeshTests
         Assert.Equal(-5f, V(vh, 1).position.y, 1);
         Assert.Equal(113f, V(vh, 4).position.x, 1);
         Assert.Equal(77f, V(vh, 4).position.y, 1);
+        Assert.Equal(new Vector2(100, 60), target.anchoredPosition);
+        Assert.Equal(new Vector2(50, 50), target.sizeDelta);
     }
 
     [Fact]

@@ -23,8 +23,7 @@ namespace Consolation {
 		};
 
 		/// <summary>
-		/// Only TrimExcessLogs removes entries, so this list grows without bound unless something
-		/// calls that.
+		/// With restrictLogCount on, each new log trims this list to the newest maxLogs entries.
 		/// </summary>
 		readonly List<Log> logs = new List<Log>();
 	
@@ -177,6 +176,7 @@ namespace Consolation {
                 stackTrace = stackTrace,
                 type = type,
             });
+            TrimExcessLogs();
 
             if (isRefreshLogListFinish)
             {

@@ -45,7 +45,7 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// An inactive object from the pool; null when there is no such pool.
+        /// An active object from the pool; null when there is no such pool.
         /// </summary>
         public GameObject Get(string poolName)
         {
@@ -88,18 +88,21 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// A pooled object, or a new copy of the prefab when none is left; inactive either way.
+        /// A pooled object, or a new copy of the prefab when none is left; active either way.
         /// </summary>
         public GameObject NextAvailableObject()
         {
-            while (available.Count > 0)
+            GameObject go = null;
+            while (go == null && available.Count > 0)
             {
-                GameObject go = available.Pop();
-                if (go != null) return go;
+                go = available.Pop();
             }
-            GameObject copy = Object.Instantiate(prefab, root);
-            copy.SetActive(false);
-            return copy;
+            if (go == null)
+            {
+                go = Object.Instantiate(prefab, root);
+            }
+            go.SetActive(true);
+            return go;
         }
 
         public void ReturnObjectToPool(GameObject go)

@@ -626,7 +626,6 @@ namespace LuaFramework
         /// </summary>
         public void ShowPanel(string name, bool isPop = false, Action<GameObject> compelete = null)
         {
-            RefreshPanelRecord(name);
             if (!_panelDic.ContainsKey(name))
             {
                 CreatePanel(name, isPop,null,(GameObject go) => {
@@ -637,6 +636,7 @@ namespace LuaFramework
             }
             else
             {
+                RefreshPanelRecord(name);
                 _panelDic[name].SetActive(true);
                 // Moving to last sibling draws the panel above its siblings on the same canvas.
                 _panelDic[name].GetComponent<RectTransform>().SetAsLastSibling();

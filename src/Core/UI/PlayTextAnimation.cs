@@ -64,6 +64,7 @@ namespace Core.UI
 				}
 				else
 				{
+					_txt.text = contentData;
 					if (action != null)
                     {
                         action.Invoke();
