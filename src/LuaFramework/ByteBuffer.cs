@@ -1,6 +1,6 @@
 using System;
-using System.Buffers.Binary;
 using System.IO;
+using System.Net;
 using System.Text;
 using LuaInterface;
 
@@ -42,21 +42,15 @@ namespace LuaFramework {
         // Takes int so both short and ushort values fit (HttpGM writes a ushort length); the low
         // 16 bits are written.
         public void WriteShort(int v) {
-            Span<byte> b = stackalloc byte[2];
-            BinaryPrimitives.WriteUInt16BigEndian(b, (ushort)v);
-            stream.Write(b);
+            WriteBytes(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)v)));
         }
 
         public void WriteInt(int v) {
-            Span<byte> b = stackalloc byte[4];
-            BinaryPrimitives.WriteInt32BigEndian(b, v);
-            stream.Write(b);
+            WriteBytes(BitConverter.GetBytes(IPAddress.HostToNetworkOrder(v)));
         }
 
         public void WriteLong(long v) {
-            Span<byte> b = stackalloc byte[8];
-            BinaryPrimitives.WriteInt64BigEndian(b, v);
-            stream.Write(b);
+            WriteBytes(BitConverter.GetBytes(IPAddress.HostToNetworkOrder(v)));
         }
 
         public void WriteFloat(float v) {
@@ -88,19 +82,19 @@ namespace LuaFramework {
         }
 
         public byte ReadByte() {
-            return Take(1)[0];
+            return ReadBytes(1)[0];
         }
 
         public short ReadShort() {
-            return BinaryPrimitives.ReadInt16BigEndian(Take(2));
+            return IPAddress.NetworkToHostOrder(BitConverter.ToInt16(ReadBytes(2), 0));
         }
 
         public int ReadInt() {
-            return BinaryPrimitives.ReadInt32BigEndian(Take(4));
+            return IPAddress.NetworkToHostOrder(BitConverter.ToInt32(ReadBytes(4), 0));
         }
 
         public long ReadLong() {
-            return BinaryPrimitives.ReadInt64BigEndian(Take(8));
+            return IPAddress.NetworkToHostOrder(BitConverter.ToInt64(ReadBytes(8), 0));
         }
 
         public float ReadFloat() {
@@ -111,23 +105,20 @@ namespace LuaFramework {
             return BitConverter.Int64BitsToDouble(ReadLong());
         }
 
-        public byte[] ReadBytes(int count) {
-            return Take(count).ToArray();
-        }
-
         public string ReadString() {
-            return Encoding.UTF8.GetString(Take((ushort)ReadShort()));
+            return Encoding.UTF8.GetString(ReadBytes((ushort)ReadShort()));
         }
 
         public LuaByteBuffer ReadBuffer() {
             return new LuaByteBuffer(ReadBytes((ushort)ReadShort()));
         }
 
-        ReadOnlySpan<byte> Take(int count) {
+        public byte[] ReadBytes(int count) {
             if (count < 0 || readPos + count > stream.Length) throw new EndOfStreamException("ByteBuffer: not enough data");
-            var span = new ReadOnlySpan<byte>(stream.GetBuffer(), readPos, count);
+            byte[] b = new byte[count];
+            Buffer.BlockCopy(stream.GetBuffer(), readPos, b, 0, count);
             readPos += count;
-            return span;
+            return b;
         }
     }
 

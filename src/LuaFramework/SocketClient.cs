@@ -1,5 +1,5 @@
 using System;
-using System.Buffers.Binary;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -88,7 +88,7 @@ namespace LuaFramework {
                 return;
             }
             try {
-                lock (sendLock) c.GetStream().Write(frame.ToBytes());
+                lock (sendLock) c.GetStream().Write(frame.ToBytes(), 0, rest.Length + 2);
             } catch (Exception e) {
                 Detach(c, ExceptionId, e);
             }
@@ -112,11 +112,13 @@ namespace LuaFramework {
                     length += n;
                     int start = 0;
                     while (length - start >= 2) {
-                        int size = BinaryPrimitives.ReadUInt16BigEndian(pending.AsSpan(start));
+                        int size = (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(pending, start));
                         if (size < 2) throw new InvalidOperationException("bad frame length " + size);
                         if (length - start < 2 + size) break;
-                        short id = BinaryPrimitives.ReadInt16BigEndian(pending.AsSpan(start + 2));
-                        Enqueue(id, new ByteBuffer(pending.AsSpan(start + 4, size - 2).ToArray()));
+                        short id = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(pending, start + 2));
+                        byte[] body = new byte[size - 2];
+                        Buffer.BlockCopy(pending, start + 4, body, 0, body.Length);
+                        Enqueue(id, new ByteBuffer(body));
                         start += 2 + size;
                     }
                     Buffer.BlockCopy(pending, start, pending, 0, length - start);
