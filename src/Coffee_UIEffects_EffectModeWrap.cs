@@ -1,3 +1,4 @@
+using System;
 using LuaInterface;
 
 public class Coffee_UIEffects_EffectModeWrap
@@ -5,6 +6,68 @@ public class Coffee_UIEffects_EffectModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(Coffee.UIEffects.EffectMode));
+		L.RegVar("None", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_None), null);
+		L.RegVar("Grayscale", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Grayscale), null);
+		L.RegVar("Sepia", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Sepia), null);
+		L.RegVar("Nega", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Nega), null);
+		L.RegVar("Pixel", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Pixel), null);
+		L.RegFunction("IntToEnum", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.IntToEnum));
 		L.EndEnum();
+		TypeTraits<Coffee.UIEffects.EffectMode>.Check = new Func<IntPtr, int, bool>(Coffee_UIEffects_EffectModeWrap.CheckType);
+		StackTraits<Coffee.UIEffects.EffectMode>.Push = new Action<IntPtr, Coffee.UIEffects.EffectMode>(Coffee_UIEffects_EffectModeWrap.Push);
+	}
+
+	private static void Push(IntPtr L, Coffee.UIEffects.EffectMode arg)
+	{
+		ToLua.Push(L, arg);
+	}
+
+	private static bool CheckType(IntPtr L, int pos)
+	{
+		return TypeChecker.CheckEnumType(typeof(Coffee.UIEffects.EffectMode), L, pos);
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_None(IntPtr L)
+	{
+		ToLua.Push(L, Coffee.UIEffects.EffectMode.None);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_Grayscale(IntPtr L)
+	{
+		ToLua.Push(L, Coffee.UIEffects.EffectMode.Grayscale);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_Sepia(IntPtr L)
+	{
+		ToLua.Push(L, Coffee.UIEffects.EffectMode.Sepia);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_Nega(IntPtr L)
+	{
+		ToLua.Push(L, Coffee.UIEffects.EffectMode.Nega);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_Pixel(IntPtr L)
+	{
+		ToLua.Push(L, Coffee.UIEffects.EffectMode.Pixel);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int IntToEnum(IntPtr L)
+	{
+		int num = (int)LuaDLL.lua_tonumber(L, 1);
+		Coffee.UIEffects.EffectMode mode = (Coffee.UIEffects.EffectMode)num;
+		ToLua.Push(L, mode);
+		return 1;
 	}
 }

@@ -58,6 +58,15 @@ public class LuaBridgeTests
     }
 
     [Fact]
+    public void LuaPassesAnEffectModeByName()
+    {
+        var lua = TestEnv.StartLua("function Gray(go) LuaFramework.Util.SetUIEffect(go, Coffee.UIEffects.EffectMode.Grayscale) end");
+        var effect = new GameObject("icon").AddComponent<Coffee.UIEffects.UIEffect>();
+        lua.CallFunction("Gray", effect.gameObject);
+        Assert.Equal(Coffee.UIEffects.EffectMode.Grayscale, effect.effectMode);
+    }
+
+    [Fact]
     public void BindBuildsTheModuleTree()
     {
         var lua = TestEnv.StartLua("T = {} function T.check(cam, box) return getmetatable(cam) == UnityEngine.Camera, " +

@@ -160,6 +160,13 @@ public class UiMeshTests
         Assert.Equal(new Vector3(50, 0, 0), V(vh, 0).position);
         Assert.Equal(new Vector3(40, 0, 0), V(vh, 1).position);
         Assert.Equal(-50f, V(vh, 36).position.x, 3);
+        Assert.True(V(vh, 1).uv0 == new Vector2(0.9f, 0.5f));
+
+        // a sprite on the right half of its texture
+        ring.sprite = Sprite.Create(new Texture2D(200, 100), new Rect(100, 0, 100, 100), Vector2.zero);
+        vh = ring.BuildMesh();
+        Assert.True(V(vh, 0).uv0 == new Vector2(1f, 0.5f));
+        Assert.True(V(vh, 36).uv0 == new Vector2(0.5f, 0.5f));
     }
 
     [Fact]
