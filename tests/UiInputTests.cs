@@ -211,4 +211,25 @@ public class UiInputTests
         UiTestKit.Send(go, ExecuteEvents.dragHandler, UiTestKit.Ptr(130));
         Assert.Equal(310f, model.localEulerAngles.y, 2);
     }
+
+    [Fact]
+    public void MouseClickOnColliderReachesLuaThroughRoleCamera()
+    {
+        var lua = TestEnv.StartLua("log = {}\nfunction Hook(box, ball)\n LuaFramework.LuaClick.Add(box, 'RoleCamera', function() log[#log + 1] = 'box' end)\n" +
+            " LuaFramework.LuaComponent.Add(ball, {New = function(c) return {OnClick = function(self) log[#log + 1] = 'ball' end} end})\nend");
+        var cam = new GameObject("cam") { tag = "RoleCamera" }.AddComponent<Camera>();
+        var box = new GameObject("box").AddComponent<BoxCollider>();
+        box.transform.position = new Vector3(0, 0, 10);
+        box.transform.localScale = new Vector3(2, 2, 2);
+        var ball = new GameObject("ball").AddComponent<SphereCollider>();
+        ball.transform.position = new Vector3(4, 0, 12);
+        lua.CallFunction("Hook", box.gameObject, ball.gameObject);
+        Host.RunFrame();
+        System.Action<Vector3> Click = p => { Input.mousePosition = p; Input.SetMouseButton(0, true); Host.RunFrame(); Input.SetMouseButton(0, false); Host.RunFrame(); };
+
+        Click(cam.WorldToScreenPoint(new Vector3(0.9f, 0.9f, 9)));
+        Click(cam.WorldToScreenPoint(ball.transform.position));
+        Click(cam.WorldToScreenPoint(new Vector3(2, 0, 10)));
+        Assert.Equal("box,ball", TestEnv.Lua(lua, "return table.concat(log, ',')")[0]);
+    }
 }
