@@ -1,6 +1,6 @@
 using System;
 using System.Security.Cryptography;
-using System.Text;
+using System.Text.RegularExpressions;
 
 namespace LuaFramework {
     public static class CryptoHelper {
@@ -8,12 +8,9 @@ namespace LuaFramework {
         // RSACryptoServiceProvider.FromXmlString reads. Public keys: SubjectPublicKeyInfo or PKCS#1;
         // private keys: PKCS#8 or PKCS#1.
         public static string PemToRSAKey(string pem, bool isPrivate) {
-            StringBuilder base64 = new StringBuilder();
-            foreach (string line in pem.Split('\n')) {
-                string l = line.Trim();
-                if (!l.StartsWith("-----")) base64.Append(l);
-            }
-            byte[] der = Convert.FromBase64String(base64.ToString());
+            // The BEGIN/END markers go wherever they stand (a key may come as one line); the
+            // base64 decoder skips the line breaks and spaces left.
+            byte[] der = Convert.FromBase64String(Regex.Replace(pem, "-----[^-]+-----", string.Empty));
             using (RSA rsa = RSA.Create()) {
                 int read;
                 try {

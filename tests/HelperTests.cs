@@ -29,6 +29,8 @@ chat:GetChatMessageCacheByUid(1001)
 return table.concat(BigChatCtrl.got, ';'), chat:IsHaveChatMessageCache(1002)");
         Assert.Equal("1001|1|text=hi=there;1001|2|text=yo", r[0]);
         Assert.Equal(false, r[1]);
+        // the same folder in every run
+        Assert.True(File.Exists(Util.DataPath + "7c4b842b1b310dd8731838d46f8f8199/1001"));
     }
 
     [Fact]

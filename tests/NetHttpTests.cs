@@ -228,7 +228,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         }
         string url = web.Url + "face.png";
         Assert.Equal(3, Load(url).sprite.texture.width);
-        Assert.True(File.Exists(Util.DataPath + "ImageCache/" + url.GetHashCode()));
+        Assert.True(File.Exists(Util.DataPath + "ImageCache/" + Util.md5(url)));
         Assert.Equal(2, Load(url).sprite.texture.height);
         Assert.Single(web.Got);
 
@@ -237,7 +237,7 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         TestEnv.Until(() => false, 300);
         Assert.Null(missing.sprite);
         Assert.Equal(2, web.Got.Count);
-        Assert.False(File.Exists(Util.DataPath + "ImageCache/" + (web.Url + "missing.png").GetHashCode()));
+        Assert.False(File.Exists(Util.DataPath + "ImageCache/" + Util.md5(web.Url + "missing.png")));
     }
 
     [Fact]

@@ -224,6 +224,10 @@ end");
             for (int i = 0; i < cipher.Length; i += 128)
                 plain.Append(Encoding.UTF8.GetString(rsa.Decrypt(cipher[i..(i + 128)], RSAEncryptionPadding.Pkcs1)));
             Assert.Equal(text, plain.ToString());
+
+            // a key written on one line with \n escapes
+            string oneLine = rsa.ExportSubjectPublicKeyInfoPem().Replace("\n", @"\n");
+            Assert.Equal("hi", Encoding.UTF8.GetString(rsa.Decrypt(Convert.FromBase64String(Util.GetRSAEnctrpt(oneLine, "hi")), RSAEncryptionPadding.Pkcs1)));
         }
     }
 

@@ -47,7 +47,7 @@ namespace LuaFramework
                 Directory.CreateDirectory(path);
             }
             //cache
-            if (!File.Exists(path + url.GetHashCode()))
+            if (!File.Exists(path + Util.md5(url)))
             {
                 if (gameObject.activeInHierarchy)
                 {
@@ -87,7 +87,7 @@ namespace LuaFramework
 
         private IEnumerator DownloadImage(string url, bool setNative)
         {
-            Debug.Log("downloading new image:" + (path + url.GetHashCode()));
+            Debug.Log("downloading new image:" + (path + Util.md5(url)));
             WWW www = new WWW(url);
             yield return www;
             if (www != null && string.IsNullOrEmpty(www.error))
@@ -95,14 +95,14 @@ namespace LuaFramework
                 Texture2D tex = www.texture;
 
                 byte[] pngData = tex.EncodeToPNG();
-                File.WriteAllBytes(path + url.GetHashCode(), pngData);
+                File.WriteAllBytes(path + Util.md5(url), pngData);
                 SetIconImage(tex, setNative);
             }
         }
 
         private IEnumerator LoadLocalImage(string url, bool setNative)
         {
-            string filePath = "File:///" + path + url.GetHashCode();
+            string filePath = "File:///" + path + Util.md5(url);
             Debug.Log("getting local image:" + filePath);
             WWW www = new WWW(filePath);
             yield return www;

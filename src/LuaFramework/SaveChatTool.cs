@@ -54,9 +54,9 @@ namespace LuaFramework
             get
             {
                 var paths = "ChatCache";
-                // string.GetHashCode is not guaranteed stable across runtimes or processes, so the
-                // directory name can change and earlier caches be missed.
-                int p = paths.GetHashCode();
+                // An md5 of the name, not string.GetHashCode, which differs from one process to
+                // the next, so every run finds the same directory.
+                string p = Util.md5(paths);
                 return Util.DataPath + p + "/";
             }
         }
