@@ -5,5 +5,5 @@ namespace LuaInterface
 {
     public static class LuaInjectionStation { }
 
-    public enum InjectType { None, After, Before, Replace }
+    public enum InjectType { }
 }

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
+    public enum QueueMode { }
+    public enum AnimationBlendMode { }
 
     public class TrackedReference { }
 
@@ -44,8 +44,6 @@ namespace UnityEngine
         List<string> clipNames = new List<string>();
         List<AnimationClip> clips = new List<AnimationClip>();
         [NonSerialized] List<AnimationState> st;
-        public AnimationClip clip;
-        public bool playAutomatically = true;
         public WrapMode wrapMode;
 
         List<AnimationState> states
@@ -79,14 +77,6 @@ namespace UnityEngine
         }
 
         public bool isPlaying => states.Exists(s => s.enabled);
-        public bool Play() => Play(PlayMode.StopSameLayer);
-        public bool Play(PlayMode mode)
-        {
-            if (clip == null) return false;
-            var s = states.Find(x => x.clip == clip);
-            if (s == null) { AddClip(clip, clip.name); s = this[clip.name]; }
-            return Play(s.name, mode);
-        }
         public bool Play(string name) => Play(name, PlayMode.StopSameLayer);
         // the state keeps its time and speed (callers set them before playing)
         public bool Play(string name, PlayMode mode)
@@ -99,7 +89,6 @@ namespace UnityEngine
             return true;
         }
 
-        void Start() { if (playAutomatically && clip != null) Play(); }
         void Update()
         {
             float dt = Time.deltaTime;

@@ -1,7 +1,7 @@
 // Stand-in for Unity's immediate-mode GUI (UnityEngine.GUI, GUIContent, GUIStyle, GUISkin): plain state, nothing drawn; controls return the value they were given. Not Unity's code.
 namespace UnityEngine
 {
-    public enum ScaleMode { StretchToFill = 0, ScaleAndCrop = 1, ScaleToFit = 2 }
+    public enum ScaleMode { }
 
     public class GUIContent { }
 
@@ -12,7 +12,7 @@ namespace UnityEngine
     public class GUI
     {
         public delegate void WindowFunction(int id);
-        public enum ToolbarButtonSize { Fixed = 0, FitToContents = 1 }
+        public enum ToolbarButtonSize { }
 
         static GUISkin s_Skin;
         static string focusedName = "";

@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public enum CameraClearFlags { }
 
     public class Camera : Behaviour
     {
@@ -75,7 +75,7 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 s) => ViewportPointToRay(ScreenToViewportPoint(s));
     }
 
-    public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3, Rectangle = 3, Disc = 4 }
+    public enum LightType { }
 
     public class Light : Behaviour { }
 
@@ -96,15 +96,8 @@ namespace UnityEngine
         public static Color ambientLight = new Color(0.2f, 0.2f, 0.2f), ambientSkyColor = new Color(0.2f, 0.2f, 0.2f), ambientEquatorColor = new Color(0.2f, 0.2f, 0.2f), ambientGroundColor = new Color(0.2f, 0.2f, 0.2f);
     }
 
-    // keys by Unity's numbering (the common part: nothing here reads keys)
-    public enum KeyCode
-    {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Pause = 19, Escape = 27, Space = 32,
-        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, Delete = 127,
-        UpArrow = 273, DownArrow, RightArrow, LeftArrow, Home = 278, End, PageUp, PageDown,
-        Mouse0 = 323, Mouse1, Mouse2
-    }
+    // the type alone: nothing here names or reads keys
+    public enum KeyCode { }
 
     public static class SleepTimeout { }
 }

@@ -95,7 +95,7 @@ namespace UnityEngine
 
     public class SkinnedMeshRenderer : Renderer { }
 
-    public enum BlendWeights { OneBone = 1, TwoBones = 2, FourBones = 4 }
+    public enum BlendWeights { }
 
     public class SpriteRenderer : Renderer
     {

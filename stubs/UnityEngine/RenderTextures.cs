@@ -6,10 +6,10 @@ using System.IO.Compression;
 
 namespace UnityEngine
 {
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, ETC_RGB4 = 34, ASTC_RGBA_4x4 = 54 }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, DefaultHDR = 9 }
-    public enum RenderTextureReadWrite { Default = 0, Linear = 1, sRGB = 2 }
-    public enum SpriteMeshType { FullRect = 0, Tight = 1 }
+    public enum TextureFormat { RGBA32 = 4 }
+    public enum RenderTextureFormat { Default = 7 }
+    public enum RenderTextureReadWrite { Linear = 1 }
+    public enum SpriteMeshType { Tight = 1 }
 
     public class Texture : Object
     {

@@ -113,7 +113,7 @@ namespace UnityEngine.UI
 
     public class ScrollRect : UIBehaviour
     {
-        public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
+        public enum MovementType { Unrestricted = 0, Elastic = 1 }
         [Serializable] public class ScrollRectEvent : UnityEvent<Vector2> { }
         [NonSerialized] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
         [NonSerialized] Vector2 lastPos;

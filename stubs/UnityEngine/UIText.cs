@@ -4,8 +4,8 @@ using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
-    public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-    public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
+    public enum HorizontalWrapMode { Wrap = 0 }
+    public enum VerticalWrapMode { Truncate = 0 }
 
     public class Font : Object
     {

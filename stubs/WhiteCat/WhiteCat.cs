@@ -14,7 +14,7 @@ namespace WhiteCat
 
 namespace WhiteCat.Tween
 {
-    public enum WrapMode { Once, Loop, PingPong }
+    public enum WrapMode { Once, Loop }
     // Manual: enabling resumes where it stopped; OnEnable: each enabling restarts from the start of the current direction.
     public enum PlayMode { Manual, OnEnable }
 

@@ -3,8 +3,8 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    public enum EaseType { linear, easeInQuad, easeOutQuad, easeInOutQuad, easeOutExpo }
-    public enum LoopType { none, loop, pingPong }
+    public enum EaseType { }
+    public enum LoopType { }
 
     Vector3 from, to;
     float time, elapsed;
