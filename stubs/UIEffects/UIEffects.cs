@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 
 namespace Coffee.UIEffects
 {
-    public enum EffectMode { None, Grayscale }
+    public enum EffectMode { None, Grayscale, Sepia, Nega, Pixel }
 
     public abstract class BaseMeshEffect : UIBehaviour { }
 
