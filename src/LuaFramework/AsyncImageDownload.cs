@@ -87,7 +87,8 @@ namespace LuaFramework
 
         private IEnumerator DownloadImage(string url, bool setNative)
         {
-            Debug.Log("downloading new image:" + (path + Util.md5(url)));
+            string file = path + Util.md5(url);
+            Debug.Log("downloading new image:" + file);
             WWW www = new WWW(url);
             yield return www;
             if (www != null && string.IsNullOrEmpty(www.error))
@@ -95,7 +96,7 @@ namespace LuaFramework
                 Texture2D tex = www.texture;
 
                 byte[] pngData = tex.EncodeToPNG();
-                File.WriteAllBytes(path + Util.md5(url), pngData);
+                File.WriteAllBytes(file, pngData);
                 SetIconImage(tex, setNative);
             }
         }

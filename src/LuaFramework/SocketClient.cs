@@ -88,7 +88,8 @@ namespace LuaFramework {
                 return;
             }
             try {
-                lock (sendLock) c.GetStream().Write(frame.ToBytes(), 0, rest.Length + 2);
+                byte[] bytes = frame.ToBytes();
+                lock (sendLock) c.GetStream().Write(bytes, 0, bytes.Length);
             } catch (Exception e) {
                 Detach(c, ExceptionId, e);
             }

@@ -28,12 +28,12 @@ namespace UnityKit.UI.Image
             Sprite s = overrideSprite;
             Rect uv = s == null ? new Rect(0, 0, 1, 1) : new Rect(s.rect.x / s.texture.width, s.rect.y / s.texture.height,
                 s.rect.width / s.texture.width, s.rect.height / s.texture.height);
-            Vector2 UV(Vector2 p) => new Vector2(uv.x + (p.x - r.x) / r.width * uv.width, uv.y + (p.y - r.y) / r.height * uv.height);
+            void AddVert(Vector2 p) => vh.AddVert(p, color, new Vector2(uv.x + (p.x - r.x) / r.width * uv.width, uv.y + (p.y - r.y) / r.height * uv.height));
             for (int i = 0; i <= count; i++)
             {
                 Vector2 dir = new Vector2(Mathf.Cos(i * step), Mathf.Sin(i * step));
-                vh.AddVert(r.center + dir * outer, color, UV(r.center + dir * outer));
-                vh.AddVert(r.center + dir * inner, color, UV(r.center + dir * inner));
+                AddVert(r.center + dir * outer);
+                AddVert(r.center + dir * inner);
                 if (i > 0)
                 {
                     int v = i * 2;
