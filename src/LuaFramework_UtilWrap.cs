@@ -551,7 +551,7 @@ public class LuaFramework_UtilWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			string arg0 = ToLua.CheckString(L, 1);
-			int o = LuaFramework.Util.ParseTicksByString(arg0);
+			long o = LuaFramework.Util.ParseTicksByString(arg0);
 			LuaDLL.lua_pushinteger(L, o);
 			return 1;
 		}

@@ -238,6 +238,23 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         Assert.Null(missing.sprite);
         Assert.Equal(2, web.Got.Count);
         Assert.False(File.Exists(Util.DataPath + "ImageCache/" + Util.md5(web.Url + "missing.png")));
+
+        // a new url for an item still loading the last one: the new image stays, the one it
+        // replaces is freed
+        byte[] wide = new Texture2D(5, 4).EncodeToPNG();
+        using var slow = new LocalWeb((line, n) => { if (line.Contains("slow")) Thread.Sleep(300); return (200, line.Contains("slow") ? png : wide); });
+        var item = new GameObject("item").AddComponent<Image>();
+        AsyncImageDownload.LoadImageAsync(slow.Url + "slow.png", item.gameObject);
+        Host.RunFrame();
+        AsyncImageDownload.LoadImageAsync(slow.Url + "fast.png", item.gameObject);
+        TestEnv.Until(() => item.sprite != null);
+        TestEnv.Until(() => false, 600);
+        Texture2D fast = item.sprite.texture;
+        Assert.Equal(5, fast.width);
+        AsyncImageDownload.LoadImageAsync(url, item.gameObject);
+        TestEnv.Until(() => item.sprite != null && item.sprite.texture != fast);
+        Host.RunFrame();
+        Assert.True(fast == null);
     }
 
     [Fact]

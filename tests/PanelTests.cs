@@ -163,6 +163,43 @@ function Bind(l, b) lb, btn = l, b lb:AddClick(btn, function(go) clicked = go en
         Run("panelMgr:ShowPanel('Bag')");
         Assert.Equal("Bag.OnShow", Log());
         Assert.True(canvas.Find("BagPanel").gameObject.activeSelf);
+
+        // creating a preloaded panel shows it on top
+        Run("panelMgr:CreatePanel('Shop', false, nil, nil)");
+        Host.RunFrames(2);
+        Assert.Equal("Shop.OnShow Shop.UpdateView", Log());
+        Transform shop = canvas.Find("ShopPanel");
+        Assert.True(shop.gameObject.activeSelf);
+        Assert.Equal(canvas.childCount - 1, shop.GetSiblingIndex());
+    }
+
+    [Fact]
+    public void ShowingAPanelDuringItsCloseOrHideAnimationKeepsItUp()
+    {
+        Start();
+        GameObject bag = CreateBag();
+        Animation anim = bag.AddComponent<Animation>();
+        anim.AddClip(new AnimationClip { length = 0.3f }, "ViewClose");
+        anim.AddClip(new AnimationClip { length = 0.3f }, "ViewOpen");
+        Log();
+        Run("panelMgr:ClosePanel('Bag')");
+        Host.RunFrames(2);
+        Run("panelMgr:ShowPanel('Bag')");
+        Host.RunFrames(20);
+        Assert.True(bag != null && bag.activeSelf);
+        Assert.Equal(true, Run("return panelMgr:IsShowPanel('Bag')"));
+
+        Run("panelMgr:HidePanel('Bag')");
+        Host.RunFrames(2);
+        Run("panelMgr:ShowPanel('Bag')");
+        Host.RunFrames(20);
+        Assert.True(bag.activeSelf);
+        Assert.Equal("Bag.OnShow Bag.OnShow", Log());
+
+        Run("panelMgr:HidePanel('Bag')");
+        Host.RunFrames(20);
+        Assert.False(bag.activeSelf);
+        Assert.Equal("Bag.OnHide", Log());
     }
 
     [Fact]

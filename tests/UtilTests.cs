@@ -32,6 +32,7 @@ public class UtilTests
         Assert.Equal(new DateTime(1, 1, 1, 0, 1, 30), Util.FormatDateSpan(1000090000, 1000000000));
         Assert.Equal(90, Util.GetSecondsByString("2030-05-01 10:01:30", "2030-05-01 10:00:00"));
         Assert.Equal(-90, Util.GetSecondsByString("2030-05-01 10:00:00", "2030-05-01 10:01:30"));
+        Assert.Equal(new DateTime(2030, 5, 1, 10, 1, 30).Ticks / 10000, Util.ParseTicksByString("2030-5-1 10:1:30"));
         Assert.Equal(86400, Util.TotalSeconds(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc)));
         Assert.InRange(Util.GetTime() - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), -5000, 5000);
     }
@@ -91,20 +92,33 @@ end");
     }
 
     [Fact]
-    public void SpineHelperCallsLuaWhenDone()
+    public void SpineHelperCallsLuaOnceWhenDone()
     {
         var lua = TestEnv.StartLua(@"
-function Play(spine)
-  LuaFramework.Util.PlaySpineGraphic(spine, 'win', false, function() won = true end)
+function Play(spine, loop)
+  LuaFramework.Util.PlaySpineGraphic(spine, 'win', loop, function() won = (won or 0) + 1 end)
 end");
         var go = new GameObject("view");
         var spine = go.AddComponent<Spine.Unity.SkeletonGraphic>();
         spine.animationDurations["win"] = 0.5f;
-        lua.CallFunction("Play", go);
+        lua.CallFunction("Play", go, false);
         Host.RunFrames(5);
         Assert.Null(TestEnv.Lua(lua, "return won")[0]);
         Host.RunFrames(15);
-        Assert.Equal(true, TestEnv.Lua(lua, "return won")[0]);
+        Assert.Equal(1.0, TestEnv.Lua(lua, "return won")[0]);
+
+        // a looping animation calls back at its first loop only, with no error at the later ones
+        var errors = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Exception) errors.Add(text); };
+        Application.logMessageReceived += onLog;
+        try
+        {
+            lua.CallFunction("Play", go, true);
+            Host.RunFrames(60);
+        }
+        finally { Application.logMessageReceived -= onLog; }
+        Assert.Equal(2.0, TestEnv.Lua(lua, "return won")[0]);
+        Assert.Empty(errors);
     }
 
     [Fact]
@@ -132,10 +146,19 @@ end");
             Assert.False(img.activeSelf);
             Assert.Equal(new Vector2(300, 400), (Vector2)img.transform.position);
         }
+
+        // under a content away from the origin the images still spread around the start
+        content.transform.position = new Vector3(500, 0, 0);
+        foreach (var img in images) img.SetActive(true);
+        Util.FlyItems(content, from, new Vector2(300, 400), null, 0.1f, 100f);
+        Host.RunFrames(5);
+        Vector3 second = images[1].transform.position;
+        Assert.InRange(second.x, 100 + 100 * Mathf.Cos(60 * Mathf.Deg2Rad) - 2, 100 + 100 * Mathf.Cos(60 * Mathf.Deg2Rad) + 2);
+        Assert.InRange(second.y, 50 + 100 * Mathf.Sin(60 * Mathf.Deg2Rad) - 2, 50 + 100 * Mathf.Sin(60 * Mathf.Deg2Rad) + 2);
     }
 
     [Fact]
-    public void World3ToUIFollowsTheRoleAndUICameras()
+    public void WorldToUIHelpersFollowTheCameras()
     {
         TestEnv.Reset();
         var role = new GameObject("role") { tag = "RoleCamera" };
@@ -153,6 +176,20 @@ end");
         Assert.Equal(k, p.x, 3);
         Assert.Equal(2 * k, p.y, 3);
         Assert.Equal(0f, p.z);
+
+        // a world point in the pop-up canvas's space goes through the main camera's screen
+        var main = new GameObject("main") { tag = "MainCamera" };
+        Camera mainCam = main.AddComponent<Camera>();
+        main.transform.position = new Vector3(0, 0, -10);
+        var pop = new GameObject("pop", typeof(RectTransform)) { tag = "PopCanvas" };
+        pop.AddComponent<Canvas>();
+        pop.transform.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+        var point = new GameObject("point");
+        point.transform.position = new Vector3(1, 2, 0);
+        Vector3 screen = mainCam.WorldToScreenPoint(point.transform.position);
+        Vector2 local = Util.WorldToScreenPoint(point.transform);
+        Assert.Equal(screen.x - Screen.width / 2f, local.x, 3);
+        Assert.Equal(screen.y - Screen.height / 2f, local.y, 3);
     }
 
     [Fact]

@@ -8,6 +8,8 @@ namespace LuaFramework
 {
     public class AsyncImageDownload : MonoBehaviour
     {
+        private Sprite loadedSprite;
+
         public static void LoadImageAsync(string url,GameObject item, bool setNative = true)
         {
             if (string.IsNullOrEmpty(url))
@@ -46,6 +48,8 @@ namespace LuaFramework
             {
                 Directory.CreateDirectory(path);
             }
+            // A load still running for an earlier url must not finish after this one.
+            StopAllCoroutines();
             //cache
             if (!File.Exists(path + Util.md5(url)))
             {
@@ -69,6 +73,13 @@ namespace LuaFramework
             Image img = gameObject.GetComponent<Image>();
             UnityKit.UI.Image.BaseImage cimg = gameObject.GetComponent<UnityKit.UI.Image.BaseImage>();
             SpriteRenderer spr = gameObject.GetComponent<SpriteRenderer>();
+            // The image shown before is freed, so reloading an item keeps one sprite and texture.
+            if (loadedSprite != null)
+            {
+                Destroy(loadedSprite.texture);
+                Destroy(loadedSprite);
+            }
+            loadedSprite = sprite;
             if (img != null)
             {
                 img.sprite = sprite;
@@ -99,6 +110,7 @@ namespace LuaFramework
                 File.WriteAllBytes(file, pngData);
                 SetIconImage(tex, setNative);
             }
+            www.Dispose();
         }
 
         private IEnumerator LoadLocalImage(string url, bool setNative)
@@ -107,8 +119,16 @@ namespace LuaFramework
             Debug.Log("getting local image:" + filePath);
             WWW www = new WWW(filePath);
             yield return www;
+            // A cache file that can't be read is fetched again.
+            if (!string.IsNullOrEmpty(www.error))
+            {
+                www.Dispose();
+                StartCoroutine(DownloadImage(url, setNative));
+                yield break;
+            }
             Texture2D tex = www.texture;
             SetIconImage(tex, setNative);
+            www.Dispose();
         }
 
         public string path

@@ -137,6 +137,8 @@ namespace LuaFramework {
         protected void OnDestroy() {
             // Handlers are disposed before the Lua OnDestroy calls.
             ClearClick();
+            foreach (LuaFunction func in longPressEvent.Values) func.Dispose();
+            longPressEvent.Clear();
             // For example, "LoginPanel" unloads "login.unity3d". The name then becomes "Login",
             // and LoginPanel.OnDestroy and LoginCtrl.OnDestroy are called.
             string lower_name = name.ToLower().Replace("panel", string.Empty);

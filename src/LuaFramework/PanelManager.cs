@@ -25,6 +25,11 @@ namespace LuaFramework
 
         private Dictionary<string, GameObject> _guidePanelDic = new Dictionary<string, GameObject>();
 
+        // Panels whose close or hide animation is playing; showing one again (FadeIn) takes it out
+        // of both, so the close or hide is not finished after the animation.
+        private HashSet<GameObject> _closingPanels = new HashSet<GameObject>();
+        private HashSet<GameObject> _hidingPanels = new HashSet<GameObject>();
+
         private Transform Parent
         {
             get
@@ -143,6 +148,8 @@ namespace LuaFramework
                     }
                 }
                 else {
+                    _panelDic[name].SetActive(true);
+                    _panelDic[name].GetComponent<RectTransform>().SetAsLastSibling();
                     if (prefabFinish != null) {
                         prefabFinish(_panelDic[name]);
                     }
@@ -169,6 +176,7 @@ namespace LuaFramework
                 GameObject panel = _panelDic[name];
                 // Removal is deferred until the close animation ends, so the name stays in the
                 // dictionary meanwhile and IsHavePanel still returns true.
+                _closingPanels.Add(panel);
                 StartCoroutine(ClosePanelForFade(name, panel));
             }
         }
@@ -204,6 +212,10 @@ namespace LuaFramework
                     // the next frame.
                     yield return new int();
                 }
+            }
+            if (!_closingPanels.Remove(obj))
+            {
+                yield break;
             }
 
             if (_panelDic.ContainsKey(name))
@@ -681,8 +693,11 @@ namespace LuaFramework
             {
                 yield return new int();
             }
-            Util.CallMethod(name + "Ctrl", "OnHide", panel);
-            panel.SetActive(false);
+            if (_hidingPanels.Remove(panel))
+            {
+                Util.CallMethod(name + "Ctrl", "OnHide", panel);
+                panel.SetActive(false);
+            }
             if (func != null)
             {
                 func.Call();
@@ -693,6 +708,8 @@ namespace LuaFramework
 
         void FadeIn (GameObject panel) 
         {
+            _closingPanels.Remove(panel);
+            _hidingPanels.Remove(panel);
             StartCoroutine (EnterPanel (panel));    
         }
 
@@ -726,6 +743,7 @@ namespace LuaFramework
                 Animation anim = panel.GetComponent<Animation>();
                 if (anim != null && anim.enabled && anim.GetClip("ViewClose") != null)
                 {
+                     _hidingPanels.Add(panel);
                      StartCoroutine(FadeOut(name, panel, anim, func));
                 }
                 else

@@ -100,15 +100,14 @@ namespace LuaFramework
                 sbValue.Append("\n");
             }
 
-            // The file is named by the hash of the uid, so two uids with equal hashes share a
-            // file.
-            if (File.Exists(path + uid.GetHashCode()))
+            // The file is named by the uid itself, so every uid has a file of its own.
+            if (File.Exists(path + uid))
             {
-                File.Delete(path + uid.GetHashCode());
+                File.Delete(path + uid);
             }
 
             // The file is rewritten in full each time, so it holds only the table passed last.
-            using (FileStream fileStream = File.Create(path + uid.GetHashCode()))
+            using (FileStream fileStream = File.Create(path + uid))
             {
                 byte[] fileBuffer = Encoding.UTF8.GetBytes(sbValue.ToString());
                 fileStream.Write(fileBuffer, 0, fileBuffer.Length);
@@ -120,7 +119,7 @@ namespace LuaFramework
 
         public bool IsHaveChatMessageCache(long uid)
         {
-            if(File.Exists(path + uid.GetHashCode()))
+            if(File.Exists(path + uid))
             {
                 return true;
             }
@@ -130,9 +129,9 @@ namespace LuaFramework
         public void DeleteChatMessage(long uid)
         {
             Debug.LogWarning("---->>> DeleteChatMessage");
-            if (File.Exists(path + uid.GetHashCode()))
+            if (File.Exists(path + uid))
             {
-                File.Delete(path + uid.GetHashCode());
+                File.Delete(path + uid);
             }
         }
         
@@ -144,7 +143,7 @@ namespace LuaFramework
         public void GetChatMessageCacheByUid(long uid)
         {
             Debug.LogWarning("------>>> GetChatMessageCacheByUid");
-            if (!File.Exists(path + uid.GetHashCode()))
+            if (!File.Exists(path + uid))
             {
                 return;
             }
@@ -152,7 +151,7 @@ namespace LuaFramework
             List<string> key = new List<string>();
             List<string> value = new List<string>();
             string bSelf = string.Empty;
-            using (StreamReader reader = File.OpenText(path + uid.GetHashCode()))
+            using (StreamReader reader = File.OpenText(path + uid))
             {
                 string content = string.Empty;
                 while ((content = reader.ReadLine()) != null)

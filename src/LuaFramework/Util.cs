@@ -226,6 +226,7 @@ namespace LuaFramework
             Texture2D t2 = DeCompress(texture);
 
             byte[] by = t2.EncodeToJPG();
+            UnityEngine.Object.Destroy(t2);
 
             Debug.LogError("==========GetByteBySprite==========" + by);
 
@@ -239,6 +240,7 @@ namespace LuaFramework
             Texture2D texture = UnityEngine.Resources.Load<Texture2D>("shred");
             Texture2D t2 = DeCompress(texture);
             byte[] by = t2.EncodeToJPG();
+            UnityEngine.Object.Destroy(t2);
             return by;
         }
 
@@ -280,7 +282,7 @@ namespace LuaFramework
         /// </summary>
         /// <param name="time"></param>
         /// <returns></returns>
-        public static int ParseTicksByString(string time)
+        public static long ParseTicksByString(string time)
         {
                 // Expects "y-M-d H:m:s", with one space between date and time, dashes in the date
                 // and colons in the time. Any other shape throws on the index or on int.Parse.
@@ -295,7 +297,7 @@ namespace LuaFramework
                 int s = int.Parse(time3[2]);
                 DateTime dt = new DateTime(y1, M1, d1, h, m, s);
                 LogError(dt.Ticks.ToString());
-                return ((int)dt.Ticks) / 10000;
+                return dt.Ticks / 10000;
         }
 
         /// <summary>
@@ -708,9 +710,11 @@ namespace LuaFramework
             Spine.Unity.SkeletonGraphic sStatus = go.GetComponent<Spine.Unity.SkeletonGraphic>();
 
 
-            // Track 0 is replaced by the new animation. The Lua function is called once and then
+            // Track 0 is replaced by the new animation. The Lua function is called once, at the
+            // first completion (a looping animation completes again on every loop), and then
             // disposed, and func must not be null.
             sStatus.AnimationState.SetAnimation(0, name, loop).Complete += delegate {
+                if (func == null) return;
                 func.Call();
                 func.Dispose();
                 func = null;
@@ -1536,6 +1540,7 @@ namespace LuaFramework
             List<RaycastResult> list = new List<RaycastResult>();
             foreach (var gr in grs)
             {
+                list.Clear();
                 gr.Raycast(eventData, list);
                 if (list.Count > 0)
                 {
@@ -2487,7 +2492,7 @@ namespace LuaFramework
                 // Each image first spreads to a point on a circle of the given radius around
                 // curItem, then flies to p2 and is hidden. angle starts at curAngle and grows by
                 // speed degrees per image: 0, 60, 120, … for the defaults.
-                item.transform.DOLocalMove(new Vector3(x, y, 0), spreadTime).
+                item.transform.DOMove(new Vector3(x, y, 0), spreadTime).
                     OnComplete(() =>
                     {
                         item.transform.DOMove(p2, moveTime).OnComplete(() =>
@@ -2521,7 +2526,7 @@ namespace LuaFramework
 
             Canvas parent = GameObject.FindGameObjectWithTag("PopCanvas").GetComponent<UnityEngine.Canvas>();
             //世界坐标到屏幕坐标转换，屏幕转换到局部UI坐标，和自定义转换函数很像；
-            Vector3 movePos = UnityEngine.Camera.main.ScreenToWorldPoint(trans.position);
+            Vector3 movePos = UnityEngine.Camera.main.WorldToScreenPoint(trans.position);
             Vector3 localPos = parent.transform.InverseTransformPoint(movePos);
 
             return localPos;

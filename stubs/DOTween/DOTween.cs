@@ -28,29 +28,25 @@ namespace DG.Tweening
     public class Tweener : Tween
     {
         Vector3 from, to;
-        bool local;
 
-        internal Tweener(Transform target, Vector3 to, float duration, bool local)
+        internal Tweener(Transform target, Vector3 to, float duration)
         {
             this.target = target;
             this.to = to;
             this.duration = duration;
-            this.local = local;
-            from = local ? target.localPosition : target.position;
+            from = target.position;
             TweenRunner.Add(this);
         }
 
         internal override void Apply(float f)
         {
-            Vector3 v = from + (to - from) * f;
-            if (local) target.localPosition = v; else target.position = v;
+            target.position = from + (to - from) * f;
         }
     }
 
     public static class ShortcutExtensions
     {
-        public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration) { return new Tweener(target, endValue, duration, true); }
-        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration) { return new Tweener(target, endValue, duration, false); }
+        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration) { return new Tweener(target, endValue, duration); }
     }
 
     public static class TweenSettingsExtensions
