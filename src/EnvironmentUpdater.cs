@@ -17,6 +17,13 @@ public class EnvironmentUpdater : MonoBehaviour {
         }
     }
 
+    // An updater already in the scene becomes the instance, so no second one is made.
+    void Awake() {
+        if (_instance == null) {
+            _instance = this;
+        }
+    }
+
     public Color groundGradient;//地面环境光的渐变颜色
     public Color equatorGradient;//赤道环境光的渐变颜色
     public Color skyGradient;//天空环境光的渐变颜色

@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using UnityEngine;
 
 public class GameSettingUtils {
@@ -205,7 +208,7 @@ public class GameSettingUtils {
     {
         PlayerPrefs.SetInt(LAST_LOGIN_TYPE, type);
         PlayerPrefs.SetString(LAST_ACCOUNT, account);
-        PlayerPrefs.SetString(LAST_PASSWORD, password);
+        PlayerPrefs.SetString(LAST_PASSWORD, EncryptPassword(password));
     }
 
     public static int GetLastLoginType()
@@ -220,6 +223,45 @@ public class GameSettingUtils {
 
     public static string GetLastLoginPassword()
     {
-        return PlayerPrefs.GetString(LAST_PASSWORD, string.Empty);
+        return DecryptPassword(PlayerPrefs.GetString(LAST_PASSWORD, string.Empty));
+    }
+
+    // AES with a key from the device id; stored as Base64 of the random IV followed by the cipher text.
+    static Aes DeviceAes()
+    {
+        Aes aes = Aes.Create();
+        using (SHA256 sha = SHA256.Create())
+            aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes(SystemInfo.deviceUniqueIdentifier));
+        return aes;
+    }
+
+    static string EncryptPassword(string password)
+    {
+        using (Aes aes = DeviceAes())
+        using (ICryptoTransform encryptor = aes.CreateEncryptor())
+        {
+            byte[] plain = Encoding.UTF8.GetBytes(password);
+            byte[] cipher = encryptor.TransformFinalBlock(plain, 0, plain.Length);
+            byte[] stored = new byte[aes.IV.Length + cipher.Length];
+            aes.IV.CopyTo(stored, 0);
+            cipher.CopyTo(stored, aes.IV.Length);
+            return Convert.ToBase64String(stored);
+        }
+    }
+
+    // A value that does not decrypt was stored as plain text by an earlier build and is returned as it is.
+    static string DecryptPassword(string stored)
+    {
+        try
+        {
+            byte[] data = Convert.FromBase64String(stored);
+            using (Aes aes = DeviceAes())
+            using (ICryptoTransform decryptor = aes.CreateDecryptor(aes.Key, new ArraySegment<byte>(data, 0, 16).ToArray()))
+                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 16, data.Length - 16));
+        }
+        catch (Exception e) when (e is FormatException || e is ArgumentException || e is CryptographicException)
+        {
+            return stored;
+        }
     }
 }

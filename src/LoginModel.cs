@@ -400,7 +400,7 @@ public static class LoginModel
     public static string JoinCommonValue(string content)
     {
         string timeJoin = string.Format("{0}={1}", "t", Util.GetTimeStamp());
-        string joinKey = string.Format("{0}={1}", "clientinfo", GetClientInfo());
+        string joinKey = string.Format("{0}={1}", "clientinfo", System.Uri.EscapeDataString(GetClientInfo()));
 
         // Appends directly, so content must be empty or already end with "&".
         return content + timeJoin + "&" + joinKey;
@@ -411,28 +411,14 @@ public static class LoginModel
         string password = PlayerPrefs.GetString(ANONYMOUS_PASSWORD, string.Empty);
         if (password.Length <= 0)
         {
-            string acount = GetAnonymousAcount();
-            // SHA1 gives 40 hex digits once dashes are removed; only the last 8 are kept and
-            // hashed again.
-            string sha1Result = System.BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(acount))).ToLower();
-            sha1Result = sha1Result.Replace("-", string.Empty);
-
-            sha1Result = sha1Result.Substring(sha1Result.Length - 8);
-
-            string sha1Result2 = System.BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(sha1Result))).ToLower();
-            sha1Result2 = sha1Result2.Replace("-", string.Empty);
-
-            sha1Result2 = sha1Result2.Substring(sha1Result2.Length - 4);
-
-            string timestamp = Util.GetTimeStamp();
-            // The timestamp must have at least 4 characters, or Substring throws.
-            timestamp = timestamp.Substring(timestamp.Length - 4);
-
-            // Always 8 characters. For example, a second hash ending "a3f0" and a timestamp ending
-            // "5678" give "a3f05678". The timestamp part changes between calls until
-            // SetAnonymouseACount stores the result.
-            password = sha1Result2 + timestamp;
-            password = password.ToLower();
+            // 8 lowercase hex digits from a cryptographic random source. They change between calls
+            // until SetAnonymouseACount stores the result.
+            byte[] random = new byte[4];
+            using (System.Security.Cryptography.RandomNumberGenerator rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+            {
+                rng.GetBytes(random);
+            }
+            password = System.BitConverter.ToString(random).Replace("-", string.Empty).ToLower();
         }
 
         Debug.LogWarning("GetAnonymousPassword");

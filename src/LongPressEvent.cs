@@ -52,8 +52,11 @@ public class LongPressEvent : MonoBehaviour, IPointerDownHandler, IPointerUpHand
     public static void RemoveLongPress(GameObject go)
     {
         LongPressEvent longPress = go.GetComponent<LongPressEvent>();
-        // Throws if the object has no LongPressEvent; pressCallback listeners are kept.
-        longPress.longPressCallback.RemoveAllListeners();
+        // Does nothing if the object has no LongPressEvent; pressCallback listeners are kept.
+        if (longPress != null)
+        {
+            longPress.longPressCallback.RemoveAllListeners();
+        }
     }
 
     public void OnPointerDown(PointerEventData eventData)

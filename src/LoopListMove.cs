@@ -20,6 +20,11 @@ public class LoopListMove : MonoBehaviour
         content = scrollRect.content;
     }
 
+    void OnDestroy()
+    {
+        centerOnChild.OnCenterMoved -= CenterOnChildOnOnCenterMoved;
+    }
+
     void CenterOnChildOnOnCenterMoved()
     {
     }

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.Networking;
 using System.Collections;
+using System.Globalization;
 
 /// <summary>
 /// 手机定位信息获取
@@ -64,6 +65,7 @@ public class PhoneLocationUtil : MonoBehaviour {
 		// reported as a timeout.
 		if (maxWait < 1) {
 			print ("Timed out");
+			Input.location.Stop ();
 			if(callback != null){
 				callback((int)PhoneLocationState.TimeOut + slicingString);
 			}
@@ -72,6 +74,7 @@ public class PhoneLocationUtil : MonoBehaviour {
 
 		if (Input.location.status == LocationServiceStatus.Failed) {
 			print ("Unable to determine device location");
+			Input.location.Stop ();
 			if(callback != null){
 				callback((int)PhoneLocationState.Error + slicingString);
 			}
@@ -80,7 +83,7 @@ public class PhoneLocationUtil : MonoBehaviour {
 		} else {
 			print ("Location: " + Input.location.lastData.latitude + " " + Input.location.lastData.longitude + " " + Input.location.lastData.altitude + " " + Input.location.lastData.horizontalAccuracy + " " + Input.location.lastData.timestamp);
 			// Longitude comes first, e.g. "116.48,39.99", because the lookup takes "lng,lat".
-			string LngLatStr = Input.location.lastData.longitude + "," + Input.location.lastData.latitude;
+			string LngLatStr = Input.location.lastData.longitude.ToString(CultureInfo.InvariantCulture) + "," + Input.location.lastData.latitude.ToString(CultureInfo.InvariantCulture);
 			Debug.Log("GPS定位信息：" + LngLatStr);
 
 			// Success is reported later by RealGet, after the lookup returns, not here.
@@ -100,7 +103,7 @@ public class PhoneLocationUtil : MonoBehaviour {
 
 		// The coordinate string goes into the query as given, so its formatting must already match
 		// "lng,lat".
-		string url = string.Format("http://restapi.amap.com/v3/geocode/regeo?key={0}&location={1}", key, LngLatStr);
+		string url = string.Format("https://restapi.amap.com/v3/geocode/regeo?key={0}&location={1}", key, LngLatStr);
 
 		StartCoroutine(RealGet(url, callback));
 	}
@@ -129,5 +132,7 @@ public class PhoneLocationUtil : MonoBehaviour {
 				callback((int)PhoneLocationState.Success + slicingString + webRequest.downloadHandler.text);
 			}
 		}
+
+		webRequest.Dispose();
 	}
 }

@@ -61,6 +61,14 @@ public class PoolCenterOnChild : MonoBehaviour, IEndDragHandler,IDragHandler
         }
     }
 
+    void OnDestroy()
+    {
+        if (poolScroll != null)
+        {
+            poolScroll.ActionOnRefillCells -= Refresh;
+        }
+    }
+
     void Refresh(int count)
     {
         childCount = count;

@@ -49,8 +49,9 @@ public class UIHelper
         string updatedText = value;
         if (value.Length > charactersVisible) {
             // Keeps one character fewer than fit, so the text plus the ellipsis stays within the
-            // visible count. For example, 15 chars with 10 visible gives 9 + "…".
-            updatedText = value.Substring(0, charactersVisible - 1);
+            // visible count. For example, 15 chars with 10 visible gives 9 + "…"; with none visible
+            // only "…" is left.
+            updatedText = value.Substring(0, Mathf.Max(charactersVisible - 1, 0));
             updatedText += "…";                    
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using LuaFramework;
@@ -53,6 +54,7 @@ return table.concat(BigChatCtrl.got, ';'), chat:IsHaveChatMessageCache(1002)");
         TestEnv.Reset();
         Assert.Equal(0.5f, GameSettingUtils.GetBgmSoundValue());
         Assert.Equal(1, GameSettingUtils.GetIsOpenVibrate());
+        GameSettingUtils.SaveLastAccount(1, "neo", "s3cret+pw");
         GameSettingUtils.SaveSettingValue(false, true, 0.25f, 0.75f, 0.1f);
         GameSettingUtils.SaveRoomId(7);
         PlayerPrefs.DropCache();
@@ -61,6 +63,8 @@ return table.concat(BigChatCtrl.got, ';'), chat:IsHaveChatMessageCache(1002)");
         Assert.Equal(0.25f, GameSettingUtils.GetBgmSoundValue());
         Assert.Equal(0.75f, GameSettingUtils.GetEffectSoundValue());
         Assert.Equal(7, GameSettingUtils.GetRoomId());
+        Assert.Equal("s3cret+pw", GameSettingUtils.GetLastLoginPassword());
+        Assert.DoesNotContain("s3cret", PlayerPrefs.GetString("lastPassword", ""));
     }
 
     [Fact]
@@ -102,6 +106,8 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, LoginModel.GetAnonymousAcount());
         string pw = LoginModel.GetAnonymousPassword();
         Assert.Matches("^[0-9a-f]{8}$", pw);
+        // nothing stored: each call draws anew, with nothing taken from the device id
+        Assert.NotEqual(1, Enumerable.Range(0, 4).Select(i => LoginModel.GetAnonymousPassword().Substring(0, 4)).Distinct().Count());
         LoginModel.SetAnonymouseACount("guest42", pw);
         Assert.Equal("guest42", LoginModel.GetAnonymousAcount());
         Assert.Equal(pw, LoginModel.GetAnonymousPassword());
@@ -121,6 +127,9 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         Assert.Equal("20098", d["gssid"]);
         Assert.Equal(0, Convert.FromBase64String(d["clientinfo"]).Length % 128);
         Assert.False(LoginModel.SplicingContent(3, "a@b.com", 3, 3).ContainsKey("gssid"));
+        string info = LoginModel.JoinCommonValue("a=1&").Split("&clientinfo=")[1];
+        Assert.DoesNotMatch("[+/=]", info);
+        Assert.Equal(0, Convert.FromBase64String(Uri.UnescapeDataString(info)).Length % 128);
     }
 
     [Fact]
@@ -180,6 +189,9 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         Assert.Equal("abcdefghi…", text.text);
         UIHelper.SetTextWithEllipsis(text, "abc");
         Assert.Equal("abc", text.text);
+        ((RectTransform)go.transform).sizeDelta = new Vector2(70, 0);
+        UIHelper.SetTextWithEllipsis(text, "abc");
+        Assert.Equal("…", text.text);
     }
 
     [Fact]
@@ -242,6 +254,14 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         EnvironmentUpdater.SetAmbientSkyColor(Color.red);
         Host.RunFrame();
         Assert.Equal(Color.red, RenderSettings.ambientSkyColor);
+
+        // an updater already in the scene is the one coloured
+        TestEnv.Reset();
+        var scene = new GameObject("Environment").AddComponent<EnvironmentUpdater>();
+        EnvironmentUpdater.SetAmbientSkyColor(Color.yellow);
+        Host.RunFrame();
+        Assert.Equal(Color.yellow, scene.skyGradient);
+        Assert.Equal(Color.yellow, RenderSettings.ambientSkyColor);
     }
 
     [Fact]

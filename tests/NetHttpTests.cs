@@ -255,6 +255,13 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
         using var proxy = new LocalWeb((line, n) => (502, ""));
         IWebProxy saved = System.Net.Http.HttpClient.DefaultProxy;
         System.Net.Http.HttpClient.DefaultProxy = new WebProxy(proxy.Url);
+        // the coordinates are seen in the code's own log, under a culture with a decimal comma
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        var comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        var logs = new List<string>();
+        Application.LogCallback onLog = (m, st, t) => logs.Add(m);
+        Application.logMessageReceived += onLog;
         try
         {
             var probe = UnityWebRequest.Get("http://127.0.0.1:1/probe");
@@ -264,14 +271,15 @@ NetLoadingCtrl = { OnCreate = mark('create'), OnShow = mark('show'), OnHide = ma
 
             Input.location.isEnabledByUser = true;
             Input.location.lastData = new LocationInfo(39.99f, 116.48f, 0f, 5f, 0);
+            System.Globalization.CultureInfo.CurrentCulture = comma;
             answer = null;
             util.GetPhoneLocation(s => answer = s);
             TestEnv.Until(() => answer != null);
             Assert.Equal("4|", answer);
             string line = proxy.Got.Last().line;
-            Assert.StartsWith("GET http://restapi.amap.com/v3/geocode/regeo?", line);
-            Assert.EndsWith("&location=116.48,39.99", line);
+            Assert.Equal("CONNECT restapi.amap.com:443", line);
+            Assert.Contains("GPS定位信息：116.48,39.99", logs);
         }
-        finally { System.Net.Http.HttpClient.DefaultProxy = saved; }
+        finally { System.Net.Http.HttpClient.DefaultProxy = saved; System.Globalization.CultureInfo.CurrentCulture = culture; Application.logMessageReceived -= onLog; }
     }
 }
