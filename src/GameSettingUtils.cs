@@ -235,7 +235,7 @@ public class GameSettingUtils {
         return aes;
     }
 
-    static string EncryptPassword(string password)
+    internal static string EncryptPassword(string password)
     {
         using (Aes aes = DeviceAes())
         using (ICryptoTransform encryptor = aes.CreateEncryptor())
@@ -250,7 +250,7 @@ public class GameSettingUtils {
     }
 
     // A value that does not decrypt was stored as plain text by an earlier build and is returned as it is.
-    static string DecryptPassword(string stored)
+    internal static string DecryptPassword(string stored)
     {
         try
         {

@@ -408,7 +408,7 @@ public static class LoginModel
 
     public static string GetAnonymousPassword()
     {
-        string password = PlayerPrefs.GetString(ANONYMOUS_PASSWORD, string.Empty);
+        string password = GameSettingUtils.DecryptPassword(PlayerPrefs.GetString(ANONYMOUS_PASSWORD, string.Empty));
         if (password.Length <= 0)
         {
             // 8 lowercase hex digits from a cryptographic random source. They change between calls
@@ -428,6 +428,6 @@ public static class LoginModel
     public static void SetAnonymouseACount(string count, string password)
     {
         PlayerPrefs.SetString(ANONYMOUS_COUNT, count);
-        PlayerPrefs.SetString(ANONYMOUS_PASSWORD, password);
+        PlayerPrefs.SetString(ANONYMOUS_PASSWORD, GameSettingUtils.EncryptPassword(password));
     }
 }

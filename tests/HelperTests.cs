@@ -111,6 +111,7 @@ function SDKManager.OnJavaVideoMsg(t) video = t end");
         LoginModel.SetAnonymouseACount("guest42", pw);
         Assert.Equal("guest42", LoginModel.GetAnonymousAcount());
         Assert.Equal(pw, LoginModel.GetAnonymousPassword());
+        Assert.DoesNotContain(pw, PlayerPrefs.GetString("ANONYMOUS_PASSWORD", ""));
     }
 
     [Fact]
