@@ -47,15 +47,12 @@ namespace Core.UI
                 case Type.Horizontal:
                     // The bounds come from the triangle stream, which repeats vertices shared by
                     // each quad; repeats do not change the extent.
-                    var _lh = _vertexList[0];
-                    float _left = _lh.position.x;
-                    var _rh = _vertexList[0];
-                    float _right = _rh.position.x;
+                    float _left = _vertexList[0].position.x;
+                    float _right = _vertexList[0].position.x;
                     float _distance = 0f;
                     for (int i = _vertCount - 1; i >= 1; --i)
                     {
-                        UIVertex _vertex = _vertexList[i];
-                        _distance = _vertex.position.x;
+                        _distance = _vertexList[i].position.x;
                         if (_distance > _right)
                             _right = _distance;
                         else if (_distance < _left)
@@ -79,15 +76,12 @@ namespace Core.UI
 
                     break;
                 case Type.Vertical:
-                    var _lv = _vertexList[0];
-                    float _down = _lv.position.y;
-                    var _rv = _vertexList[0];
-                    float _up = _rv.position.y;
+                    float _down = _vertexList[0].position.y;
+                    float _up = _vertexList[0].position.y;
                     float _vertical = 0f;
                     for (int i = _vertCount - 1; i >= 1; --i)
                     {
-                        UIVertex _vertex = _vertexList[i];
-                        _vertical = _vertex.position.y;
+                        _vertical = _vertexList[i].position.y;
                         if (_vertical > _up)
                             _up = _vertical;
                         else if (_vertical < _down)
