@@ -12,7 +12,6 @@ namespace Core.Utility
         public static string Encrypt(string normalTxt)
         {
             DESCryptoServiceProvider dcsp = new DESCryptoServiceProvider();
-            int cp = dcsp.KeySize;
 
 
             MemoryStream ms = new MemoryStream();
@@ -22,8 +21,7 @@ namespace Core.Utility
             sw.Flush();
             cryStream.FlushFinalBlock();
             sw.Flush();
-            string strResult = Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length);
-            return strResult;
+            return Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length);
         }
 
         public static string Decrypt(String securityTxt)
