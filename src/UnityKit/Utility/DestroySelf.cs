@@ -8,8 +8,8 @@ namespace UnityKit.Utility
     {
         public void DestroyCurrentSelf()
         {
-            TaskManager manager = AppFacade.Instance.GetManager<TaskManager>("TaskManager");
-            CallFuncTask task = manager.ScheduleOnce(() => 
+            TaskManager manager = AppFacade.Instance.GetManager<TaskManager>(ManagerName.Task);
+            manager.ScheduleOnce(() => 
             {
                 GameObject.Destroy(this.gameObject);
             }, 2);
