@@ -11,12 +11,12 @@ namespace UnityKit.Utility
         /// </summary>
         public static void FindShader(GameObject go)
         {
-            SkinnedMeshRenderer[] renderderer = go.GetComponentsInChildren<SkinnedMeshRenderer>();
-            foreach (SkinnedMeshRenderer r in renderderer)
+            SkinnedMeshRenderer[] renderers = go.GetComponentsInChildren<SkinnedMeshRenderer>();
+            foreach (SkinnedMeshRenderer r in renderers)
             {
-                foreach (Material s in r.sharedMaterials)
+                foreach (Material material in r.sharedMaterials)
                 {
-                    s.shader = Shader.Find(s.shader.name);
+                    material.shader = Shader.Find(material.shader.name);
                 }
             }
         }
