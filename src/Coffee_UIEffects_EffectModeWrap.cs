@@ -6,15 +6,15 @@ public class Coffee_UIEffects_EffectModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(Coffee.UIEffects.EffectMode));
-		L.RegVar("None", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_None), null);
-		L.RegVar("Grayscale", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Grayscale), null);
-		L.RegVar("Sepia", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Sepia), null);
-		L.RegVar("Nega", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Nega), null);
-		L.RegVar("Pixel", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.get_Pixel), null);
-		L.RegFunction("IntToEnum", new LuaCSFunction(Coffee_UIEffects_EffectModeWrap.IntToEnum));
+		L.RegVar("None", get_None, null);
+		L.RegVar("Grayscale", get_Grayscale, null);
+		L.RegVar("Sepia", get_Sepia, null);
+		L.RegVar("Nega", get_Nega, null);
+		L.RegVar("Pixel", get_Pixel, null);
+		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
-		TypeTraits<Coffee.UIEffects.EffectMode>.Check = new Func<IntPtr, int, bool>(Coffee_UIEffects_EffectModeWrap.CheckType);
-		StackTraits<Coffee.UIEffects.EffectMode>.Push = new Action<IntPtr, Coffee.UIEffects.EffectMode>(Coffee_UIEffects_EffectModeWrap.Push);
+		TypeTraits<Coffee.UIEffects.EffectMode>.Check = CheckType;
+		StackTraits<Coffee.UIEffects.EffectMode>.Push = Push;
 	}
 
 	private static void Push(IntPtr L, Coffee.UIEffects.EffectMode arg)
