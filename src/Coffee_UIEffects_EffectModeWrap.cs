@@ -65,9 +65,9 @@ public class Coffee_UIEffects_EffectModeWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int IntToEnum(IntPtr L)
 	{
-		int num = (int)LuaDLL.lua_tonumber(L, 1);
-		Coffee.UIEffects.EffectMode mode = (Coffee.UIEffects.EffectMode)num;
-		ToLua.Push(L, mode);
+		int arg0 = (int)LuaDLL.lua_tonumber(L, 1);
+		Coffee.UIEffects.EffectMode o = (Coffee.UIEffects.EffectMode)arg0;
+		ToLua.Push(L, o);
 		return 1;
 	}
 }
