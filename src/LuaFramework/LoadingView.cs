@@ -366,7 +366,7 @@ namespace LuaFramework
             progressText.text = "100%";
             // The bar starts full. The progress callback then moves the fill but keeps the text at
             // "100%".
-            facade.GetManager<ResourceManager>("ResourceManager").PrePanelLoadAsset(
+            facade.GetManager<ResourceManager>(ManagerName.Resource).PrePanelLoadAsset(
                 new string[] {"Login", "NetLoading"},
                 (f) =>
                 {

@@ -12,7 +12,7 @@ namespace LuaFramework
     {
         public static NetLoadingManager Instance
         {
-            get { return AppFacade.Instance.GetManager<NetLoadingManager>("NetLoadingManager"); }
+            get { return AppFacade.Instance.GetManager<NetLoadingManager>(ManagerName.NetLoading); }
         }
 
         private const float WAIT_TIME = 1f;

@@ -80,7 +80,7 @@ namespace LuaFramework
             // turns out empty and nothing is shown.
             RefreshPanelRecord (name);
             string assetName = name + "Panel";
-            string abName = name + ".unity3d";
+            string abName = name + AppConst.ExtName;
 
             // isPop picks the pop-up canvas, otherwise the main canvas; both are found by tag and
             // cached on first use, so a scene without them leaves the parent null.

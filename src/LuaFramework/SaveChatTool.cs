@@ -171,7 +171,7 @@ namespace LuaFramework
                         value.Add(_KV[1]);
                     }
 
-                    LuaManager _luaMgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+                    LuaManager _luaMgr = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
                     // The uid goes to Lua as a string so a long value is passed whole.
                     _luaMgr.CallFunction("BigChatCtrl.LoadChatCacheOver", uid + string.Empty, bSelf, key.ToArray(), value.ToArray(), key.Count);
                 }
