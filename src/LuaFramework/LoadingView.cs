@@ -86,8 +86,7 @@ namespace LuaFramework
                 // is never used for this.
                 if (_instance == null)
                 {
-                    GameObject gameObject = new GameObject("LoadingView");
-                    _instance = gameObject.AddComponent<LoadingView>();
+                    _instance = new GameObject("LoadingView").AddComponent<LoadingView>();
                 }
 
                 return _instance;
@@ -102,9 +101,8 @@ namespace LuaFramework
         {
             // Every Update message reads its body with ToString, so those messages need a non-null
             // body.
-            string name = message.Name;
             object body = message.Body;
-            switch (name)
+            switch (message.Name)
             {
                 case "StartExtractLua":
                     //开始解压文件
@@ -213,9 +211,7 @@ namespace LuaFramework
             {
                 url = Util.AppContentPath() + "loading.unity3d";
 
-                WWW www = null;
-                url = Util.AppContentPath() + "loading.unity3d";
-                www = new WWW(url);
+                WWW www = new WWW(url);
 
                 yield return www;
 

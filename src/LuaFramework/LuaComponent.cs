@@ -37,9 +37,7 @@ namespace LuaFramework {
         public static LuaTable Get(GameObject go, LuaTable table) {
             LuaComponent[] components = go.GetComponents<LuaComponent>();
             foreach (var lc in components) {
-                string s = table.ToString();
-                string s2 = lc.table.GetMetaTable().ToString();
-                if (s == s2) {
+                if (table.ToString() == lc.table.GetMetaTable().ToString()) {
                     return lc.table;
                 }
             }
@@ -53,9 +51,7 @@ namespace LuaFramework {
             LuaComponent[] components = go.GetComponents<LuaComponent>();
             foreach (var lc in components) {
 
-                string s = table.ToString();
-                string s2 = lc.table.GetMetaTable().ToString();
-                if (s == s2) {
+                if (table.ToString() == lc.table.GetMetaTable().ToString()) {
                     GameObject.Destroy(lc);
                 }
             }

@@ -129,8 +129,7 @@ namespace LuaFramework {
             {
                 return;
             }
-            var luaDict = info;
-            HttpGM.GMPost(this, url, gssid, ltype, appid, PhoneInfoTools.GetDeviceIMEI(), PhoneInfoTools.GetDeviceModle(), pid, (int)GMDefine.channel, (int)GMDefine.platform, guid, charid, role, token, luaDict, action);
+            HttpGM.GMPost(this, url, gssid, ltype, appid, PhoneInfoTools.GetDeviceIMEI(), PhoneInfoTools.GetDeviceModle(), pid, (int)GMDefine.channel, (int)GMDefine.platform, guid, charid, role, token, info, action);
         }
 
         /// <summary>

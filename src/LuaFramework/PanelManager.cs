@@ -204,8 +204,7 @@ namespace LuaFramework
             Animation anim = obj.GetComponent<Animation>();
             if (anim != null && anim.enabled && anim.GetClip("ViewClose") != null)
             {
-                string aniName = "ViewClose";
-                anim.Play(aniName);
+                anim.Play("ViewClose");
                 while (anim.isPlaying)
                 {
                     // Yielding any value other than a wait instruction resumes the coroutine on

@@ -299,15 +299,13 @@ namespace LuaFramework
 
         void PlayParticleEffectFromPool(EffectGameObject effectGameObject)
         {
-            EffectGameObject pEffect = effectGameObject;
-
             // The object stays hidden until its delay has passed. Update later activates it,
             // parents it and positions it.
-            pEffect.effect.SetActive(false);
-            pEffect.alreadyTime = 0f;
-            pEffect.isCallStopFunc = false;
+            effectGameObject.effect.SetActive(false);
+            effectGameObject.alreadyTime = 0f;
+            effectGameObject.isCallStopFunc = false;
 
-            curEffects.Add(pEffect);
+            curEffects.Add(effectGameObject);
         }
 
         void EffectIsOver(EffectGameObject effect)
@@ -496,12 +494,10 @@ namespace LuaFramework
 
         void PlayEffectMoveFromPool(EffectMoveGameObject effectGameObject)
         {
-            EffectMoveGameObject pEffect = effectGameObject;
-
             // The object is activated straight away, because moving effects have no start delay.
-            pEffect.goEffect.SetActive(true);
-            curEffectsMove.Add(pEffect);
-            pEffect.Start();
+            effectGameObject.goEffect.SetActive(true);
+            curEffectsMove.Add(effectGameObject);
+            effectGameObject.Start();
         }
 
 

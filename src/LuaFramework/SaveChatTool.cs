@@ -30,8 +30,7 @@ namespace LuaFramework
             {
                 if (_instance == null)
                 {
-                    GameObject _goGameEngine = new GameObject("SaveChatCache");
-                    _instance = _goGameEngine.AddComponent<SaveChatTool>();
+                    _instance = new GameObject("SaveChatCache").AddComponent<SaveChatTool>();
                     _instance.Init();
                 }
 
@@ -53,11 +52,9 @@ namespace LuaFramework
         {
             get
             {
-                var paths = "ChatCache";
                 // An md5 of the name, not string.GetHashCode, which differs from one process to
                 // the next, so every run finds the same directory.
-                string p = Util.md5(paths);
-                return Util.DataPath + p + "/";
+                return Util.DataPath + Util.md5("ChatCache") + "/";
             }
         }
 
