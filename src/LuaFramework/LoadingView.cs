@@ -182,10 +182,10 @@ namespace LuaFramework
             
             
             // The start image is hidden only after the loading panel replaces it.
-            GameObject loadingImg = GameObject.FindGameObjectWithTag("StartPanel");
-            if (loadingImg != null)
+            GameObject startPanel = GameObject.FindGameObjectWithTag("StartPanel");
+            if (startPanel != null)
             {
-                loadingImg.SetActive(false);
+                startPanel.SetActive(false);
             }
 
         }
@@ -261,12 +261,12 @@ namespace LuaFramework
         {
             // Progress updates are ignored until isInitPanelOver is true.
             if (isInitPanelOver == false) return;
-            float size = float.Parse(data);
+            float progress = float.Parse(data);
 
-            loadingProgress.fillAmount = size;
+            loadingProgress.fillAmount = progress;
             // The text is rounded up, e.g. 0.423 gives 42.3 and shows "43%". Any value above 0
             // shows at least 1%.
-            progressText.text = Mathf.Ceil(size * 100) + "%";
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -282,10 +282,10 @@ namespace LuaFramework
         private void UpdateExtract(string data)
         {
             if (isInitPanelOver == false) return;
-            float size = float.Parse(data);
+            float progress = float.Parse(data);
 
-            loadingProgress.fillAmount = size;
-            progressText.text = Mathf.Ceil(size * 100) + "%";
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -300,10 +300,10 @@ namespace LuaFramework
         private void UpdateChcekLocalResource(string data)
         {
             // Unlike the other Update handlers, this one does not check isInitPanelOver.
-            var t = float.Parse(data);
+            var progress = float.Parse(data);
 
-            loadingProgress.fillAmount = t;
-            progressText.text = Mathf.Ceil(t * 100) + "%";
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -318,10 +318,10 @@ namespace LuaFramework
 
         private void UpdateCheckServerResource(string data)
         {
-            var t = float.Parse(data);
+            var progress = float.Parse(data);
 
-            loadingProgress.fillAmount = t;
-            progressText.text = Mathf.Ceil(t * 100) + "%";
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -346,9 +346,9 @@ namespace LuaFramework
         {
             if (isInitPanelOver == false) return;
 
-            float size = float.Parse(data);
-            loadingProgress.fillAmount = size;
-            progressText.text = Mathf.Ceil(size * 100) + "%";
+            float progress = float.Parse(data);
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         private void UpdateNetProgress(string body)
@@ -383,7 +383,7 @@ namespace LuaFramework
             
 
             if (isInitPanelOver == false) return;
-            float size = float.Parse(data);
+            float progress = float.Parse(data);
 
 	    // Starts Lua from here only while the bar is full, and isLoadFinish stops this path from
 	    // running twice.
