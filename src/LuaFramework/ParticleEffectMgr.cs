@@ -383,15 +383,15 @@ namespace LuaFramework
                         // This is the time elapsed since the delay ended. With delay 0.5, stop 1
                         // and duration 2, the stop callback fires after 1.5 s in total and the
                         // effect ends after 2.5 s.
-                        float alreadayTime = curEffects[i].alreadyTime - curEffects[i].delay;
-                        if (alreadayTime > curEffects[i].stopTime && curEffects[i].isCallStopFunc == false && curEffects[i].isClear == false)
+                        float timeSinceDelay = curEffects[i].alreadyTime - curEffects[i].delay;
+                        if (timeSinceDelay > curEffects[i].stopTime && curEffects[i].isCallStopFunc == false && curEffects[i].isClear == false)
                         {
                             EffectIsStop(curEffects[i]);
                         }
 
                         // A durationTime of zero or less means the effect never ends on its own.
                         // It stays active until OverParticleEffect or ClearParticle ends it.
-                        if (alreadayTime > curEffects[i].durationTime && curEffects[i].durationTime > 0f && curEffects[i].isClear == false)
+                        if (timeSinceDelay > curEffects[i].durationTime && curEffects[i].durationTime > 0f && curEffects[i].isClear == false)
                         {
                             EffectIsOver(curEffects[i]);
                         }
