@@ -86,8 +86,7 @@ namespace LuaFramework
                 // is never used for this.
                 if (_instance == null)
                 {
-                    GameObject gameObject = new GameObject("LoadingView");
-                    _instance = gameObject.AddComponent<LoadingView>();
+                    _instance = new GameObject("LoadingView").AddComponent<LoadingView>();
                 }
 
                 return _instance;
@@ -102,9 +101,8 @@ namespace LuaFramework
         {
             // Every Update message reads its body with ToString, so those messages need a non-null
             // body.
-            string name = message.Name;
             object body = message.Body;
-            switch (name)
+            switch (message.Name)
             {
                 case "StartExtractLua":
                     //开始解压文件
@@ -184,10 +182,10 @@ namespace LuaFramework
             
             
             // The start image is hidden only after the loading panel replaces it.
-            GameObject loadingImg = GameObject.FindGameObjectWithTag("StartPanel");
-            if (loadingImg != null)
+            GameObject startPanel = GameObject.FindGameObjectWithTag("StartPanel");
+            if (startPanel != null)
             {
-                loadingImg.SetActive(false);
+                startPanel.SetActive(false);
             }
 
         }
@@ -213,9 +211,7 @@ namespace LuaFramework
             {
                 url = Util.AppContentPath() + "loading.unity3d";
 
-                WWW www = null;
-                url = Util.AppContentPath() + "loading.unity3d";
-                www = new WWW(url);
+                WWW www = new WWW(url);
 
                 yield return www;
 
@@ -265,12 +261,12 @@ namespace LuaFramework
         {
             // Progress updates are ignored until isInitPanelOver is true.
             if (isInitPanelOver == false) return;
-            float size = float.Parse(data);
+            float progress = float.Parse(data);
 
-            loadingProgress.fillAmount = size;
+            loadingProgress.fillAmount = progress;
             // The text is rounded up, e.g. 0.423 gives 42.3 and shows "43%". Any value above 0
             // shows at least 1%.
-            progressText.text = Mathf.Ceil(size * 100) + "%";
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -286,10 +282,10 @@ namespace LuaFramework
         private void UpdateExtract(string data)
         {
             if (isInitPanelOver == false) return;
-            float size = float.Parse(data);
+            float progress = float.Parse(data);
 
-            loadingProgress.fillAmount = size;
-            progressText.text = Mathf.Ceil(size * 100) + "%";
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -304,10 +300,10 @@ namespace LuaFramework
         private void UpdateChcekLocalResource(string data)
         {
             // Unlike the other Update handlers, this one does not check isInitPanelOver.
-            var t = float.Parse(data);
+            var progress = float.Parse(data);
 
-            loadingProgress.fillAmount = t;
-            progressText.text = Mathf.Ceil(t * 100) + "%";
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -322,10 +318,10 @@ namespace LuaFramework
 
         private void UpdateCheckServerResource(string data)
         {
-            var t = float.Parse(data);
+            var progress = float.Parse(data);
 
-            loadingProgress.fillAmount = t;
-            progressText.text = Mathf.Ceil(t * 100) + "%";
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         /// <summary>
@@ -350,9 +346,9 @@ namespace LuaFramework
         {
             if (isInitPanelOver == false) return;
 
-            float size = float.Parse(data);
-            loadingProgress.fillAmount = size;
-            progressText.text = Mathf.Ceil(size * 100) + "%";
+            float progress = float.Parse(data);
+            loadingProgress.fillAmount = progress;
+            progressText.text = Mathf.Ceil(progress * 100) + "%";
         }
 
         private void UpdateNetProgress(string body)
@@ -366,7 +362,7 @@ namespace LuaFramework
             progressText.text = "100%";
             // The bar starts full. The progress callback then moves the fill but keeps the text at
             // "100%".
-            facade.GetManager<ResourceManager>("ResourceManager").PrePanelLoadAsset(
+            facade.GetManager<ResourceManager>(ManagerName.Resource).PrePanelLoadAsset(
                 new string[] {"Login", "NetLoading"},
                 (f) =>
                 {
@@ -387,7 +383,7 @@ namespace LuaFramework
             
 
             if (isInitPanelOver == false) return;
-            float size = float.Parse(data);
+            float progress = float.Parse(data);
 
 	    // Starts Lua from here only while the bar is full, and isLoadFinish stops this path from
 	    // running twice.

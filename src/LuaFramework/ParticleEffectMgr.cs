@@ -299,15 +299,13 @@ namespace LuaFramework
 
         void PlayParticleEffectFromPool(EffectGameObject effectGameObject)
         {
-            EffectGameObject pEffect = effectGameObject;
-
             // The object stays hidden until its delay has passed. Update later activates it,
             // parents it and positions it.
-            pEffect.effect.SetActive(false);
-            pEffect.alreadyTime = 0f;
-            pEffect.isCallStopFunc = false;
+            effectGameObject.effect.SetActive(false);
+            effectGameObject.alreadyTime = 0f;
+            effectGameObject.isCallStopFunc = false;
 
-            curEffects.Add(pEffect);
+            curEffects.Add(effectGameObject);
         }
 
         void EffectIsOver(EffectGameObject effect)
@@ -385,15 +383,15 @@ namespace LuaFramework
                         // This is the time elapsed since the delay ended. With delay 0.5, stop 1
                         // and duration 2, the stop callback fires after 1.5 s in total and the
                         // effect ends after 2.5 s.
-                        float alreadayTime = curEffects[i].alreadyTime - curEffects[i].delay;
-                        if (alreadayTime > curEffects[i].stopTime && curEffects[i].isCallStopFunc == false && curEffects[i].isClear == false)
+                        float timeSinceDelay = curEffects[i].alreadyTime - curEffects[i].delay;
+                        if (timeSinceDelay > curEffects[i].stopTime && curEffects[i].isCallStopFunc == false && curEffects[i].isClear == false)
                         {
                             EffectIsStop(curEffects[i]);
                         }
 
                         // A durationTime of zero or less means the effect never ends on its own.
                         // It stays active until OverParticleEffect or ClearParticle ends it.
-                        if (alreadayTime > curEffects[i].durationTime && curEffects[i].durationTime > 0f && curEffects[i].isClear == false)
+                        if (timeSinceDelay > curEffects[i].durationTime && curEffects[i].durationTime > 0f && curEffects[i].isClear == false)
                         {
                             EffectIsOver(curEffects[i]);
                         }
@@ -496,12 +494,10 @@ namespace LuaFramework
 
         void PlayEffectMoveFromPool(EffectMoveGameObject effectGameObject)
         {
-            EffectMoveGameObject pEffect = effectGameObject;
-
             // The object is activated straight away, because moving effects have no start delay.
-            pEffect.goEffect.SetActive(true);
-            curEffectsMove.Add(pEffect);
-            pEffect.Start();
+            effectGameObject.goEffect.SetActive(true);
+            curEffectsMove.Add(effectGameObject);
+            effectGameObject.Start();
         }
 
 
