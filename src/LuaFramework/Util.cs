@@ -1045,7 +1045,7 @@ namespace LuaFramework
             // UnloadUnusedAssets runs asynchronously, so assets may still be in memory when this
             // returns.
             GC.Collect(); Resources.UnloadUnusedAssets();
-            LuaManager mgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+            LuaManager mgr = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
             if (mgr != null) mgr.LuaGC();
         }
 
@@ -1054,7 +1054,7 @@ namespace LuaFramework
         /// </summary>
         public static string DataPath {
             get {
-                string game = "LuaFramework".ToLower();
+                string game = AppConst.AppName.ToLower();
                 if (Application.isMobilePlatform) {
                     return Application.persistentDataPath + "/" + game + "/";
                 }
@@ -1215,7 +1215,7 @@ namespace LuaFramework
         /// </summary>
         public static object[] CallMethod(string module, string func, params object[] args)
         {
-            LuaManager luaMgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+            LuaManager luaMgr = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
             if (luaMgr == null) return null;
             // The Lua name is built as "module.func". null is returned when there is no
             // LuaManager.
@@ -1718,7 +1718,7 @@ namespace LuaFramework
         public static string GetChatFalseText(string input)
         {
             string v = input;
-            Regex regex = new Regex(@"\[[a-z0-9A-Z]+\]", RegexOptions.Singleline);
+            Regex regex = new Regex(AppConst.EmojiRegexStr, RegexOptions.Singleline);
             MatchCollection mc = regex.Matches(v);
             foreach (Match ma in mc)
             {
@@ -1735,7 +1735,7 @@ namespace LuaFramework
         public static string CorrectInputText(string input, int tagCount)
         {
             string v = input;
-            Regex regex = new Regex(@"\[[a-z0-9A-Z]+\]", RegexOptions.Singleline);
+            Regex regex = new Regex(AppConst.EmojiRegexStr, RegexOptions.Singleline);
             MatchCollection mc = regex.Matches(v);
             foreach (Match ma in mc)
             {
@@ -2156,7 +2156,7 @@ namespace LuaFramework
         /// <param name="isClose"></param>
         public static void IsCloseFxClick(bool isClose)
         {
-            FxClickManager manager = AppFacade.Instance.GetManager<FxClickManager>("FxClickManager");
+            FxClickManager manager = AppFacade.Instance.GetManager<FxClickManager>(ManagerName.FxClick);
             manager.IsCloseFxClick =isClose;
             
         }
@@ -2315,7 +2315,7 @@ namespace LuaFramework
             input = input.Trim();
             // Each [tag] counts as replace.Length characters. Example: "[1]hi" becomes "11hi", so
             // the result is 4.
-            input = Regex.Replace(input, @"\[[a-z0-9A-Z]+\]", replace);// 去除颜色标签
+            input = Regex.Replace(input, AppConst.EmojiRegexStr, replace);// 去除颜色标签
             return input.Length;
         }
 
@@ -2464,7 +2464,7 @@ namespace LuaFramework
                 //起始点与目标中心点
 
                 //起始点与展开半径目标点
-                float angles = 0.017453292f * angle;
+                float angles = Mathf.Deg2Rad * angle;
                 if (angles > 180)
                 {
                     angles = 180;
