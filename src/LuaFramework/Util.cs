@@ -83,17 +83,18 @@ namespace LuaFramework
         public static int GetStringColorIndex(string content, int dialogIndex)
         {
             int show_num = dialogIndex;//显示文字数       
-            int m = dialogIndex - 1 < 0 ? 0 : dialogIndex - 1;
+            int tagStart = dialogIndex - 1 < 0 ? 0 : dialogIndex - 1;
             // Length must be strictly greater than dialogIndex + 7, which keeps the 7-character
-            // read from position m inside the string.
+            // read from position tagStart inside the string.
             if (content.Length > dialogIndex + 7)
             {
-                string stringTest = content.Substring(m, 7);
-                // Example: for "ab<color=red>x</color>" with dialogIndex 3, m is 2 and the read is
-                // "<color=". The first "</color>" after m is at 14, so 21 is returned.
+                string stringTest = content.Substring(tagStart, 7);
+                // Example: for "ab<color=red>x</color>" with dialogIndex 3, tagStart is 2 and the
+                // read is "<color=". The first "</color>" after tagStart is at 14, so 21 is
+                // returned.
                 if (stringTest == "<color=")
                 {
-                    int end_pos = content.IndexOf("</color>", m);
+                    int end_pos = content.IndexOf("</color>", tagStart);
                     // A closing tag at index 0 is treated like a missing one, and dialogIndex is
                     // returned unchanged.
                     if (end_pos > 0)//极限处理
@@ -223,14 +224,14 @@ namespace LuaFramework
             Texture2D texture = sp.texture;
 
             Debug.LogError("==========GetByteBySprite==========" + texture);
-            Texture2D t2 = DeCompress(texture);
+            Texture2D readableTexture = DeCompress(texture);
 
-            byte[] by = t2.EncodeToJPG();
-            UnityEngine.Object.Destroy(t2);
+            byte[] bytes = readableTexture.EncodeToJPG();
+            UnityEngine.Object.Destroy(readableTexture);
 
-            Debug.LogError("==========GetByteBySprite==========" + by);
+            Debug.LogError("==========GetByteBySprite==========" + bytes);
 
-            return by;
+            return bytes;
 
 
         }
@@ -238,10 +239,10 @@ namespace LuaFramework
         public static byte[] GetBytesByRes()
         {
             Texture2D texture = UnityEngine.Resources.Load<Texture2D>("shred");
-            Texture2D t2 = DeCompress(texture);
-            byte[] by = t2.EncodeToJPG();
-            UnityEngine.Object.Destroy(t2);
-            return by;
+            Texture2D readableTexture = DeCompress(texture);
+            byte[] bytes = readableTexture.EncodeToJPG();
+            UnityEngine.Object.Destroy(readableTexture);
+            return bytes;
         }
 
         /// <summary>
@@ -286,16 +287,16 @@ namespace LuaFramework
         {
                 // Expects "y-M-d H:m:s", with one space between date and time, dashes in the date
                 // and colons in the time. Any other shape throws on the index or on int.Parse.
-                string[] time1 = time.Split(' ');
-                string[] time2 = time1[0].Split('-');
-                int y1 = int.Parse(time2[0]);
-                int M1 = int.Parse(time2[1]);
-                int d1 = int.Parse(time2[2]);
-                string[] time3 = time1[1].Split(':');
-                int h = int.Parse(time3[0]);
-                int m = int.Parse(time3[1]);
-                int s = int.Parse(time3[2]);
-                DateTime dt = new DateTime(y1, M1, d1, h, m, s);
+                string[] parts = time.Split(' ');
+                string[] dateParts = parts[0].Split('-');
+                int year = int.Parse(dateParts[0]);
+                int month = int.Parse(dateParts[1]);
+                int day = int.Parse(dateParts[2]);
+                string[] timeParts = parts[1].Split(':');
+                int h = int.Parse(timeParts[0]);
+                int m = int.Parse(timeParts[1]);
+                int s = int.Parse(timeParts[2]);
+                DateTime dt = new DateTime(year, month, day, h, m, s);
                 LogError(dt.Ticks.ToString());
                 return dt.Ticks / 10000;
         }
@@ -1292,8 +1293,8 @@ namespace LuaFramework
         /// <returns></returns>
         public static Vector2 GetScreenPointByWorldPoint(Vector3 pos)
         {
-            Camera mainCamera = GameObject.FindGameObjectWithTag("UICamera").GetComponent<Camera>();     
-            return mainCamera.WorldToScreenPoint(pos);
+            Camera uiCamera = GameObject.FindGameObjectWithTag("UICamera").GetComponent<Camera>();     
+            return uiCamera.WorldToScreenPoint(pos);
         }
 
         /// <summary>
@@ -1329,17 +1330,17 @@ namespace LuaFramework
         /// <returns></returns>
         public static Vector3 GetRoleToParticlePosition(Vector3 worldPos)
         {
-            Camera mainCamera = GameObject.FindGameObjectWithTag("RoleCamera").GetComponent<Camera>();
+            Camera roleCamera = GameObject.FindGameObjectWithTag("RoleCamera").GetComponent<Camera>();
             Camera particleCamera = GameObject.FindGameObjectWithTag("ParticleCamera").GetComponent<Camera>();
-            Vector3 screen = mainCamera.WorldToScreenPoint(worldPos);
+            Vector3 screen = roleCamera.WorldToScreenPoint(worldPos);
 
-            Vector3 v3 = new Vector3(0, 0, 0);
-            Vector3 v33 = Vector3.Project(v3,
+            Vector3 offset = new Vector3(0, 0, 0);
+            Vector3 alongForward = Vector3.Project(offset,
                 particleCamera.transform.forward);
 
             // The depth passed is always 0, so the point lies in the particle camera's plane. For
             // an orthographic camera, x and y do not depend on depth.
-            Vector3 target = particleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y,v33.magnitude));
+            Vector3 target = particleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y,alongForward.magnitude));
             
 
             return target;
@@ -1397,17 +1398,17 @@ namespace LuaFramework
             Camera roleCamera = GameObject.FindGameObjectWithTag("RoleCamera").GetComponent<Camera>();
             Vector3 screen = mainCamera.WorldToScreenPoint(worldPos);
 
-            Vector3 v3 = targetTransform.position - roleCamera.transform.position; 
+            Vector3 offset = targetTransform.position - roleCamera.transform.position; 
 
 
 
-            Vector3 v33 = Vector3.Project(v3,
+            Vector3 alongForward = Vector3.Project(offset,
                 roleCamera.transform.forward);
 
             // The depth is the distance from the role camera to targetTransform along its forward
             // axis. The result therefore lies in the plane through the target that faces the
             // camera.
-            Vector3 target = roleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y, v33.magnitude));
+            Vector3 target = roleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y, alongForward.magnitude));
 
             return target;
 
@@ -1717,16 +1718,16 @@ namespace LuaFramework
         /// </summary>
         public static string GetChatFalseText(string input)
         {
-            string v = input;
+            string text = input;
             Regex regex = new Regex(AppConst.EmojiRegexStr, RegexOptions.Singleline);
-            MatchCollection mc = regex.Matches(v);
+            MatchCollection mc = regex.Matches(text);
             foreach (Match ma in mc)
             {
                 // Replace changes every occurrence of the tag text, so a tag that appears twice is
                 // replaced on the first pass. Example: "hi[12]" becomes "hi%%".
-                v = v.Replace(ma.Groups[0].Value, "%%");
+                text = text.Replace(ma.Groups[0].Value, "%%");
             }
-            return v;
+            return text;
         }
 
         /// <summary>
@@ -1734,9 +1735,9 @@ namespace LuaFramework
         /// </summary>
         public static string CorrectInputText(string input, int tagCount)
         {
-            string v = input;
+            string text = input;
             Regex regex = new Regex(AppConst.EmojiRegexStr, RegexOptions.Singleline);
-            MatchCollection mc = regex.Matches(v);
+            MatchCollection mc = regex.Matches(text);
             foreach (Match ma in mc)
             {
                 // The pattern also accepts letters, so a tag like "[ab]" makes int.Parse throw
@@ -1745,10 +1746,10 @@ namespace LuaFramework
                 int index = int.Parse(ma.Groups[0].Value.Replace("[", string.Empty).Replace("]", string.Empty));
                 if (index > tagCount)
                 {
-                    v = v.Replace(ma.Groups[0].Value, "[" + tagCount + "]");
+                    text = text.Replace(ma.Groups[0].Value, "[" + tagCount + "]");
                 }
             }
-            return v;
+            return text;
 
         }
 
@@ -2011,8 +2012,8 @@ namespace LuaFramework
             // Appending four zeros multiplies the milliseconds by 10,000 to get 100-ns ticks.
             // Example: "1000" becomes 10,000,000 ticks, which is 1 second. Non-digit or empty
             // input makes long.Parse throw.
-            long v = long.Parse(mill + "0000");
-            TimeSpan ts = new TimeSpan(v);
+            long ticks = long.Parse(mill + "0000");
+            TimeSpan ts = new TimeSpan(ticks);
 
             dt = dt.Add(ts);
 
@@ -2028,25 +2029,25 @@ namespace LuaFramework
         {
             DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
 
-            long v = long.Parse(aMill + "0000");
+            long aMillTicks = long.Parse(aMill + "0000");
 
-            long t = long.Parse(mill + "0000");
+            long millTicks = long.Parse(mill + "0000");
 
 
-            TimeSpan at = new TimeSpan(v);
-            TimeSpan ft = new TimeSpan(t);
+            TimeSpan aMillSpan = new TimeSpan(aMillTicks);
+            TimeSpan millSpan = new TimeSpan(millTicks);
 
-            DateTime adt = dt.Add(at);
+            DateTime aMillDate = dt.Add(aMillSpan);
 
-            DateTime f = dt.Add(ft);
+            DateTime millDate = dt.Add(millSpan);
 
 
             // The same local epoch is added to both values, so the time zone cancels out and only
             // aMill - mill remains. Example: a difference of 90,000 ms gives 0001-01-01 00:01:30.
             // A negative difference makes the DateTime constructor throw.
-            TimeSpan ct = adt - f;
+            TimeSpan difference = aMillDate - millDate;
 
-            DateTime st = new DateTime(ct.Ticks);
+            DateTime st = new DateTime(difference.Ticks);
 
             return st;
         }
@@ -2128,8 +2129,8 @@ namespace LuaFramework
         public static Vector3 TransformPosition(GameObject target,GameObject end)
         {
             // Returns target's origin expressed in end's local space.
-            Vector3 v3 = target.transform.TransformPoint(Vector3.zero);
-            Vector3 vv3=end.transform.InverseTransformPoint(v3);
+            Vector3 worldPosition = target.transform.TransformPoint(Vector3.zero);
+            Vector3 vv3=end.transform.InverseTransformPoint(worldPosition);
             return vv3;
         }
 
@@ -2164,17 +2165,17 @@ namespace LuaFramework
       
 
 
-        public static void SwitchObjTransform(GameObject target, GameObject transform)
+        public static void SwitchObjTransform(GameObject target, GameObject source)
         {
 
-            if (transform == null || target == null)
+            if (source == null || target == null)
             {
 
                 return;
             }
 
 
-            RectTransform move = transform.transform.GetComponent<RectTransform>();
+            RectTransform move = source.transform.GetComponent<RectTransform>();
 
             RectTransform tar = target.transform.GetComponent<RectTransform>();
 
@@ -2457,10 +2458,10 @@ namespace LuaFramework
             for (int i = 0; i < imags.Length; i++)
             {
                 var item = imags[i];
-                Vector3 v = item.transform.position;
-                v.x = p1.x;
-                v.y = p1.y;
-                item.transform.position = v;
+                Vector3 position = item.transform.position;
+                position.x = p1.x;
+                position.y = p1.y;
+                item.transform.position = position;
                 //起始点与目标中心点
 
                 //起始点与展开半径目标点
