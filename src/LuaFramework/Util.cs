@@ -1340,10 +1340,7 @@ namespace LuaFramework
 
             // The depth passed is always 0, so the point lies in the particle camera's plane. For
             // an orthographic camera, x and y do not depend on depth.
-            Vector3 target = particleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y,alongForward.magnitude));
-            
-
-            return target;
+            return particleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y,alongForward.magnitude));
         }
 
         /// <summary>
@@ -1408,9 +1405,7 @@ namespace LuaFramework
             // The depth is the distance from the role camera to targetTransform along its forward
             // axis. The result therefore lies in the plane through the target that faces the
             // camera.
-            Vector3 target = roleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y, alongForward.magnitude));
-
-            return target;
+            return roleCamera.ScreenToWorldPoint(new Vector3(screen.x, screen.y, alongForward.magnitude));
 
         }
 
@@ -1799,10 +1794,7 @@ namespace LuaFramework
             publicKeyPEM = publicKeyPEM.Replace(@"\n", String.Empty);
             publicKeyPEM = publicKeyPEM.Replace(@"\", String.Empty);
             String publicKeyXml = CryptoHelper.PemToRSAKey(publicKeyPEM, false);
-            var em = RSAEncrypt(publicKeyXml, data);
-
-
-            return em;
+            return RSAEncrypt(publicKeyXml, data);
         }
 
         private static string RSAEncrypt(string publickey, string content)
@@ -1828,10 +1820,7 @@ namespace LuaFramework
             publicKeyPEM = publicKeyPEM.Replace(@"\n", String.Empty);
             publicKeyPEM = publicKeyPEM.Replace(@"\", String.Empty);
             String publicKeyXml = CryptoHelper.PemToRSAKey(publicKeyPEM, false);
-            var em = RSAEncryptBig(publicKeyXml, data);
-
-
-            return em;
+            return RSAEncryptBig(publicKeyXml, data);
         }
 
         private static string RSAEncryptBig(string publickey, string content)
@@ -2047,9 +2036,7 @@ namespace LuaFramework
             // A negative difference makes the DateTime constructor throw.
             TimeSpan difference = aMillDate - millDate;
 
-            DateTime st = new DateTime(difference.Ticks);
-
-            return st;
+            return new DateTime(difference.Ticks);
         }
 
 
@@ -2130,8 +2117,7 @@ namespace LuaFramework
         {
             // Returns target's origin expressed in end's local space.
             Vector3 worldPosition = target.transform.TransformPoint(Vector3.zero);
-            Vector3 vv3=end.transform.InverseTransformPoint(worldPosition);
-            return vv3;
+            return end.transform.InverseTransformPoint(worldPosition);
         }
 
 
@@ -2198,9 +2184,8 @@ namespace LuaFramework
             char[] chars = name.ToCharArray(0, name.Length);
             // The first character is enlarged with a size tag and followed by a space. Example:
             // "Tom" becomes "<size=35>T </size>om". An empty string throws.
-            string tmp = "<size=35>" + chars[0]+" </size>";
             var stringBuilder = new StringBuilder();
-            stringBuilder.Append(tmp);
+            stringBuilder.Append("<size=35>" + chars[0]+" </size>");
 
 
             for (var i = 1; i < chars.Length; i++)
@@ -2369,9 +2354,7 @@ namespace LuaFramework
                 return null;
             }
 
-            WhiteCat.Tween.TweenAnchoredPosition[] tweenAnchoredPosition=obj.transform.GetComponentsInChildren<WhiteCat.Tween.TweenAnchoredPosition>();
-
-            return tweenAnchoredPosition;
+            return obj.transform.GetComponentsInChildren<WhiteCat.Tween.TweenAnchoredPosition>();
 
         }
         
@@ -2483,8 +2466,7 @@ namespace LuaFramework
                 {
                     // Images at even indices (0, 2, 4…) get an extra 10 to 79 on y, because the
                     // int overload of Random excludes the maximum.
-                    float random = Random(10, 80);
-                    y = y + random;
+                    y = y + Random(10, 80);
                 }
                 //控制弹力速度
                 angle = angle + speed;
