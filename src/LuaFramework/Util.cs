@@ -708,13 +708,13 @@ namespace LuaFramework
         public static void PlaySpineGraphic(GameObject go, string name, bool loop, LuaFunction func)
         {
 
-            Spine.Unity.SkeletonGraphic sStatus = go.GetComponent<Spine.Unity.SkeletonGraphic>();
+            Spine.Unity.SkeletonGraphic skeletonGraphic = go.GetComponent<Spine.Unity.SkeletonGraphic>();
 
 
             // Track 0 is replaced by the new animation. The Lua function is called once, at the
             // first completion (a looping animation completes again on every loop), and then
             // disposed, and func must not be null.
-            sStatus.AnimationState.SetAnimation(0, name, loop).Complete += delegate {
+            skeletonGraphic.AnimationState.SetAnimation(0, name, loop).Complete += delegate {
                 if (func == null) return;
                 func.Call();
                 func.Dispose();
