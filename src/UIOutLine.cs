@@ -136,7 +136,7 @@ public class UIOutline : BaseMeshEffect
 
 			// Outline colour is split across channels: r and g go in uv3, b and a in tangent zw.
 			// The width goes in normal z.
-			var uv3Param = new Vector2((float)OutlineColor.r, (float)OutlineColor.g); //color
+			var uv3Param = new Vector2(OutlineColor.r, OutlineColor.g); //color
 
             var tagentParam = new Vector4(0, 0, OutlineColor.b, OutlineColor.a);
 
@@ -169,7 +169,7 @@ public class UIOutline : BaseMeshEffect
 	private static UIVertex _SetNewPosAndUV(UIVertex pVertex, float pOutLineWidth, Vector2 pPosCenter, Vector2 pTriangleX, Vector2 pTriangleY, Vector2 pUVX, Vector2 pUVY, Vector2 pUVOriginMin, Vector2 pUVOriginMax)
 	{
 		//1. new pos
-		var vector3Pos = (Vector3)pVertex.position;
+		var vector3Pos = pVertex.position;
 		float newX = vector3Pos.x > pPosCenter.x ? pOutLineWidth : -pOutLineWidth;
 		float newY = vector3Pos.y > pPosCenter.y ? pOutLineWidth : -pOutLineWidth;
 		vector3Pos.x += newX;
