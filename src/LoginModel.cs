@@ -335,7 +335,7 @@ public static class LoginModel
     {
         Dictionary<string, string> dataDic = new Dictionary<string, string>();
         dataDic.Add("tid", HttpGM.gameTID);
-        dataDic.Add("appid", ((int)2).ToString());
+        dataDic.Add("appid", 2.ToString());
         dataDic.Add("imei", PhoneInfoTools.GetDeviceIMEI());
         dataDic.Add("device", PhoneInfoTools.GetDeviceModle());
         dataDic.Add("version", Application.version);
@@ -357,8 +357,7 @@ public static class LoginModel
             throw;
         }
 
-        string rsaEncryData = Util.GetRSAEnctrptBig(rsaString, data);
-        return rsaEncryData; 
+        return Util.GetRSAEnctrptBig(rsaString, data);
     }
 
     public static string GetAnonymousAcount()
