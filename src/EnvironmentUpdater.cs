@@ -29,7 +29,6 @@ public class EnvironmentUpdater : MonoBehaviour {
     public Color skyGradient;//天空环境光的渐变颜色
 
     void Update() {
-        float dt = Time.deltaTime;
         RenderSettings.ambientGroundColor = groundGradient;
         RenderSettings.ambientEquatorColor = equatorGradient;
         RenderSettings.ambientSkyColor = skyGradient;

@@ -64,8 +64,7 @@ public class HttpGM
         wwwForm.AddField("uuid", Util.GetUUID().ToString());
         wwwForm.AddField("ltype", ltype);
 
-        string timeStamp = Util.GetTimeStamp();
-        wwwForm.AddField("t", timeStamp.ToString());
+        wwwForm.AddField("t", Util.GetTimeStamp());
         wwwForm.AddField("isset", "v1");
 
         Dictionary<string, string> dataDic = new Dictionary<string, string>();
@@ -206,9 +205,7 @@ public class HttpLoginClient
 {
 	public static string LoginGet(int getType, string acount, int pid, int language, string seed_id = null, string password = null, string vcode = null)
 	{
-		string url = null;
-
-		return url;
+		return null;
 	}
 
 	/// <summary>

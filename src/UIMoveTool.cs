@@ -138,18 +138,13 @@ public class UIMoveTool : MonoBehaviour {
         RectTransformUtility.ScreenPointToWorldPointInRectangle(_rect, _rect.anchoredPosition, cg, out pos);
         RectTransformUtility.ScreenPointToWorldPointInRectangle(_rect, _endPos, cg, out _endPosTmp);
         
-        var dis = (pos - _endPosTmp).sqrMagnitude;
-
-        return dis;
+        return (pos - _endPosTmp).sqrMagnitude;
     }
 
     private float Calculation3DPos()
     {
         Vector3 pos = gameObject.transform.position;
-        Vector3 _endPosTmp = _endPos;
-        var dis = (pos - _endPosTmp).sqrMagnitude;
-
-        return dis;
+        return (pos - _endPos).sqrMagnitude;
     }
 
     private void MoveOver()
