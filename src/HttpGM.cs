@@ -114,24 +114,23 @@ public class HttpGM
     }
 
     /// <summary>
-    /// timeOut counts earlier attempts; the first call passes 0.
+    /// retryCount counts earlier attempts; the first call passes 0.
     /// </summary>
-    static IEnumerator RealGMPost(string url, WWWForm wwwForm, Action<string> action, MonoBehaviour behaviour,int timeOut)
+    static IEnumerator RealGMPost(string url, WWWForm wwwForm, Action<string> action, MonoBehaviour behaviour,int retryCount)
     {
         // A new request is built from the same form on each attempt, because a UnityWebRequest
         // cannot be sent twice.
         using (UnityWebRequest request = UnityWebRequest.Post(url, wwwForm))
         {
-            int mTimeout = timeOut;
             yield return request.SendWebRequest();
             // Retries while the counter is 0 through 3, so up to five requests go out. If the
             // fifth also fails, action still runs with whatever text came back.
-            if (mTimeout <= 3 && (request.isHttpError || request.isNetworkError))
+            if (retryCount <= 3 && (request.isHttpError || request.isNetworkError))
             {
                 MonoBehaviour.print(request.error);
                 // The retry is a separate coroutine, so this one ends and its request is disposed
                 // while the next attempt runs.
-                behaviour.StartCoroutine(RealGMPost(url, wwwForm, action, behaviour, ++mTimeout)); 
+                behaviour.StartCoroutine(RealGMPost(url, wwwForm, action, behaviour, retryCount + 1)); 
             }
             else
             {
