@@ -128,10 +128,10 @@ public class GameSettingUtils {
         return PlayerPrefs.GetInt(BATTLE_ROOMID, 0);
     }
     
-    public static void SaveMissionId(int roomId)
+    public static void SaveMissionId(int missionId)
     {
-        Debug.Log("--------------------------------" + roomId);
-        PlayerPrefs.SetInt(BATTLE_MISSIONID, roomId);
+        Debug.Log("--------------------------------" + missionId);
+        PlayerPrefs.SetInt(BATTLE_MISSIONID, missionId);
         PlayerPrefs.Save();
     }
     

@@ -424,9 +424,9 @@ public static class LoginModel
         return password;
     }
 
-    public static void SetAnonymouseACount(string count, string password)
+    public static void SetAnonymouseACount(string account, string password)
     {
-        PlayerPrefs.SetString(ANONYMOUS_COUNT, count);
+        PlayerPrefs.SetString(ANONYMOUS_COUNT, account);
         PlayerPrefs.SetString(ANONYMOUS_PASSWORD, GameSettingUtils.EncryptPassword(password));
     }
 }
