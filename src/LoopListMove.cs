@@ -9,7 +9,7 @@ public class LoopListMove : MonoBehaviour
     public PoolCenterOnChild centerOnChild;
 
     Transform content;
-    float tempTime;
+    float elapsedTime;
     public float time = 3;
     int addNum = 1;
 
@@ -36,10 +36,10 @@ public class LoopListMove : MonoBehaviour
     void Update()
     {
 
-        tempTime += Time.deltaTime;
-        if (tempTime >= time)
+        elapsedTime += Time.deltaTime;
+        if (elapsedTime >= time)
         {
-            tempTime = 0;
+            elapsedTime = 0;
 
             // The direction flips at the ends, so with three items the order is 0, 1, 2, 1, 0, 1
             // and so on.

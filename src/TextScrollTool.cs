@@ -38,11 +38,11 @@ public class TextScrollTool : MonoBehaviour
         isChangeTime = true;
         changeValue = endValue;
         damageShow = GetComponent<Text>();
-        startTime = 0;
+        elapsedTime = 0;
 
     }
 
-    float startTime;
+    float elapsedTime;
 
     // Update is called once per frame
     void Update()
@@ -52,13 +52,13 @@ public class TextScrollTool : MonoBehaviour
         {
             if (isChangeTime)
             {
-                startTime += Time.deltaTime;
+                elapsedTime += Time.deltaTime;
             }
-            if (startTime <= interval)
+            if (elapsedTime <= interval)
             {
                 // Truncates toward zero, so the exact end value appears only after interval has
                 // passed.
-                int value = (int)Mathf.Lerp(0, changeValue, startTime / interval);
+                int value = (int)Mathf.Lerp(0, changeValue, elapsedTime / interval);
                 damageShow.text = value.ToString();
             }
             else
