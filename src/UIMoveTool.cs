@@ -11,7 +11,7 @@ public class UIMoveTool : MonoBehaviour {
     private RectTransform _rect;
     private Transform _3Drect;
     private Vector3 _curVelocity = Vector3.zero;
-    private float _dav = 0.0006f;
+    private float _stopSqrDistance = 0.0006f;
 
     private Action _luaFunc;
 
@@ -84,7 +84,7 @@ public class UIMoveTool : MonoBehaviour {
 
     private void UpdateValue() {
         // The distance is squared, so 0.0006 means stopping within about 0.024 units.
-        if (CalculationPos() <= _dav)
+        if (CalculationPos() <= _stopSqrDistance)
         {
             _rect.anchoredPosition3D = _endPos;
             MoveOver();
@@ -98,7 +98,7 @@ public class UIMoveTool : MonoBehaviour {
     }
 
     private void UpdateValueSmooth() {
-        if (CalculationPos() <= _dav) {
+        if (CalculationPos() <= _stopSqrDistance) {
             _rect.anchoredPosition3D = _endPos;
             MoveOver();
             return;
@@ -111,7 +111,7 @@ public class UIMoveTool : MonoBehaviour {
     }
 
     private void UpdateValue3DSmooth() {
-        if (Calculation3DPos() <= _dav)
+        if (Calculation3DPos() <= _stopSqrDistance)
         {
             _3Drect.position = _endPos;
             MoveOver();
@@ -126,8 +126,8 @@ public class UIMoveTool : MonoBehaviour {
     //计算和目标点的距离
     private float CalculationPos()
     {
-        Camera cg = Util.GetUICamera();
-        if (cg == null) {
+        Camera uiCamera = Util.GetUICamera();
+        if (uiCamera == null) {
             // Without a UI camera the distance reads as 0, and the move snaps to the end at once.
             return 0;
         }
@@ -135,8 +135,8 @@ public class UIMoveTool : MonoBehaviour {
         Vector3 pos = gameObject.transform.position;
         Vector3 _endPosTmp = _endPos;
 
-        RectTransformUtility.ScreenPointToWorldPointInRectangle(_rect, _rect.anchoredPosition, cg, out pos);
-        RectTransformUtility.ScreenPointToWorldPointInRectangle(_rect, _endPos, cg, out _endPosTmp);
+        RectTransformUtility.ScreenPointToWorldPointInRectangle(_rect, _rect.anchoredPosition, uiCamera, out pos);
+        RectTransformUtility.ScreenPointToWorldPointInRectangle(_rect, _endPos, uiCamera, out _endPosTmp);
         
         return (pos - _endPosTmp).sqrMagnitude;
     }
