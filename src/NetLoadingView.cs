@@ -22,17 +22,17 @@ public class NetLoadingView
 
     public void ShowLoading()
     {
-        // If the registered PanelManager entry is not a PanelManager, pM is null and the next line
-        // throws.
-        var pM = AppFacade.Instance.GetManager<Manager>("PanelManager") as PanelManager;
+        // If the registered PanelManager entry is not a PanelManager, panelManager is null and the
+        // next line throws.
+        var panelManager = AppFacade.Instance.GetManager<Manager>("PanelManager") as PanelManager;
         // The resource loading panel is hidden first, so only one wait panel shows.
-        pM.HidePanel("ResourceLoading", null);
-        pM.ShowPanel("NetLoading", true, null);
+        panelManager.HidePanel("ResourceLoading", null);
+        panelManager.ShowPanel("NetLoading", true, null);
     }
 
     public void HideLoading()
     {
-        var pM = AppFacade.Instance.GetManager<Manager>("PanelManager") as PanelManager;
-        pM.HidePanel("NetLoading", null);
+        var panelManager = AppFacade.Instance.GetManager<Manager>("PanelManager") as PanelManager;
+        panelManager.HidePanel("NetLoading", null);
     }
 }
