@@ -178,12 +178,12 @@ public class PhoneInfoTools
 
     static IEnumerator StartGPS(Action<string, string> callback)
     {
-        string GetGps = string.Empty;
+        string gpsMessage = string.Empty;
         // 先查看GPS功能是否启动
         if (!Input.location.isEnabledByUser)
         {
-            GetGps = "isEnabledByUser value is:" + Input.location.isEnabledByUser.ToString() + " Please turn on the GPS";
-            Debug.Log(GetGps);
+            gpsMessage = "isEnabledByUser value is:" + Input.location.isEnabledByUser.ToString() + " Please turn on the GPS";
+            Debug.Log(gpsMessage);
 
             callback?.Invoke(string.Empty, string.Empty);
             yield break;
@@ -203,8 +203,8 @@ public class PhoneInfoTools
         if (maxWait < 1)
         {
             Input.location.Stop();
-            GetGps = "Init GPS service time out";
-            Debug.Log(GetGps);
+            gpsMessage = "Init GPS service time out";
+            Debug.Log(gpsMessage);
 
             callback?.Invoke(string.Empty, string.Empty);
             yield break;
@@ -212,17 +212,17 @@ public class PhoneInfoTools
         if (Input.location.status == LocationServiceStatus.Failed)
         {
             Input.location.Stop();
-            GetGps = "Unable to determine device location";
-            Debug.Log(GetGps);
+            gpsMessage = "Unable to determine device location";
+            Debug.Log(gpsMessage);
 
             callback?.Invoke(string.Empty, string.Empty);
             yield break;
         }
         else
         {
-            GetGps = "N:" + Input.location.lastData.latitude + " E:" + Input.location.lastData.longitude;
-            GetGps += " Time:" + Input.location.lastData.timestamp;
-            Debug.Log(GetGps);
+            gpsMessage = "N:" + Input.location.lastData.latitude + " E:" + Input.location.lastData.longitude;
+            gpsMessage += " Time:" + Input.location.lastData.timestamp;
+            Debug.Log(gpsMessage);
             // Coordinates are passed as strings formatted in the current culture, then the service
             // is stopped.
             callback?.Invoke(Input.location.lastData.latitude.ToString(), Input.location.lastData.longitude.ToString());
