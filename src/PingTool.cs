@@ -36,9 +36,9 @@ public class PingTool : MonoBehaviour
         StopCoroutine(PingConnect(ip, luaFunc));
     }
 
-    IEnumerator PingConnect(string ResServerIP, Action<float> luaFunc)
+    IEnumerator PingConnect(string ip, Action<float> luaFunc)
     {
-        Ping ping = new Ping(ResServerIP);
+        Ping ping = new Ping(ip);
         int nTime = 0;
         // Polls every 0.1 s and gives up after roughly 2.2 seconds, reporting -1.
         while (!ping.isDone)

@@ -32,11 +32,11 @@ public class UIHelper
 
         TextGenerator textGen = new TextGenerator();
 
-        RectTransform textMenuTransform = textComponent.GetComponent<RectTransform>();
+        RectTransform textTransform = textComponent.GetComponent<RectTransform>();
 
         // The layout is measured at the rect's current size, so the size must be final before this
         // call.
-        TextGenerationSettings setting = textComponent.GetGenerationSettings(textMenuTransform.rect.size);
+        TextGenerationSettings setting = textComponent.GetGenerationSettings(textTransform.rect.size);
 
 
         // 计算出 文字宽度，这样可以获取文字的真实宽度
