@@ -110,23 +110,23 @@ public class UIOutline : BaseMeshEffect
 			//center
 			var center = new Vector2(minPosX + maxPosX, minPosY + maxPosY) * 0.5f;
 			Vector2 vector2TriangleX, vector2TriangleY, vector2UVX, vector2UVY;
-			var vector3Pos1 = (Vector2) v1.position;
-			var vector3Pos2 = (Vector2) v2.position;
-			var vector3Pos3 = (Vector2) v3.position;
+			var vector2Pos1 = (Vector2) v1.position;
+			var vector2Pos2 = (Vector2) v2.position;
+			var vector2Pos3 = (Vector2) v3.position;
 			// The edge closer to horizontal becomes the X axis, so the UV shift along X uses that
 			// edge's UV rate.
-			if (Mathf.Abs(Vector2.Dot((vector3Pos2 - vector3Pos1).normalized, Vector2.right)) >
-			    Mathf.Abs(Vector2.Dot((vector3Pos3 - vector3Pos2).normalized, Vector2.right)))
+			if (Mathf.Abs(Vector2.Dot((vector2Pos2 - vector2Pos1).normalized, Vector2.right)) >
+			    Mathf.Abs(Vector2.Dot((vector2Pos3 - vector2Pos2).normalized, Vector2.right)))
 			{
-				vector2TriangleX = vector3Pos2 - vector3Pos1;
-				vector2TriangleY = vector3Pos3 - vector3Pos2;
+				vector2TriangleX = vector2Pos2 - vector2Pos1;
+				vector2TriangleY = vector2Pos3 - vector2Pos2;
 				vector2UVX = v2.uv0 - v1.uv0;
 				vector2UVY = v3.uv0 - v2.uv0;
 			}
 			else
 			{
-				vector2TriangleX = vector3Pos3 - vector3Pos2;
-				vector2TriangleY = vector3Pos2 - vector3Pos1;
+				vector2TriangleX = vector2Pos3 - vector2Pos2;
+				vector2TriangleY = vector2Pos2 - vector2Pos1;
 				vector2UVX = v3.uv0 - v2.uv0;
 				vector2UVY = v2.uv0 - v1.uv0;
 			}
