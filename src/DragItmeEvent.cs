@@ -11,13 +11,13 @@ public class DragItmeEvent : MonoBehaviour, IDragHandler, IBeginDragHandler, IEn
     public delegate void OnDropItem(PointerEventData eventData);
     public delegate void OnEndDragItem(PointerEventData eventData);
 
-    public OnBeginDragItem OnBeginDragItemHanlder = (PointerEventData a) => { return; };
+    public OnBeginDragItem OnBeginDragItemHanlder = (PointerEventData eventData) => { return; };
 
-    public OnDragItem OnDragItemHanlder = (PointerEventData a) => { return; };
+    public OnDragItem OnDragItemHanlder = (PointerEventData eventData) => { return; };
 
-    public OnDropItem OnDropItemHanlder = (PointerEventData a) => { return; };
+    public OnDropItem OnDropItemHanlder = (PointerEventData eventData) => { return; };
 
-    public OnEndDragItem OnEndDragItemHanlder = (PointerEventData a) => { return; };
+    public OnEndDragItem OnEndDragItemHanlder = (PointerEventData eventData) => { return; };
     
     public void OnBeginDrag(PointerEventData eventData)
     {

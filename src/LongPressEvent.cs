@@ -18,11 +18,11 @@ public class LongPressEvent : MonoBehaviour, IPointerDownHandler, IPointerUpHand
     public LongPressUnityEvent longPressCallback = new LongPressUnityEvent();
 
     public delegate void OnPressDown(PointerEventData eventData, GameObject gameObject);
-    public OnPressDown OnPressDownHanlder = (PointerEventData a, GameObject b) => { };
+    public OnPressDown OnPressDownHanlder = (PointerEventData eventData, GameObject gameObject) => { };
 
     //松开回调
     public delegate void OnPressUp(PointerEventData eventData, GameObject gameObject);
-    public OnPressUp OnPressUpHanlder = (PointerEventData a, GameObject b) => { };
+    public OnPressUp OnPressUpHanlder = (PointerEventData eventData, GameObject gameObject) => { };
 
     private float _elapsedTime = 0.0f;
     private bool press;

@@ -30,7 +30,7 @@ public class MoveEmojiSprite : MonoBehaviour
     /// <summary>
     /// The normalized scroll value is ignored; the content's position is copied instead.
     /// </summary>
-    void OnSrcollViewChanged(Vector2 arg0)
+    void OnSrcollViewChanged(Vector2 normalizedPosition)
     {
         if(loopScroll != null)
         {

@@ -7,10 +7,10 @@ using UnityEngine.EventSystems;
 [AddComponentMenu("Event/LongPressEvent")]  
 public class UILongPressButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
     private float longPressDelay = .2f;  
-    public OnClick OnClickHanlder = (a) => {};  
-    public OnLongPress OnLongPressHanlder = (a) => {};  
-    public OnPressDown OnPressDownHanlder = (a, b) => {};  
-    public OnPressUp OnPressUpHanlder = (a, b) => {};  
+    public OnClick OnClickHanlder = (obj) => {};  
+    public OnLongPress OnLongPressHanlder = (obj) => {};  
+    public OnPressDown OnPressDownHanlder = (eventData, gameObject) => {};  
+    public OnPressUp OnPressUpHanlder = (eventData, gameObject) => {};  
     
     public delegate void OnClick (GameObject obj);  
     public delegate void OnLongPress (GameObject obj);  
