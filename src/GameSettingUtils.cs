@@ -113,7 +113,7 @@ public class GameSettingUtils {
 
     public static int GetGameQuality()
     {
-        return PlayerPrefs.GetInt(GAME_QUALITY, 2);
+        return PlayerPrefs.GetInt(GAME_QUALITY, (int)GameQuality.High);
     }
     
     public static void SaveRoomId(int roomId)
