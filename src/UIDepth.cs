@@ -27,8 +27,8 @@ public class UIDepth : MonoBehaviour
         }
         else
         {
-            // Sets the order on every Renderer in the children, including inactive ones are
-            // excluded by default.
+            // Sets the order on every Renderer in the children; inactive ones are excluded by
+            // default.
             Renderer[] renders = GetComponentsInChildren<Renderer>();
             foreach (Renderer render in renders)
             {
