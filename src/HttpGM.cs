@@ -19,7 +19,7 @@ public class HttpGM
     /// Created once per process when the class first loads, so every request in a session carries
     /// the same tid.
     /// </summary>
-    public static string gameTID = Util.GetUUID().ToString();
+    public static string gameTID = Util.GetUUID();
     internal static string rsaString = "-----BEGIN PUBLIC KEY-----\r\nMIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC3zc4PIoSTUfjff3ZDa35LAtQu\r\n7ceqGBeWapXXXupYfPZ5idUZVX2IXn1PQLn0+d2hk1NItcCsR/FXjjg8Y48iWEjB\r\nLmJM/eVset3ozwnySgcXgu5Gn3l5qeJg4D70DeaEe+OzM0nrcJW6RttNDLVCcAvc\r\niBiBeHdKxkycKfi3lQIDAQAB\r\n-----END PUBLIC KEY-----\r\n";
 
     /// <summary>
@@ -61,7 +61,7 @@ public class HttpGM
 
         WWWForm wwwForm = new WWWForm();
         wwwForm.AddField("gssid", gssid.ToString());
-        wwwForm.AddField("uuid", Util.GetUUID().ToString());
+        wwwForm.AddField("uuid", Util.GetUUID());
         wwwForm.AddField("ltype", ltype);
 
         wwwForm.AddField("t", Util.GetTimeStamp());
