@@ -113,7 +113,7 @@ public class GameSettingUtils {
 
     public static int GetGameQuality()
     {
-        return PlayerPrefs.GetInt(GAME_QUALITY, 2);
+        return PlayerPrefs.GetInt(GAME_QUALITY, (int)GameQuality.High);
     }
     
     public static void SaveRoomId(int roomId)
@@ -128,10 +128,10 @@ public class GameSettingUtils {
         return PlayerPrefs.GetInt(BATTLE_ROOMID, 0);
     }
     
-    public static void SaveMissionId(int roomId)
+    public static void SaveMissionId(int missionId)
     {
-        Debug.Log("--------------------------------" + roomId);
-        PlayerPrefs.SetInt(BATTLE_MISSIONID, roomId);
+        Debug.Log("--------------------------------" + missionId);
+        PlayerPrefs.SetInt(BATTLE_MISSIONID, missionId);
         PlayerPrefs.Save();
     }
     

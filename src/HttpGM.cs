@@ -19,7 +19,7 @@ public class HttpGM
     /// Created once per process when the class first loads, so every request in a session carries
     /// the same tid.
     /// </summary>
-    public static string gameTID = Util.GetUUID().ToString();
+    public static string gameTID = Util.GetUUID();
     internal static string rsaString = "-----BEGIN PUBLIC KEY-----\r\nMIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC3zc4PIoSTUfjff3ZDa35LAtQu\r\n7ceqGBeWapXXXupYfPZ5idUZVX2IXn1PQLn0+d2hk1NItcCsR/FXjjg8Y48iWEjB\r\nLmJM/eVset3ozwnySgcXgu5Gn3l5qeJg4D70DeaEe+OzM0nrcJW6RttNDLVCcAvc\r\niBiBeHdKxkycKfi3lQIDAQAB\r\n-----END PUBLIC KEY-----\r\n";
 
     /// <summary>
@@ -61,11 +61,10 @@ public class HttpGM
 
         WWWForm wwwForm = new WWWForm();
         wwwForm.AddField("gssid", gssid.ToString());
-        wwwForm.AddField("uuid", Util.GetUUID().ToString());
+        wwwForm.AddField("uuid", Util.GetUUID());
         wwwForm.AddField("ltype", ltype);
 
-        string timeStamp = Util.GetTimeStamp();
-        wwwForm.AddField("t", timeStamp.ToString());
+        wwwForm.AddField("t", Util.GetTimeStamp());
         wwwForm.AddField("isset", "v1");
 
         Dictionary<string, string> dataDic = new Dictionary<string, string>();
@@ -115,24 +114,23 @@ public class HttpGM
     }
 
     /// <summary>
-    /// timeOut counts earlier attempts; the first call passes 0.
+    /// retryCount counts earlier attempts; the first call passes 0.
     /// </summary>
-    static IEnumerator RealGMPost(string url, WWWForm wwwForm, Action<string> action, MonoBehaviour behaviour,int timeOut)
+    static IEnumerator RealGMPost(string url, WWWForm wwwForm, Action<string> action, MonoBehaviour behaviour,int retryCount)
     {
         // A new request is built from the same form on each attempt, because a UnityWebRequest
         // cannot be sent twice.
         using (UnityWebRequest request = UnityWebRequest.Post(url, wwwForm))
         {
-            int mTimeout = timeOut;
             yield return request.SendWebRequest();
             // Retries while the counter is 0 through 3, so up to five requests go out. If the
             // fifth also fails, action still runs with whatever text came back.
-            if (mTimeout <= 3 && (request.isHttpError || request.isNetworkError))
+            if (retryCount <= 3 && (request.isHttpError || request.isNetworkError))
             {
                 MonoBehaviour.print(request.error);
                 // The retry is a separate coroutine, so this one ends and its request is disposed
                 // while the next attempt runs.
-                behaviour.StartCoroutine(RealGMPost(url, wwwForm, action, behaviour, ++mTimeout)); 
+                behaviour.StartCoroutine(RealGMPost(url, wwwForm, action, behaviour, retryCount + 1)); 
             }
             else
             {
@@ -206,9 +204,7 @@ public class HttpLoginClient
 {
 	public static string LoginGet(int getType, string acount, int pid, int language, string seed_id = null, string password = null, string vcode = null)
 	{
-		string url = null;
-
-		return url;
+		return null;
 	}
 
 	/// <summary>
