@@ -22,7 +22,7 @@ public class WhiteCat_Tween_TweenFloatWrap
 			ToLua.CheckArgsCount(L, 2);
 			global::WhiteCat.Tween.TweenFloat obj = (global::WhiteCat.Tween.TweenFloat)ToLua.CheckObject<global::WhiteCat.Tween.TweenFloat>(L, 1);
 			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
-			((global::WhiteCat.Tween.Tweener.TweenAnimation)obj).OnTween(arg0);
+			obj.OnTween(arg0);
 			return 0;
 		}
 		catch (Exception e)
