@@ -62,7 +62,7 @@ public class LuaFramework_NetworkManagerWrap
 	        string url = ToLua.CheckString(luaState, 2);
 	        // The callback is converted from a Lua function into an Action<string>. A non-function
 	        // value throws here, before any request is made.
-	        Action<string> func = (Action<string>)((object)ToLua.CheckDelegate<Action<string>>(luaState, 3));
+	        Action<string> func = (Action<string>)ToLua.CheckDelegate<Action<string>>(luaState, 3);
 	        networkManager.HttpGMGet(url, func);
 	        result = 0;
 	    }
@@ -87,7 +87,7 @@ public class LuaFramework_NetworkManagerWrap
 	        // Slot 3 must be a Dictionary<string, string> object that has already been pushed from
 	        // C#. A plain Lua table does not pass this check.
 	        Dictionary<string, string> arg = (Dictionary<string, string>)ToLua.CheckObject(luaState, 3, typeof(Dictionary<string, string>));
-	        Action<string> handler = (Action<string>)((object)ToLua.CheckDelegate<Action<string>>(luaState, 4));
+	        Action<string> handler = (Action<string>)ToLua.CheckDelegate<Action<string>>(luaState, 4);
 	        networkManager.SendLog2Gem(text, arg, handler);
 	        result = 0;
 	    }
@@ -212,7 +212,7 @@ public class LuaFramework_NetworkManagerWrap
 	        object[] o = networkManager.CallMethod(name, args);
 	        // The whole result array is pushed as one Lua value, so the script gets a single table
 	        // or array object, not multiple return values.
-	        ToLua.Push(luaState, (Array)o);
+	        ToLua.Push(luaState, o);
 	        result = 1;
 	    }
 	    catch (Exception e)
@@ -470,7 +470,7 @@ public class LuaFramework_NetworkManagerWrap
 	            int msgId2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
 	            short type2 = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer2 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            Action handler = (Action)((object)ToLua.CheckDelegate<Action>(luaState, 7));
+	            Action handler = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
 	            networkManager2.SendPost(url2, lx2, msgId2, type2, buffer2, handler, true, 0.5f);
 	            result = 0;
 	        }
@@ -482,7 +482,7 @@ public class LuaFramework_NetworkManagerWrap
 	            int msgId3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
 	            short type3 = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer3 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            Action handler2 = (Action)((object)ToLua.CheckDelegate<Action>(luaState, 7));
+	            Action handler2 = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
 	            bool needShowodal = LuaDLL.luaL_checkboolean(luaState, 8);
 	            networkManager3.SendPost(url3, lx3, msgId3, type3, buffer3, handler2, needShowodal, 0.5f);
 	            result = 0;
@@ -495,7 +495,7 @@ public class LuaFramework_NetworkManagerWrap
 	            int msgId4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
 	            short type4 = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer4 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            Action handler3 = (Action)((object)ToLua.CheckDelegate<Action>(luaState, 7));
+	            Action handler3 = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
 	            bool needShowodal2 = LuaDLL.luaL_checkboolean(luaState, 8);
 	            // expireTime is taken only from the 9-argument form. Every shorter form sends 0.5.
 	            float expireTime = (float)LuaDLL.luaL_checknumber(luaState, 9);
