@@ -83,12 +83,12 @@ public class LuaFramework_NetworkManagerWrap
 	    {
 	        ToLua.CheckArgsCount(luaState, 4);
 	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	        string text = ToLua.CheckString(luaState, 2);
+	        string ltype = ToLua.CheckString(luaState, 2);
 	        // Slot 3 must be a Dictionary<string, string> object that has already been pushed from
 	        // C#. A plain Lua table does not pass this check.
-	        Dictionary<string, string> arg = (Dictionary<string, string>)ToLua.CheckObject(luaState, 3, typeof(Dictionary<string, string>));
-	        Action<string> handler = (Action<string>)ToLua.CheckDelegate<Action<string>>(luaState, 4);
-	        networkManager.SendLog2Gem(text, arg, handler);
+	        Dictionary<string, string> info = (Dictionary<string, string>)ToLua.CheckObject(luaState, 3, typeof(Dictionary<string, string>));
+	        Action<string> func = (Action<string>)ToLua.CheckDelegate<Action<string>>(luaState, 4);
+	        networkManager.SendLog2Gem(ltype, info, func);
 	        result = 0;
 	    }
 	    catch (Exception e)
@@ -113,37 +113,37 @@ public class LuaFramework_NetworkManagerWrap
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url = ToLua.CheckString(luaState, 2);
-	            int sendMethod = (int)LuaDLL.luaL_checknumber(luaState, 3);
-	            string gmMethod = ToLua.CheckString(luaState, 4);
-	            int sysid = (int)LuaDLL.luaL_checknumber(luaState, 5);
-	            int msgid = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int gssid = (int)LuaDLL.luaL_checknumber(luaState, 3);
+	            string ltype = ToLua.CheckString(luaState, 4);
+	            int appid = (int)LuaDLL.luaL_checknumber(luaState, 5);
+	            int pid = (int)LuaDLL.luaL_checknumber(luaState, 6);
 	            // Slots 7 and 8 are read as 64-bit integers through tolua_checkint64. This keeps
 	            // ids beyond the exact range of a Lua double, above 2^53, intact if the script
 	            // passes int64 userdata.
-	            long lx = LuaDLL.tolua_checkint64(luaState, 7);
-	            long ly = LuaDLL.tolua_checkint64(luaState, 8);
-	            string op = ToLua.CheckString(luaState, 9);
-	            string os = ToLua.CheckString(luaState, 10);
-	            LuaTable datas = ToLua.ToLuaTable(luaState, 11);
-	            Action<string> func = (Action<string>)ToLua.ToObject(luaState, 12);
-	            networkManager.HttpGMPost(url, sendMethod, gmMethod, sysid, msgid, lx, ly, op, os, datas, func);
+	            long guid = LuaDLL.tolua_checkint64(luaState, 7);
+	            long charid = LuaDLL.tolua_checkint64(luaState, 8);
+	            string role = ToLua.CheckString(luaState, 9);
+	            string token = ToLua.CheckString(luaState, 10);
+	            LuaTable info = ToLua.ToLuaTable(luaState, 11);
+	            Action<string> action = (Action<string>)ToLua.ToObject(luaState, 12);
+	            networkManager.HttpGMPost(url, gssid, ltype, appid, pid, guid, charid, role, token, info, action);
 	            result = 0;
 	        }
 	        else if (num == 12 && TypeChecker.CheckTypes<Dictionary<string, string>, Action<string>>(luaState, 11))
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url2 = ToLua.CheckString(luaState, 2);
-	            int sendMethod2 = (int)LuaDLL.luaL_checknumber(luaState, 3);
-	            string gmMethod2 = ToLua.CheckString(luaState, 4);
-	            int sysid2 = (int)LuaDLL.luaL_checknumber(luaState, 5);
-	            int msgid2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            long lx2 = LuaDLL.tolua_checkint64(luaState, 7);
-	            long ly2 = LuaDLL.tolua_checkint64(luaState, 8);
-	            string op2 = ToLua.CheckString(luaState, 9);
-	            string os2 = ToLua.CheckString(luaState, 10);
-	            Dictionary<string, string> datas2 = (Dictionary<string, string>)ToLua.ToObject(luaState, 11);
-	            Action<string> func2 = (Action<string>)ToLua.ToObject(luaState, 12);
-	            networkManager2.HttpGMPost(url2, sendMethod2, gmMethod2, sysid2, msgid2, lx2, ly2, op2, os2, datas2, func2);
+	            int gssid2 = (int)LuaDLL.luaL_checknumber(luaState, 3);
+	            string ltype2 = ToLua.CheckString(luaState, 4);
+	            int appid2 = (int)LuaDLL.luaL_checknumber(luaState, 5);
+	            int pid2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            long guid2 = LuaDLL.tolua_checkint64(luaState, 7);
+	            long charid2 = LuaDLL.tolua_checkint64(luaState, 8);
+	            string role2 = ToLua.CheckString(luaState, 9);
+	            string token2 = ToLua.CheckString(luaState, 10);
+	            Dictionary<string, string> info2 = (Dictionary<string, string>)ToLua.ToObject(luaState, 11);
+	            Action<string> action2 = (Action<string>)ToLua.ToObject(luaState, 12);
+	            networkManager2.HttpGMPost(url2, gssid2, ltype2, appid2, pid2, guid2, charid2, role2, token2, info2, action2);
 	            result = 0;
 	        }
 	        else
@@ -347,9 +347,9 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            // The number is cast straight to short without a range check. A Lua value above
 	            // 32767 or below -32768 does not fit in a short.
-	            short type = (short)LuaDLL.lua_tonumber(luaState, 2);
+	            short protocalId = (short)LuaDLL.lua_tonumber(luaState, 2);
 	            LuaByteBuffer luaByteBuffer = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 3));
-	            networkManager3.SendMessage(type, luaByteBuffer);
+	            networkManager3.SendMessage(protocalId, luaByteBuffer);
 	            result = 0;
 	        }
 	        else if (num == 3 && TypeChecker.CheckTypes<string, SendMessageOptions>(luaState, 2))
@@ -408,9 +408,9 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            // Lua numbers are doubles and the cast to short truncates toward zero. For
 	            // example, 3.9 becomes 3.
-	            short type = (short)LuaDLL.luaL_checknumber(luaState, 2);
+	            short protocalId = (short)LuaDLL.luaL_checknumber(luaState, 2);
 	            LuaByteBuffer luaByteBuffer = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 3));
-	            networkManager2.SendChatMessage(type, luaByteBuffer);
+	            networkManager2.SendChatMessage(protocalId, luaByteBuffer);
 	            result = 0;
 	        }
 	        else
@@ -454,52 +454,52 @@ public class LuaFramework_NetworkManagerWrap
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url = ToLua.CheckString(luaState, 2);
-	            long lx = LuaDLL.tolua_checkint64(luaState, 3);
-	            int msgId = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            short type = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            long uid = LuaDLL.tolua_checkint64(luaState, 3);
+	            int token = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short protocalId = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            // Always passes true for needShowodal in this branch.
-	            networkManager.SendPost(url, lx, msgId, type, buffer, null, true, 0.5f);
+	            // Always passes true for isShowLoading in this branch.
+	            networkManager.SendPost(url, uid, token, protocalId, buffer, null, true, 0.5f);
 	            result = 0;
 	        }
 	        else if (num == 7)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url2 = ToLua.CheckString(luaState, 2);
-	            long lx2 = LuaDLL.tolua_checkint64(luaState, 3);
-	            int msgId2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            short type2 = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            long uid2 = LuaDLL.tolua_checkint64(luaState, 3);
+	            int token2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short protocalId2 = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer2 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            Action handler = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
-	            networkManager2.SendPost(url2, lx2, msgId2, type2, buffer2, handler, true, 0.5f);
+	            Action faileCallback = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
+	            networkManager2.SendPost(url2, uid2, token2, protocalId2, buffer2, faileCallback, true, 0.5f);
 	            result = 0;
 	        }
 	        else if (num == 8)
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url3 = ToLua.CheckString(luaState, 2);
-	            long lx3 = LuaDLL.tolua_checkint64(luaState, 3);
-	            int msgId3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            short type3 = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            long uid3 = LuaDLL.tolua_checkint64(luaState, 3);
+	            int token3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short protocalId3 = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer3 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            Action handler2 = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
-	            bool needShowodal = LuaDLL.luaL_checkboolean(luaState, 8);
-	            networkManager3.SendPost(url3, lx3, msgId3, type3, buffer3, handler2, needShowodal, 0.5f);
+	            Action faileCallback2 = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
+	            bool isShowLoading = LuaDLL.luaL_checkboolean(luaState, 8);
+	            networkManager3.SendPost(url3, uid3, token3, protocalId3, buffer3, faileCallback2, isShowLoading, 0.5f);
 	            result = 0;
 	        }
 	        else if (num == 9)
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url4 = ToLua.CheckString(luaState, 2);
-	            long lx4 = LuaDLL.tolua_checkint64(luaState, 3);
-	            int msgId4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            short type4 = (short)LuaDLL.luaL_checknumber(luaState, 5);
+	            long uid4 = LuaDLL.tolua_checkint64(luaState, 3);
+	            int token4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            short protocalId4 = (short)LuaDLL.luaL_checknumber(luaState, 5);
 	            LuaByteBuffer buffer4 = new LuaByteBuffer(ToLua.CheckByteBuffer(luaState, 6));
-	            Action handler3 = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
-	            bool needShowodal2 = LuaDLL.luaL_checkboolean(luaState, 8);
-	            // expireTime is taken only from the 9-argument form. Every shorter form sends 0.5.
-	            float expireTime = (float)LuaDLL.luaL_checknumber(luaState, 9);
-	            networkManager4.SendPost(url4, lx4, msgId4, type4, buffer4, handler3, needShowodal2, expireTime);
+	            Action faileCallback3 = (Action)ToLua.CheckDelegate<Action>(luaState, 7);
+	            bool isShowLoading2 = LuaDLL.luaL_checkboolean(luaState, 8);
+	            // waitTime is taken only from the 9-argument form. Every shorter form sends 0.5.
+	            float waitTime = (float)LuaDLL.luaL_checknumber(luaState, 9);
+	            networkManager4.SendPost(url4, uid4, token4, protocalId4, buffer4, faileCallback3, isShowLoading2, waitTime);
 	            result = 0;
 	        }
 	        else
@@ -524,13 +524,13 @@ public class LuaFramework_NetworkManagerWrap
 	        if (num == 7)
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            int msgId = (int)LuaDLL.luaL_checknumber(luaState, 2);
-	            string charguid = ToLua.CheckString(luaState, 3);
-	            int platform = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            string accountOrToken = ToLua.CheckString(luaState, 5);
-	            int serverId = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int loginType = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string o = networkManager.SendLoginPost(msgId, charguid, platform, accountOrToken, serverId, loginType, null, null, null);
+	            int protocal = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string baseUrl = ToLua.CheckString(luaState, 3);
+	            int getType = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string acount = ToLua.CheckString(luaState, 5);
+	            int pid = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string o = networkManager.SendLoginPost(protocal, baseUrl, getType, acount, pid, language, null, null, null);
 	            // Only the string returned by the manager reaches Lua. The caller receives exactly
 	            // one value.
 	            LuaDLL.lua_pushstring(luaState, o);
@@ -539,45 +539,45 @@ public class LuaFramework_NetworkManagerWrap
 	        else if (num == 8)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            int msgId2 = (int)LuaDLL.luaL_checknumber(luaState, 2);
-	            string charguid2 = ToLua.CheckString(luaState, 3);
-	            int platform2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            string accountOrToken2 = ToLua.CheckString(luaState, 5);
-	            int serverId2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int loginType2 = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string optionalData = ToLua.CheckString(luaState, 8);
-	            string o2 = networkManager2.SendLoginPost(msgId2, charguid2, platform2, accountOrToken2, serverId2, loginType2, optionalData, null, null);
+	            int protocal2 = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string baseUrl2 = ToLua.CheckString(luaState, 3);
+	            int getType2 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string acount2 = ToLua.CheckString(luaState, 5);
+	            int pid2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language2 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string seed_id = ToLua.CheckString(luaState, 8);
+	            string o2 = networkManager2.SendLoginPost(protocal2, baseUrl2, getType2, acount2, pid2, language2, seed_id, null, null);
 	            LuaDLL.lua_pushstring(luaState, o2);
 	            result = 1;
 	        }
 	        else if (num == 9)
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            int msgId3 = (int)LuaDLL.luaL_checknumber(luaState, 2);
-	            string charguid3 = ToLua.CheckString(luaState, 3);
-	            int platform3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            string accountOrToken3 = ToLua.CheckString(luaState, 5);
-	            int serverId3 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int loginType3 = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string optionalData2 = ToLua.CheckString(luaState, 8);
-	            string optionalData3 = ToLua.CheckString(luaState, 9);
-	            string o3 = networkManager3.SendLoginPost(msgId3, charguid3, platform3, accountOrToken3, serverId3, loginType3, optionalData2, optionalData3, null);
+	            int protocal3 = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string baseUrl3 = ToLua.CheckString(luaState, 3);
+	            int getType3 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string acount3 = ToLua.CheckString(luaState, 5);
+	            int pid3 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language3 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string seed_id2 = ToLua.CheckString(luaState, 8);
+	            string password = ToLua.CheckString(luaState, 9);
+	            string o3 = networkManager3.SendLoginPost(protocal3, baseUrl3, getType3, acount3, pid3, language3, seed_id2, password, null);
 	            LuaDLL.lua_pushstring(luaState, o3);
 	            result = 1;
 	        }
 	        else if (num == 10)
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            int msgId4 = (int)LuaDLL.luaL_checknumber(luaState, 2);
-	            string charguid4 = ToLua.CheckString(luaState, 3);
-	            int platform4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
-	            string accountOrToken4 = ToLua.CheckString(luaState, 5);
-	            int serverId4 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int loginType4 = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string optionalData4 = ToLua.CheckString(luaState, 8);
-	            string optionalData5 = ToLua.CheckString(luaState, 9);
-	            string optionalData6 = ToLua.CheckString(luaState, 10);
-	            string o4 = networkManager4.SendLoginPost(msgId4, charguid4, platform4, accountOrToken4, serverId4, loginType4, optionalData4, optionalData5, optionalData6);
+	            int protocal4 = (int)LuaDLL.luaL_checknumber(luaState, 2);
+	            string baseUrl4 = ToLua.CheckString(luaState, 3);
+	            int getType4 = (int)LuaDLL.luaL_checknumber(luaState, 4);
+	            string acount4 = ToLua.CheckString(luaState, 5);
+	            int pid4 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language4 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string seed_id3 = ToLua.CheckString(luaState, 8);
+	            string password2 = ToLua.CheckString(luaState, 9);
+	            string vcode = ToLua.CheckString(luaState, 10);
+	            string o4 = networkManager4.SendLoginPost(protocal4, baseUrl4, getType4, acount4, pid4, language4, seed_id3, password2, vcode);
 	            LuaDLL.lua_pushstring(luaState, o4);
 	            result = 1;
 	        }
@@ -603,64 +603,64 @@ public class LuaFramework_NetworkManagerWrap
 	        if (num == 8)
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            string username = ToLua.CheckString(luaState, 2);
-	            string userkey = ToLua.CheckString(luaState, 3);
-	            // userId and customId are read as int64 so that large ids are not rounded through
+	            string baseUrl = ToLua.CheckString(luaState, 2);
+	            string itemID = ToLua.CheckString(luaState, 3);
+	            // guid and charid are read as int64 so that large ids are not rounded through
 	            // a double.
-	            long userId = LuaDLL.tolua_checkint64(luaState, 4);
-	            long customId = LuaDLL.tolua_checkint64(luaState, 5);
-	            int serverId = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int chargeId = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string appitemid = ToLua.CheckString(luaState, 8);
-	            string o = networkManager.SendSDKPost(username, userkey, userId, customId, serverId, chargeId, appitemid, 0, 0, string.Empty);
+	            long guid = LuaDLL.tolua_checkint64(luaState, 4);
+	            long charid = LuaDLL.tolua_checkint64(luaState, 5);
+	            int pid = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string gateway = ToLua.CheckString(luaState, 8);
+	            string o = networkManager.SendSDKPost(baseUrl, itemID, guid, charid, pid, language, gateway, 0, 0, string.Empty);
 	            LuaDLL.lua_pushstring(luaState, o);
 	            result = 1;
 	        }
 	        else if (num == 9)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            string username2 = ToLua.CheckString(luaState, 2);
-	            string userkey2 = ToLua.CheckString(luaState, 3);
-	            long userId2 = LuaDLL.tolua_checkint64(luaState, 4);
-	            long customId2 = LuaDLL.tolua_checkint64(luaState, 5);
-	            int serverId2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int chargeId2 = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string appitemid2 = ToLua.CheckString(luaState, 8);
-	            int vip = (int)LuaDLL.luaL_checknumber(luaState, 9);
-	            string o2 = networkManager2.SendSDKPost(username2, userkey2, userId2, customId2, serverId2, chargeId2, appitemid2, vip, 0, string.Empty);
+	            string baseUrl2 = ToLua.CheckString(luaState, 2);
+	            string itemID2 = ToLua.CheckString(luaState, 3);
+	            long guid2 = LuaDLL.tolua_checkint64(luaState, 4);
+	            long charid2 = LuaDLL.tolua_checkint64(luaState, 5);
+	            int pid2 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language2 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string gateway2 = ToLua.CheckString(luaState, 8);
+	            int amount = (int)LuaDLL.luaL_checknumber(luaState, 9);
+	            string o2 = networkManager2.SendSDKPost(baseUrl2, itemID2, guid2, charid2, pid2, language2, gateway2, amount, 0, string.Empty);
 	            LuaDLL.lua_pushstring(luaState, o2);
 	            result = 1;
 	        }
 	        else if (num == 10)
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            string username3 = ToLua.CheckString(luaState, 2);
-	            string userkey3 = ToLua.CheckString(luaState, 3);
-	            long userId3 = LuaDLL.tolua_checkint64(luaState, 4);
-	            long customId3 = LuaDLL.tolua_checkint64(luaState, 5);
-	            int serverId3 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int chargeId3 = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string appitemid3 = ToLua.CheckString(luaState, 8);
-	            int vip2 = (int)LuaDLL.luaL_checknumber(luaState, 9);
-	            int vipParam = (int)LuaDLL.luaL_checknumber(luaState, 10);
-	            string o3 = networkManager3.SendSDKPost(username3, userkey3, userId3, customId3, serverId3, chargeId3, appitemid3, vip2, vipParam, string.Empty);
+	            string baseUrl3 = ToLua.CheckString(luaState, 2);
+	            string itemID3 = ToLua.CheckString(luaState, 3);
+	            long guid3 = LuaDLL.tolua_checkint64(luaState, 4);
+	            long charid3 = LuaDLL.tolua_checkint64(luaState, 5);
+	            int pid3 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language3 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string gateway3 = ToLua.CheckString(luaState, 8);
+	            int amount2 = (int)LuaDLL.luaL_checknumber(luaState, 9);
+	            int pay_amount = (int)LuaDLL.luaL_checknumber(luaState, 10);
+	            string o3 = networkManager3.SendSDKPost(baseUrl3, itemID3, guid3, charid3, pid3, language3, gateway3, amount2, pay_amount, string.Empty);
 	            LuaDLL.lua_pushstring(luaState, o3);
 	            result = 1;
 	        }
 	        else if (num == 11)
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	            string username4 = ToLua.CheckString(luaState, 2);
-	            string userkey4 = ToLua.CheckString(luaState, 3);
-	            long userId4 = LuaDLL.tolua_checkint64(luaState, 4);
-	            long customId4 = LuaDLL.tolua_checkint64(luaState, 5);
-	            int serverId4 = (int)LuaDLL.luaL_checknumber(luaState, 6);
-	            int chargeId4 = (int)LuaDLL.luaL_checknumber(luaState, 7);
-	            string appitemid4 = ToLua.CheckString(luaState, 8);
-	            int vip3 = (int)LuaDLL.luaL_checknumber(luaState, 9);
-	            int vipParam2 = (int)LuaDLL.luaL_checknumber(luaState, 10);
-	            string sendCardGuid = ToLua.CheckString(luaState, 11);
-	            string o4 = networkManager4.SendSDKPost(username4, userkey4, userId4, customId4, serverId4, chargeId4, appitemid4, vip3, vipParam2, sendCardGuid);
+	            string baseUrl4 = ToLua.CheckString(luaState, 2);
+	            string itemID4 = ToLua.CheckString(luaState, 3);
+	            long guid4 = LuaDLL.tolua_checkint64(luaState, 4);
+	            long charid4 = LuaDLL.tolua_checkint64(luaState, 5);
+	            int pid4 = (int)LuaDLL.luaL_checknumber(luaState, 6);
+	            int language4 = (int)LuaDLL.luaL_checknumber(luaState, 7);
+	            string gateway4 = ToLua.CheckString(luaState, 8);
+	            int amount3 = (int)LuaDLL.luaL_checknumber(luaState, 9);
+	            int pay_amount2 = (int)LuaDLL.luaL_checknumber(luaState, 10);
+	            string dataString = ToLua.CheckString(luaState, 11);
+	            string o4 = networkManager4.SendSDKPost(baseUrl4, itemID4, guid4, charid4, pid4, language4, gateway4, amount3, pay_amount2, dataString);
 	            LuaDLL.lua_pushstring(luaState, o4);
 	            result = 1;
 	        }
@@ -684,13 +684,13 @@ public class LuaFramework_NetworkManagerWrap
 	    {
 	        ToLua.CheckArgsCount(luaState, 7);
 	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
-	        string appId = ToLua.CheckString(luaState, 2);
-	        string userId = ToLua.CheckString(luaState, 3);
-	        string method = ToLua.CheckString(luaState, 4);
-	        string param1 = ToLua.CheckString(luaState, 5);
-	        string param2 = ToLua.CheckString(luaState, 6);
-	        string param3 = ToLua.CheckString(luaState, 7);
-	        string o = networkManager.SendLogPost(appId, userId, method, param1, param2, param3);
+	        string url = ToLua.CheckString(luaState, 2);
+	        string gssid = ToLua.CheckString(luaState, 3);
+	        string uuid = ToLua.CheckString(luaState, 4);
+	        string itype = ToLua.CheckString(luaState, 5);
+	        string t = ToLua.CheckString(luaState, 6);
+	        string content = ToLua.CheckString(luaState, 7);
+	        string o = networkManager.SendLogPost(url, gssid, uuid, itype, t, content);
 	        LuaDLL.lua_pushstring(luaState, o);
 	        result = 1;
 	    }
