@@ -63,8 +63,8 @@ public class LoginModelWrap
 			ToLua.CheckArgsCount(L, 1);
 			// A Lua number is a double and the cast truncates toward zero, so 3.9 arrives as 3.
 			// Values outside the int range do not convert reliably.
-			int iD = (int)LuaDLL.luaL_checknumber(L, 1);
-			LoginModel.SetPID(iD);
+			int pid = (int)LuaDLL.luaL_checknumber(L, 1);
+			LoginModel.SetPID(pid);
 			return 0;
 		}
 		catch (Exception e)
@@ -79,8 +79,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string iD = ToLua.CheckString(L, 1);
-			LoginModel.SetSeedId(iD);
+			string seed_id = ToLua.CheckString(L, 1);
+			LoginModel.SetSeedId(seed_id);
 			return 0;
 		}
 		catch (Exception e)
@@ -95,8 +95,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string iD = ToLua.CheckString(L, 1);
-			LoginModel.SetSignType(iD);
+			string signType = ToLua.CheckString(L, 1);
+			LoginModel.SetSignType(signType);
 			return 0;
 		}
 		catch (Exception e)
@@ -111,8 +111,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string iD = ToLua.CheckString(L, 1);
-			LoginModel.SetSeed(iD);
+			string seed = ToLua.CheckString(L, 1);
+			LoginModel.SetSeed(seed);
 			return 0;
 		}
 		catch (Exception e)
@@ -127,8 +127,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			int iD = (int)LuaDLL.luaL_checknumber(L, 1);
-			LoginModel.SetGuid(iD);
+			int guid = (int)LuaDLL.luaL_checknumber(L, 1);
+			LoginModel.SetGuid(guid);
 			return 0;
 		}
 		catch (Exception e)
@@ -143,8 +143,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string iD = ToLua.CheckString(L, 1);
-			LoginModel.SetToken(iD);
+			string token = ToLua.CheckString(L, 1);
+			LoginModel.SetToken(token);
 			return 0;
 		}
 		catch (Exception e)
@@ -159,8 +159,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string iD = ToLua.CheckString(L, 1);
-			LoginModel.SetPName(iD);
+			string pname = ToLua.CheckString(L, 1);
+			LoginModel.SetPName(pname);
 			return 0;
 		}
 		catch (Exception e)
@@ -175,8 +175,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			int iD = (int)LuaDLL.luaL_checknumber(L, 1);
-			LoginModel.SetPuid(iD);
+			int uid = (int)LuaDLL.luaL_checknumber(L, 1);
+			LoginModel.SetPuid(uid);
 			return 0;
 		}
 		catch (Exception e)
@@ -193,10 +193,10 @@ public class LoginModelWrap
 			// Lua calls this with exactly two arguments: a string and a number that is truncated
 			// to int.
 			ToLua.CheckArgsCount(L, 2);
-			string iD = ToLua.CheckString(L, 1);
-			int metod = (int)LuaDLL.luaL_checknumber(L, 2);
-			string aCId = LoginModel.SplicingURL(iD, metod);
-			LuaDLL.lua_pushstring(L, aCId);
+			string baseUri = ToLua.CheckString(L, 1);
+			int getType = (int)LuaDLL.luaL_checknumber(L, 2);
+			string url = LoginModel.SplicingURL(baseUri, getType);
+			LuaDLL.lua_pushstring(L, url);
 			return 1;
 		}
 		catch (Exception e)
@@ -216,52 +216,52 @@ public class LoginModelWrap
 			int num = LuaDLL.lua_gettop(L);
 			if (num == 4)
 			{
-				int iD = (int)LuaDLL.luaL_checknumber(L, 1);
-				string infoStr = ToLua.CheckString(L, 2);
+				int getType = (int)LuaDLL.luaL_checknumber(L, 1);
+				string acount = ToLua.CheckString(L, 2);
 				// The third and fourth arguments are still type-checked and forwarded, so a Lua
 				// caller must supply numbers in those positions.
-				int levelunused = (int)LuaDLL.luaL_checknumber(L, 3);
-				int svridunused = (int)LuaDLL.luaL_checknumber(L, 4);
+				int pid = (int)LuaDLL.luaL_checknumber(L, 3);
+				int language = (int)LuaDLL.luaL_checknumber(L, 4);
 				// The dictionary goes back to Lua as a userdata object, not a Lua table. A script
 				// can pass it back into GetPostContent or GetPostContentString.
-				System.Collections.Generic.Dictionary<string, string> aCId = LoginModel.SplicingContent(iD, infoStr, levelunused, svridunused, null, null, null);
-				ToLua.PushSealed(L, aCId);
+				System.Collections.Generic.Dictionary<string, string> content = LoginModel.SplicingContent(getType, acount, pid, language, null, null, null);
+				ToLua.PushSealed(L, content);
 				return 1;
 			}
 			if (num == 5)
 			{
-				int iD2 = (int)LuaDLL.luaL_checknumber(L, 1);
-				string infoStr2 = ToLua.CheckString(L, 2);
-				int levelunused2 = (int)LuaDLL.luaL_checknumber(L, 3);
-				int svridunused2 = (int)LuaDLL.luaL_checknumber(L, 4);
-				string otherInfo = ToLua.CheckString(L, 5);
-				System.Collections.Generic.Dictionary<string, string> aCId2 = LoginModel.SplicingContent(iD2, infoStr2, levelunused2, svridunused2, otherInfo, null, null);
-				ToLua.PushSealed(L, aCId2);
+				int getType2 = (int)LuaDLL.luaL_checknumber(L, 1);
+				string acount2 = ToLua.CheckString(L, 2);
+				int pid2 = (int)LuaDLL.luaL_checknumber(L, 3);
+				int language2 = (int)LuaDLL.luaL_checknumber(L, 4);
+				string seed_id = ToLua.CheckString(L, 5);
+				System.Collections.Generic.Dictionary<string, string> content2 = LoginModel.SplicingContent(getType2, acount2, pid2, language2, seed_id, null, null);
+				ToLua.PushSealed(L, content2);
 				return 1;
 			}
 			if (num == 6)
 			{
-				int iD3 = (int)LuaDLL.luaL_checknumber(L, 1);
-				string infoStr3 = ToLua.CheckString(L, 2);
-				int levelunused3 = (int)LuaDLL.luaL_checknumber(L, 3);
-				int svridunused3 = (int)LuaDLL.luaL_checknumber(L, 4);
-				string otherInfo2 = ToLua.CheckString(L, 5);
-				string otherSrvInfo = ToLua.CheckString(L, 6);
-				System.Collections.Generic.Dictionary<string, string> aCId3 = LoginModel.SplicingContent(iD3, infoStr3, levelunused3, svridunused3, otherInfo2, otherSrvInfo, null);
-				ToLua.PushSealed(L, aCId3);
+				int getType3 = (int)LuaDLL.luaL_checknumber(L, 1);
+				string acount3 = ToLua.CheckString(L, 2);
+				int pid3 = (int)LuaDLL.luaL_checknumber(L, 3);
+				int language3 = (int)LuaDLL.luaL_checknumber(L, 4);
+				string seed_id2 = ToLua.CheckString(L, 5);
+				string password = ToLua.CheckString(L, 6);
+				System.Collections.Generic.Dictionary<string, string> content3 = LoginModel.SplicingContent(getType3, acount3, pid3, language3, seed_id2, password, null);
+				ToLua.PushSealed(L, content3);
 				return 1;
 			}
 			if (num == 7)
 			{
-				int iD4 = (int)LuaDLL.luaL_checknumber(L, 1);
-				string infoStr4 = ToLua.CheckString(L, 2);
-				int levelunused4 = (int)LuaDLL.luaL_checknumber(L, 3);
-				int svridunused4 = (int)LuaDLL.luaL_checknumber(L, 4);
-				string otherInfo3 = ToLua.CheckString(L, 5);
-				string otherSrvInfo2 = ToLua.CheckString(L, 6);
-				string guildName = ToLua.CheckString(L, 7);
-				System.Collections.Generic.Dictionary<string, string> aCId4 = LoginModel.SplicingContent(iD4, infoStr4, levelunused4, svridunused4, otherInfo3, otherSrvInfo2, guildName);
-				ToLua.PushSealed(L, aCId4);
+				int getType4 = (int)LuaDLL.luaL_checknumber(L, 1);
+				string acount4 = ToLua.CheckString(L, 2);
+				int pid4 = (int)LuaDLL.luaL_checknumber(L, 3);
+				int language4 = (int)LuaDLL.luaL_checknumber(L, 4);
+				string seed_id3 = ToLua.CheckString(L, 5);
+				string password2 = ToLua.CheckString(L, 6);
+				string vcode = ToLua.CheckString(L, 7);
+				System.Collections.Generic.Dictionary<string, string> content4 = LoginModel.SplicingContent(getType4, acount4, pid4, language4, seed_id3, password2, vcode);
+				ToLua.PushSealed(L, content4);
 				return 1;
 			}
 			// Any argument count other than 4 to 7, including zero, raises a Lua error with this
@@ -280,63 +280,63 @@ public class LoginModelWrap
 		try
 		{
 			// Accepts 6 to 9 arguments. When the trailing ones are left out, their defaults are 0
-			// for vipLevel, 0 for channelid and an empty string for uniqueId. Unlike
+			// for amount, 0 for pay_amount and an empty string for dataString. Unlike
 			// SplicingContent, these defaults are never null.
 			int num = LuaDLL.lua_gettop(L);
 			if (num == 6)
 			{
-				string puid = ToLua.CheckString(L, 1);
-				// time and sign are read with tolua_checkint64, which keeps the full 64-bit range.
+				string itemID = ToLua.CheckString(L, 1);
+				// guid and charid are read with tolua_checkint64, which keeps the full 64-bit range.
 				// Passing them through a double would lose precision above 2^53.
-				long time = LuaDLL.tolua_checkint64(L, 2);
-				long sign = LuaDLL.tolua_checkint64(L, 3);
-				int serverid = (int)LuaDLL.luaL_checknumber(L, 4);
-				int level = (int)LuaDLL.luaL_checknumber(L, 5);
-				string guid = ToLua.CheckString(L, 6);
-				System.Collections.Generic.Dictionary<string, string> aCId = LoginModel.SDKContent(puid, time, sign, serverid, level, guid, 0, 0, string.Empty);
-				ToLua.PushSealed(L, aCId);
+				long guid = LuaDLL.tolua_checkint64(L, 2);
+				long charid = LuaDLL.tolua_checkint64(L, 3);
+				int pid = (int)LuaDLL.luaL_checknumber(L, 4);
+				int language = (int)LuaDLL.luaL_checknumber(L, 5);
+				string gateway = ToLua.CheckString(L, 6);
+				System.Collections.Generic.Dictionary<string, string> content = LoginModel.SDKContent(itemID, guid, charid, pid, language, gateway, 0, 0, string.Empty);
+				ToLua.PushSealed(L, content);
 				return 1;
 			}
 			if (num == 7)
 			{
-				string puid2 = ToLua.CheckString(L, 1);
-				long time2 = LuaDLL.tolua_checkint64(L, 2);
-				long sign2 = LuaDLL.tolua_checkint64(L, 3);
-				int serverid2 = (int)LuaDLL.luaL_checknumber(L, 4);
-				int level2 = (int)LuaDLL.luaL_checknumber(L, 5);
-				string guid2 = ToLua.CheckString(L, 6);
-				int vipLevel = (int)LuaDLL.luaL_checknumber(L, 7);
-				System.Collections.Generic.Dictionary<string, string> aCId2 = LoginModel.SDKContent(puid2, time2, sign2, serverid2, level2, guid2, vipLevel, 0, string.Empty);
-				ToLua.PushSealed(L, aCId2);
+				string itemID2 = ToLua.CheckString(L, 1);
+				long guid2 = LuaDLL.tolua_checkint64(L, 2);
+				long charid2 = LuaDLL.tolua_checkint64(L, 3);
+				int pid2 = (int)LuaDLL.luaL_checknumber(L, 4);
+				int language2 = (int)LuaDLL.luaL_checknumber(L, 5);
+				string gateway2 = ToLua.CheckString(L, 6);
+				int amount = (int)LuaDLL.luaL_checknumber(L, 7);
+				System.Collections.Generic.Dictionary<string, string> content2 = LoginModel.SDKContent(itemID2, guid2, charid2, pid2, language2, gateway2, amount, 0, string.Empty);
+				ToLua.PushSealed(L, content2);
 				return 1;
 			}
 			if (num == 8)
 			{
-				string puid3 = ToLua.CheckString(L, 1);
-				long time3 = LuaDLL.tolua_checkint64(L, 2);
-				long sign3 = LuaDLL.tolua_checkint64(L, 3);
-				int serverid3 = (int)LuaDLL.luaL_checknumber(L, 4);
-				int level3 = (int)LuaDLL.luaL_checknumber(L, 5);
-				string guid3 = ToLua.CheckString(L, 6);
-				int vipLevel2 = (int)LuaDLL.luaL_checknumber(L, 7);
-				int channelid = (int)LuaDLL.luaL_checknumber(L, 8);
-				System.Collections.Generic.Dictionary<string, string> aCId3 = LoginModel.SDKContent(puid3, time3, sign3, serverid3, level3, guid3, vipLevel2, channelid, string.Empty);
-				ToLua.PushSealed(L, aCId3);
+				string itemID3 = ToLua.CheckString(L, 1);
+				long guid3 = LuaDLL.tolua_checkint64(L, 2);
+				long charid3 = LuaDLL.tolua_checkint64(L, 3);
+				int pid3 = (int)LuaDLL.luaL_checknumber(L, 4);
+				int language3 = (int)LuaDLL.luaL_checknumber(L, 5);
+				string gateway3 = ToLua.CheckString(L, 6);
+				int amount2 = (int)LuaDLL.luaL_checknumber(L, 7);
+				int pay_amount = (int)LuaDLL.luaL_checknumber(L, 8);
+				System.Collections.Generic.Dictionary<string, string> content3 = LoginModel.SDKContent(itemID3, guid3, charid3, pid3, language3, gateway3, amount2, pay_amount, string.Empty);
+				ToLua.PushSealed(L, content3);
 				return 1;
 			}
 			if (num == 9)
 			{
-				string puid4 = ToLua.CheckString(L, 1);
-				long time4 = LuaDLL.tolua_checkint64(L, 2);
-				long sign4 = LuaDLL.tolua_checkint64(L, 3);
-				int serverid4 = (int)LuaDLL.luaL_checknumber(L, 4);
-				int level4 = (int)LuaDLL.luaL_checknumber(L, 5);
-				string guid4 = ToLua.CheckString(L, 6);
-				int vipLevel3 = (int)LuaDLL.luaL_checknumber(L, 7);
-				int channelid2 = (int)LuaDLL.luaL_checknumber(L, 8);
-				string uniqueId = ToLua.CheckString(L, 9);
-				System.Collections.Generic.Dictionary<string, string> aCId4 = LoginModel.SDKContent(puid4, time4, sign4, serverid4, level4, guid4, vipLevel3, channelid2, uniqueId);
-				ToLua.PushSealed(L, aCId4);
+				string itemID4 = ToLua.CheckString(L, 1);
+				long guid4 = LuaDLL.tolua_checkint64(L, 2);
+				long charid4 = LuaDLL.tolua_checkint64(L, 3);
+				int pid4 = (int)LuaDLL.luaL_checknumber(L, 4);
+				int language4 = (int)LuaDLL.luaL_checknumber(L, 5);
+				string gateway4 = ToLua.CheckString(L, 6);
+				int amount3 = (int)LuaDLL.luaL_checknumber(L, 7);
+				int pay_amount2 = (int)LuaDLL.luaL_checknumber(L, 8);
+				string dataString = ToLua.CheckString(L, 9);
+				System.Collections.Generic.Dictionary<string, string> content4 = LoginModel.SDKContent(itemID4, guid4, charid4, pid4, language4, gateway4, amount3, pay_amount2, dataString);
+				ToLua.PushSealed(L, content4);
 				return 1;
 			}
 			// Any argument count outside 6 to 9 raises a Lua error.
@@ -424,8 +424,8 @@ public class LoginModelWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string proid = ToLua.CheckString(L, 1);
-			int pIDWithAccount = LoginModel.GetPIDWithAccount(proid);
+			string account = ToLua.CheckString(L, 1);
+			int pIDWithAccount = LoginModel.GetPIDWithAccount(account);
 			// The result is pushed as an integer, so Lua sees a whole number rather than a float.
 			LuaDLL.lua_pushinteger(L, pIDWithAccount);
 			return 1;
@@ -654,9 +654,8 @@ public class LoginModelWrap
 	{
 		try
 		{
-			// This writes LoginModel.seed, not seed_id, despite the local variable's name.
-			string seed_id = ToLua.CheckString(L, 2);
-			LoginModel.seed = seed_id;
+			string seed = ToLua.CheckString(L, 2);
+			LoginModel.seed = seed;
 			return 0;
 		}
 		catch (Exception e)
@@ -672,8 +671,8 @@ public class LoginModelWrap
 		{
 			// Integer fields are truncated from Lua numbers in the same way as the SetPID
 			// argument.
-			int guid_id = (int)LuaDLL.luaL_checknumber(L, 2);
-			LoginModel.guid = guid_id;
+			int guid = (int)LuaDLL.luaL_checknumber(L, 2);
+			LoginModel.guid = guid;
 			return 0;
 		}
 		catch (Exception e)
@@ -687,8 +686,8 @@ public class LoginModelWrap
 	{
 		try
 		{
-			string token_id = ToLua.CheckString(L, 2);
-			LoginModel.token = token_id;
+			string token = ToLua.CheckString(L, 2);
+			LoginModel.token = token;
 			return 0;
 		}
 		catch (Exception e)
@@ -717,8 +716,8 @@ public class LoginModelWrap
 	{
 		try
 		{
-			string pname_id = ToLua.CheckString(L, 2);
-			LoginModel.pname = pname_id;
+			string pname = ToLua.CheckString(L, 2);
+			LoginModel.pname = pname;
 			return 0;
 		}
 		catch (Exception e)
@@ -747,9 +746,8 @@ public class LoginModelWrap
 	{
 		try
 		{
-			// This writes LoginModel.pid, even though the local variable is named guid_id.
-			int guid_id = (int)LuaDLL.luaL_checknumber(L, 2);
-			LoginModel.pid = guid_id;
+			int pid = (int)LuaDLL.luaL_checknumber(L, 2);
+			LoginModel.pid = pid;
 			return 0;
 		}
 		catch (Exception e)
