@@ -213,8 +213,8 @@ public class LoginModelWrap
 			// The overload is chosen by the exact argument count, from 4 to 7. Each extra argument
 			// fills the next optional parameter in order, and any parameter not supplied is passed
 			// as null.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 4)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 4)
 			{
 				int getType = (int)LuaDLL.luaL_checknumber(L, 1);
 				string acount = ToLua.CheckString(L, 2);
@@ -228,7 +228,7 @@ public class LoginModelWrap
 				ToLua.PushSealed(L, content);
 				return 1;
 			}
-			if (num == 5)
+			if (count == 5)
 			{
 				int getType2 = (int)LuaDLL.luaL_checknumber(L, 1);
 				string acount2 = ToLua.CheckString(L, 2);
@@ -239,7 +239,7 @@ public class LoginModelWrap
 				ToLua.PushSealed(L, content2);
 				return 1;
 			}
-			if (num == 6)
+			if (count == 6)
 			{
 				int getType3 = (int)LuaDLL.luaL_checknumber(L, 1);
 				string acount3 = ToLua.CheckString(L, 2);
@@ -251,7 +251,7 @@ public class LoginModelWrap
 				ToLua.PushSealed(L, content3);
 				return 1;
 			}
-			if (num == 7)
+			if (count == 7)
 			{
 				int getType4 = (int)LuaDLL.luaL_checknumber(L, 1);
 				string acount4 = ToLua.CheckString(L, 2);
@@ -282,8 +282,8 @@ public class LoginModelWrap
 			// Accepts 6 to 9 arguments. When the trailing ones are left out, their defaults are 0
 			// for amount, 0 for pay_amount and an empty string for dataString. Unlike
 			// SplicingContent, these defaults are never null.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 6)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 6)
 			{
 				string itemID = ToLua.CheckString(L, 1);
 				// guid and charid are read with tolua_checkint64, which keeps the full 64-bit range.
@@ -297,7 +297,7 @@ public class LoginModelWrap
 				ToLua.PushSealed(L, content);
 				return 1;
 			}
-			if (num == 7)
+			if (count == 7)
 			{
 				string itemID2 = ToLua.CheckString(L, 1);
 				long guid2 = LuaDLL.tolua_checkint64(L, 2);
@@ -310,7 +310,7 @@ public class LoginModelWrap
 				ToLua.PushSealed(L, content2);
 				return 1;
 			}
-			if (num == 8)
+			if (count == 8)
 			{
 				string itemID3 = ToLua.CheckString(L, 1);
 				long guid3 = LuaDLL.tolua_checkint64(L, 2);
@@ -324,7 +324,7 @@ public class LoginModelWrap
 				ToLua.PushSealed(L, content3);
 				return 1;
 			}
-			if (num == 9)
+			if (count == 9)
 			{
 				string itemID4 = ToLua.CheckString(L, 1);
 				long guid4 = LuaDLL.tolua_checkint64(L, 2);

@@ -104,12 +104,12 @@ public class LuaFramework_NetworkManagerWrap
 	    int result;
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
+	        int count = LuaDLL.lua_gettop(luaState);
 	        // Both overloads take exactly 12 arguments, so only the type at slot 11 tells them
 	        // apart. A Lua table picks the LuaTable overload and a wrapped Dictionary picks the
 	        // other, and anything else falls through to the invalid-arguments error. The type
 	        // check also covers slot 12, the callback.
-	        if (num == 12 && TypeChecker.CheckTypes<LuaTable, Action<string>>(luaState, 11))
+	        if (count == 12 && TypeChecker.CheckTypes<LuaTable, Action<string>>(luaState, 11))
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url = ToLua.CheckString(luaState, 2);
@@ -129,7 +129,7 @@ public class LuaFramework_NetworkManagerWrap
 	            networkManager.HttpGMPost(url, gssid, ltype, appid, pid, guid, charid, role, token, info, action);
 	            result = 0;
 	        }
-	        else if (num == 12 && TypeChecker.CheckTypes<Dictionary<string, string>, Action<string>>(luaState, 11))
+	        else if (count == 12 && TypeChecker.CheckTypes<Dictionary<string, string>, Action<string>>(luaState, 11))
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url2 = ToLua.CheckString(luaState, 2);
@@ -202,13 +202,13 @@ public class LuaFramework_NetworkManagerWrap
 	    int result;
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
+	        int count = LuaDLL.lua_gettop(luaState);
 	        LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	        string name = ToLua.CheckString(luaState, 2);
-	        // Every argument after the method name is packed into one object array, and the count
-	        // is num - 2. For example, a call with 5 stack values passes 3 args, and a call with
+	        // Every argument after the method name is packed into one object array, and their number
+	        // is count - 2. For example, a call with 5 stack values passes 3 args, and a call with
 	        // only the manager and the name passes an empty array.
-	        object[] args = ToLua.ToParamsObject(luaState, 3, num - 2);
+	        object[] args = ToLua.ToParamsObject(luaState, 3, count - 2);
 	        object[] o = networkManager.CallMethod(name, args);
 	        // The whole result array is pushed as one Lua value, so the script gets a single table
 	        // or array object, not multiple return values.
@@ -327,22 +327,22 @@ public class LuaFramework_NetworkManagerWrap
 	    // on the GameObject's scripts.
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
-	        if (num == 2 && TypeChecker.CheckTypes<LuaFramework.ByteBuffer>(luaState, 2))
+	        int count = LuaDLL.lua_gettop(luaState);
+	        if (count == 2 && TypeChecker.CheckTypes<LuaFramework.ByteBuffer>(luaState, 2))
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            LuaFramework.ByteBuffer buffer = (LuaFramework.ByteBuffer)ToLua.ToObject(luaState, 2);
 	            networkManager.SendMessage(buffer);
 	            result = 0;
 	        }
-	        else if (num == 2 && TypeChecker.CheckTypes<string>(luaState, 2))
+	        else if (count == 2 && TypeChecker.CheckTypes<string>(luaState, 2))
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string methodName = ToLua.ToString(luaState, 2);
 	            ((Component)networkManager2).SendMessage(methodName);
 	            result = 0;
 	        }
-	        else if (num == 3 && TypeChecker.CheckTypes<short, LuaByteBuffer>(luaState, 2))
+	        else if (count == 3 && TypeChecker.CheckTypes<short, LuaByteBuffer>(luaState, 2))
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            // The number is cast straight to short without a range check. A Lua value above
@@ -352,7 +352,7 @@ public class LuaFramework_NetworkManagerWrap
 	            networkManager3.SendMessage(protocalId, luaByteBuffer);
 	            result = 0;
 	        }
-	        else if (num == 3 && TypeChecker.CheckTypes<string, SendMessageOptions>(luaState, 2))
+	        else if (count == 3 && TypeChecker.CheckTypes<string, SendMessageOptions>(luaState, 2))
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string methodName2 = ToLua.ToString(luaState, 2);
@@ -360,7 +360,7 @@ public class LuaFramework_NetworkManagerWrap
 	            ((Component)networkManager4).SendMessage(methodName2, options);
 	            result = 0;
 	        }
-	        else if (num == 3 && TypeChecker.CheckTypes<string, object>(luaState, 2))
+	        else if (count == 3 && TypeChecker.CheckTypes<string, object>(luaState, 2))
 	        {
 	            LuaFramework.NetworkManager networkManager5 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string methodName3 = ToLua.ToString(luaState, 2);
@@ -368,7 +368,7 @@ public class LuaFramework_NetworkManagerWrap
 	            ((Component)networkManager5).SendMessage(methodName3, obj);
 	            result = 0;
 	        }
-	        else if (num == 4)
+	        else if (count == 4)
 	        {
 	            LuaFramework.NetworkManager networkManager6 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string methodName4 = ToLua.CheckString(luaState, 2);
@@ -395,15 +395,15 @@ public class LuaFramework_NetworkManagerWrap
 	    int result;
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
-	        if (num == 2)
+	        int count = LuaDLL.lua_gettop(luaState);
+	        if (count == 2)
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            LuaFramework.ByteBuffer buffer = (LuaFramework.ByteBuffer)ToLua.CheckObject<LuaFramework.ByteBuffer>(luaState, 2);
 	            networkManager.SendChatMessage(buffer);
 	            result = 0;
 	        }
-	        else if (num == 3)
+	        else if (count == 3)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            // Lua numbers are doubles and the cast to short truncates toward zero. For
@@ -449,8 +449,8 @@ public class LuaFramework_NetworkManagerWrap
 	    int result;
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
-	        if (num == 6)
+	        int count = LuaDLL.lua_gettop(luaState);
+	        if (count == 6)
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url = ToLua.CheckString(luaState, 2);
@@ -462,7 +462,7 @@ public class LuaFramework_NetworkManagerWrap
 	            networkManager.SendPost(url, uid, token, protocalId, buffer, null, true, 0.5f);
 	            result = 0;
 	        }
-	        else if (num == 7)
+	        else if (count == 7)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url2 = ToLua.CheckString(luaState, 2);
@@ -474,7 +474,7 @@ public class LuaFramework_NetworkManagerWrap
 	            networkManager2.SendPost(url2, uid2, token2, protocalId2, buffer2, faileCallback, true, 0.5f);
 	            result = 0;
 	        }
-	        else if (num == 8)
+	        else if (count == 8)
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url3 = ToLua.CheckString(luaState, 2);
@@ -487,7 +487,7 @@ public class LuaFramework_NetworkManagerWrap
 	            networkManager3.SendPost(url3, uid3, token3, protocalId3, buffer3, faileCallback2, isShowLoading, 0.5f);
 	            result = 0;
 	        }
-	        else if (num == 9)
+	        else if (count == 9)
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string url4 = ToLua.CheckString(luaState, 2);
@@ -520,8 +520,8 @@ public class LuaFramework_NetworkManagerWrap
 	    int result;
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
-	        if (num == 7)
+	        int count = LuaDLL.lua_gettop(luaState);
+	        if (count == 7)
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            int protocal = (int)LuaDLL.luaL_checknumber(luaState, 2);
@@ -536,7 +536,7 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaDLL.lua_pushstring(luaState, o);
 	            result = 1;
 	        }
-	        else if (num == 8)
+	        else if (count == 8)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            int protocal2 = (int)LuaDLL.luaL_checknumber(luaState, 2);
@@ -550,7 +550,7 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaDLL.lua_pushstring(luaState, o2);
 	            result = 1;
 	        }
-	        else if (num == 9)
+	        else if (count == 9)
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            int protocal3 = (int)LuaDLL.luaL_checknumber(luaState, 2);
@@ -565,7 +565,7 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaDLL.lua_pushstring(luaState, o3);
 	            result = 1;
 	        }
-	        else if (num == 10)
+	        else if (count == 10)
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            int protocal4 = (int)LuaDLL.luaL_checknumber(luaState, 2);
@@ -599,8 +599,8 @@ public class LuaFramework_NetworkManagerWrap
 	    int result;
 	    try
 	    {
-	        int num = LuaDLL.lua_gettop(luaState);
-	        if (num == 8)
+	        int count = LuaDLL.lua_gettop(luaState);
+	        if (count == 8)
 	        {
 	            LuaFramework.NetworkManager networkManager = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string baseUrl = ToLua.CheckString(luaState, 2);
@@ -616,7 +616,7 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaDLL.lua_pushstring(luaState, o);
 	            result = 1;
 	        }
-	        else if (num == 9)
+	        else if (count == 9)
 	        {
 	            LuaFramework.NetworkManager networkManager2 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string baseUrl2 = ToLua.CheckString(luaState, 2);
@@ -631,7 +631,7 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaDLL.lua_pushstring(luaState, o2);
 	            result = 1;
 	        }
-	        else if (num == 10)
+	        else if (count == 10)
 	        {
 	            LuaFramework.NetworkManager networkManager3 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string baseUrl3 = ToLua.CheckString(luaState, 2);
@@ -647,7 +647,7 @@ public class LuaFramework_NetworkManagerWrap
 	            LuaDLL.lua_pushstring(luaState, o3);
 	            result = 1;
 	        }
-	        else if (num == 11)
+	        else if (count == 11)
 	        {
 	            LuaFramework.NetworkManager networkManager4 = (LuaFramework.NetworkManager)ToLua.CheckObject<LuaFramework.NetworkManager>(luaState, 1);
 	            string baseUrl4 = ToLua.CheckString(luaState, 2);

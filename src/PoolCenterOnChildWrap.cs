@@ -482,9 +482,9 @@ public class PoolCenterOnChildWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate d = DelegateTraits<PoolCenterOnChild.OnCenterHandler>.Create(func);
 				ToLua.Push(L, d);

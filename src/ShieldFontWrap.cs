@@ -21,9 +21,9 @@ public class ShieldFontWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only a call with no arguments constructs; any argument count above zero throws.
-			if (num == 0)
+			if (count == 0)
 			{
 				ShieldFont obj = new ShieldFont();
 				ToLua.PushObject(L, obj);
