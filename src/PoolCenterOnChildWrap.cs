@@ -414,8 +414,7 @@ public class PoolCenterOnChildWrap
 				// Lua must write events as obj.onCenter = obj.onCenter + f (or - f). The getter's
 				// EventObject records the operator and handler, and that object lands here. A
 				// plain function or nil is rejected with this error.
-				result = LuaDLL.luaL_throw(L, "The event 'PoolCenterOnChild.onCenter' can only appear on the left hand side of += or -= when used outside of the type 'PoolCenterOnChild'");
-				return result;
+				return LuaDLL.luaL_throw(L, "The event 'PoolCenterOnChild.onCenter' can only appear on the left hand side of += or -= when used outside of the type 'PoolCenterOnChild'");
 			}
 			// Only Add and Sub change the subscription. Any other op returns 0 and leaves the
 			// event unchanged.
@@ -454,8 +453,7 @@ public class PoolCenterOnChildWrap
 			{
 				// Same rule as onCenter. Only an EventObject made by + or - on the getter's result
 				// is accepted.
-				result = LuaDLL.luaL_throw(L, "The event 'PoolCenterOnChild.OnCenterMoved' can only appear on the left hand side of += or -= when used outside of the type 'PoolCenterOnChild'");
-				return result;
+				return LuaDLL.luaL_throw(L, "The event 'PoolCenterOnChild.OnCenterMoved' can only appear on the left hand side of += or -= when used outside of the type 'PoolCenterOnChild'");
 			}
 			if (eventObject.op == EventOp.Add)
 			{
