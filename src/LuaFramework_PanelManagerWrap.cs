@@ -7,8 +7,8 @@
 public class LuaFramework_PanelManagerWrap
 {
 	/// <summary>
-	/// These static delegate fields are never assigned or read by the code shown here; Register
-	/// passes the method groups directly.
+	/// These static delegate fields are never assigned or read; Register passes the method groups
+	/// directly.
 	/// </summary>
 	static LuaInterface.LuaCSFunction _CreatePanel;
 	static LuaInterface.LuaCSFunction _ClosePanel;
