@@ -66,8 +66,8 @@ public class ShieldFontWrap
 			// Non-string input raises a Lua argument error, and CheckWords' result is pushed back
 			// as the single return value.
 			string text = ToLua.CheckString(L, 2);
-			string text2 = shieldFont.CheckWords(text);
-			LuaDLL.lua_pushstring(L, text2);
+			string maskedText = shieldFont.CheckWords(text);
+			LuaDLL.lua_pushstring(L, maskedText);
 			return 1;
 		}
 		catch (Exception exception)
