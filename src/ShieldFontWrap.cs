@@ -21,9 +21,9 @@ public class ShieldFontWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only a call with no arguments constructs; any argument count above zero throws.
-			if (num == 0)
+			if (count == 0)
 			{
 				ShieldFont obj = new ShieldFont();
 				ToLua.PushObject(L, obj);
@@ -66,8 +66,8 @@ public class ShieldFontWrap
 			// Non-string input raises a Lua argument error, and CheckWords' result is pushed back
 			// as the single return value.
 			string text = ToLua.CheckString(L, 2);
-			string text2 = shieldFont.CheckWords(text);
-			LuaDLL.lua_pushstring(L, text2);
+			string maskedText = shieldFont.CheckWords(text);
+			LuaDLL.lua_pushstring(L, maskedText);
 			return 1;
 		}
 		catch (Exception exception)
