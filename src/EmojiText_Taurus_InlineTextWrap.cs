@@ -9,15 +9,15 @@ public class EmojiText_Taurus_InlineTextWrap
 		// through to the Text bindings. Every RegFunction and RegVar call must sit between
 		// BeginClass and EndClass.
 		L.BeginClass(typeof(EmojiText.Taurus.InlineText), typeof(UnityEngine.UI.Text), null);
-		L.RegFunction("OnPointerClick", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.OnPointerClick));
-		L.RegFunction("__eq", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		L.RegVar("OnHrefClick", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.get_OnHrefClick), new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.set_OnHrefClick));
-		L.RegVar("_text", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.get__text), new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.set__text));
-		L.RegVar("actionText", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.get_actionText), new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.set_actionText));
-		L.RegVar("text", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.get_text), new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.set_text));
-		L.RegVar("preferredWidth", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.get_preferredWidth), null);
-		L.RegVar("preferredHeight", new LuaCSFunction(EmojiText_Taurus_InlineTextWrap.get_preferredHeight), null);
+		L.RegFunction("OnPointerClick", OnPointerClick);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("OnHrefClick", get_OnHrefClick, set_OnHrefClick);
+		L.RegVar("_text", get__text, set__text);
+		L.RegVar("actionText", get_actionText, set_actionText);
+		L.RegVar("text", get_text, set_text);
+		L.RegVar("preferredWidth", get_preferredWidth, null);
+		L.RegVar("preferredHeight", get_preferredHeight, null);
 		L.EndClass();
 	}
 

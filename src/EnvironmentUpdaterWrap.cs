@@ -8,14 +8,14 @@ public class EnvironmentUpdaterWrap
 		// With MonoBehaviour as the base type, members not listed here resolve through the
 		// inherited bindings.
 		L.BeginClass(typeof(EnvironmentUpdater), typeof(UnityEngine.MonoBehaviour), null);
-		L.RegFunction("GetInstance", new LuaCSFunction(EnvironmentUpdaterWrap.GetInstance));
-		L.RegFunction("SetAmbientSkyColor", new LuaCSFunction(EnvironmentUpdaterWrap.SetAmbientSkyColor));
-		L.RegFunction("__eq", new LuaCSFunction(EnvironmentUpdaterWrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		L.RegVar("groundGradient", new LuaCSFunction(EnvironmentUpdaterWrap.get_groundGradient), new LuaCSFunction(EnvironmentUpdaterWrap.set_groundGradient));
-		L.RegVar("equatorGradient", new LuaCSFunction(EnvironmentUpdaterWrap.get_equatorGradient), new LuaCSFunction(EnvironmentUpdaterWrap.set_equatorGradient));
-		L.RegVar("skyGradient", new LuaCSFunction(EnvironmentUpdaterWrap.get_skyGradient), new LuaCSFunction(EnvironmentUpdaterWrap.set_skyGradient));
-		L.RegVar("Instance", new LuaCSFunction(EnvironmentUpdaterWrap.get_Instance), null);
+		L.RegFunction("GetInstance", GetInstance);
+		L.RegFunction("SetAmbientSkyColor", SetAmbientSkyColor);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("groundGradient", get_groundGradient, set_groundGradient);
+		L.RegVar("equatorGradient", get_equatorGradient, set_equatorGradient);
+		L.RegVar("skyGradient", get_skyGradient, set_skyGradient);
+		L.RegVar("Instance", get_Instance, null);
 		L.EndClass();
 	}
 

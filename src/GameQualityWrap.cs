@@ -6,15 +6,15 @@ public class GameQualityWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(GameQuality));
-		L.RegVar("Low", new LuaCSFunction(GameQualityWrap.get_Low), null);
-		L.RegVar("Middle", new LuaCSFunction(GameQualityWrap.get_Middle), null);
-		L.RegVar("High", new LuaCSFunction(GameQualityWrap.get_High), null);
-		L.RegFunction("IntToEnum", new LuaCSFunction(GameQualityWrap.IntToEnum));
+		L.RegVar("Low", get_Low, null);
+		L.RegVar("Middle", get_Middle, null);
+		L.RegVar("High", get_High, null);
+		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		// These are installed after EndEnum so that tolua's generic check and push paths recognise
 		// GameQuality values.
-		TypeTraits<GameQuality>.Check = new Func<IntPtr, int, bool>(GameQualityWrap.CheckType);
-		StackTraits<GameQuality>.Push = new Action<IntPtr, GameQuality>(GameQualityWrap.Push);
+		TypeTraits<GameQuality>.Check = CheckType;
+		StackTraits<GameQuality>.Push = Push;
 	}
 
 	private static void Push(IntPtr L, GameQuality arg)

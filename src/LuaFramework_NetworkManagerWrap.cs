@@ -17,30 +17,30 @@ public class LuaFramework_NetworkManagerWrap
 	public static void Register(LuaState luaState)
 	{
 		luaState.BeginClass(typeof(LuaFramework.NetworkManager), typeof(Manager), null);
-		luaState.RegFunction("HttpGMGet", new LuaCSFunction(LuaFramework_NetworkManagerWrap.HttpGMGet));
-		luaState.RegFunction("SendLog2Gem", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendLog2Gem));
-		luaState.RegFunction("HttpGMPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.HttpGMPost));
-		luaState.RegFunction("OnInit", new LuaCSFunction(LuaFramework_NetworkManagerWrap.OnInit));
-		luaState.RegFunction("Unload", new LuaCSFunction(LuaFramework_NetworkManagerWrap.Unload));
-		luaState.RegFunction("CallMethod", new LuaCSFunction(LuaFramework_NetworkManagerWrap.CallMethod));
-		luaState.RegFunction("AddEvent", new LuaCSFunction(LuaFramework_NetworkManagerWrap.AddEvent));
-		luaState.RegFunction("AddMessageEvent", new LuaCSFunction(LuaFramework_NetworkManagerWrap.AddMessageEvent));
-		luaState.RegFunction("AddNifEvent", new LuaCSFunction(LuaFramework_NetworkManagerWrap.AddNifEvent));
-		luaState.RegFunction("SendConnect", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendConnect));
-		luaState.RegFunction("SendConnectChatServer", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendConnectChatServer));
-		luaState.RegFunction("SendMessage", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendMessage));
-		luaState.RegFunction("SendChatMessage", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendChatMessage));
-		luaState.RegFunction("SendTestMessage", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendTestMessage));
-		luaState.RegFunction("SendPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendPost));
-		luaState.RegFunction("SendLoginPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendLoginPost));
-		luaState.RegFunction("SendSDKPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendSDKPost));
-		luaState.RegFunction("SendLogPost", new LuaCSFunction(LuaFramework_NetworkManagerWrap.SendLogPost));
-		luaState.RegFunction("Disconnect", new LuaCSFunction(LuaFramework_NetworkManagerWrap.Disconnect));
-		luaState.RegFunction("DisconnectSocket", new LuaCSFunction(LuaFramework_NetworkManagerWrap.DisconnectSocket));
-		luaState.RegFunction("CheckSocketState", new LuaCSFunction(LuaFramework_NetworkManagerWrap.CheckSocketState));
-		luaState.RegFunction("__eq", new LuaCSFunction(LuaFramework_NetworkManagerWrap.op_Equality));
+		luaState.RegFunction("HttpGMGet", HttpGMGet);
+		luaState.RegFunction("SendLog2Gem", SendLog2Gem);
+		luaState.RegFunction("HttpGMPost", HttpGMPost);
+		luaState.RegFunction("OnInit", OnInit);
+		luaState.RegFunction("Unload", Unload);
+		luaState.RegFunction("CallMethod", CallMethod);
+		luaState.RegFunction("AddEvent", AddEvent);
+		luaState.RegFunction("AddMessageEvent", AddMessageEvent);
+		luaState.RegFunction("AddNifEvent", AddNifEvent);
+		luaState.RegFunction("SendConnect", SendConnect);
+		luaState.RegFunction("SendConnectChatServer", SendConnectChatServer);
+		luaState.RegFunction("SendMessage", SendMessage);
+		luaState.RegFunction("SendChatMessage", SendChatMessage);
+		luaState.RegFunction("SendTestMessage", SendTestMessage);
+		luaState.RegFunction("SendPost", SendPost);
+		luaState.RegFunction("SendLoginPost", SendLoginPost);
+		luaState.RegFunction("SendSDKPost", SendSDKPost);
+		luaState.RegFunction("SendLogPost", SendLogPost);
+		luaState.RegFunction("Disconnect", Disconnect);
+		luaState.RegFunction("DisconnectSocket", DisconnectSocket);
+		luaState.RegFunction("CheckSocketState", CheckSocketState);
+		luaState.RegFunction("__eq", op_Equality);
 		// __tostring comes from ToLua's shared helper, not a wrapper in this class.
-		luaState.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		luaState.RegFunction("__tostring", ToLua.op_ToString);
 		luaState.EndClass();
 	}
 

@@ -20,28 +20,28 @@ public class UnityKit_UI_Image_BaseImageWrap
 		// MaskableGraphic is given as the base, so members not listed here are looked up through
 		// the base class's bindings.
 		L.BeginClass(typeof(UnityKit.UI.Image.BaseImage), typeof(UnityEngine.UI.MaskableGraphic), null);
-		L.RegFunction("OnAfterDeserialize", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.OnAfterDeserialize));
-		L.RegFunction("OnBeforeSerialize", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.OnBeforeSerialize));
-		L.RegFunction("CalculateLayoutInputHorizontal", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.CalculateLayoutInputHorizontal));
-		L.RegFunction("CalculateLayoutInputVertical", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.CalculateLayoutInputVertical));
-		L.RegFunction("IsRaycastLocationValid", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.IsRaycastLocationValid));
+		L.RegFunction("OnAfterDeserialize", OnAfterDeserialize);
+		L.RegFunction("OnBeforeSerialize", OnBeforeSerialize);
+		L.RegFunction("CalculateLayoutInputHorizontal", CalculateLayoutInputHorizontal);
+		L.RegFunction("CalculateLayoutInputVertical", CalculateLayoutInputVertical);
+		L.RegFunction("IsRaycastLocationValid", IsRaycastLocationValid);
 		// Lua uses this for == between two wrapped objects, so comparison follows Unity's object
 		// equality rather than plain reference identity.
-		L.RegFunction("__eq", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		L.RegVar("sprite", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_sprite), new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.set_sprite));
-		L.RegVar("overrideSprite", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_overrideSprite), new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.set_overrideSprite));
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("sprite", get_sprite, set_sprite);
+		L.RegVar("overrideSprite", get_overrideSprite, set_overrideSprite);
 		// A null setter makes the property read-only from Lua. This applies to mainTexture,
 		// pixelsPerUnit and all the layout values below.
-		L.RegVar("mainTexture", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_mainTexture), null);
-		L.RegVar("pixelsPerUnit", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_pixelsPerUnit), null);
-		L.RegVar("minWidth", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_minWidth), null);
-		L.RegVar("preferredWidth", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_preferredWidth), null);
-		L.RegVar("flexibleWidth", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_flexibleWidth), null);
-		L.RegVar("minHeight", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_minHeight), null);
-		L.RegVar("preferredHeight", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_preferredHeight), null);
-		L.RegVar("flexibleHeight", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_flexibleHeight), null);
-		L.RegVar("layoutPriority", new LuaCSFunction(UnityKit_UI_Image_BaseImageWrap.get_layoutPriority), null);
+		L.RegVar("mainTexture", get_mainTexture, null);
+		L.RegVar("pixelsPerUnit", get_pixelsPerUnit, null);
+		L.RegVar("minWidth", get_minWidth, null);
+		L.RegVar("preferredWidth", get_preferredWidth, null);
+		L.RegVar("flexibleWidth", get_flexibleWidth, null);
+		L.RegVar("minHeight", get_minHeight, null);
+		L.RegVar("preferredHeight", get_preferredHeight, null);
+		L.RegVar("flexibleHeight", get_flexibleHeight, null);
+		L.RegVar("layoutPriority", get_layoutPriority, null);
 		L.EndClass();
 	}
 

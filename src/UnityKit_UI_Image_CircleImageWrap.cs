@@ -18,14 +18,14 @@ public class UnityKit_UI_Image_CircleImageWrap
 		L.BeginClass(typeof(UnityKit.UI.Image.CircleImage), typeof(UnityKit.UI.Image.BaseImage), null);
 		// Registered again here so the call checks that argument 1 is a CircleImage and calls the
 		// method on that type.
-		L.RegFunction("IsRaycastLocationValid", new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.IsRaycastLocationValid));
-		L.RegFunction("__eq", new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		L.RegVar("fillPercent", new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.get_fillPercent), new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.set_fillPercent));
-		L.RegVar("fill", new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.get_fill), new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.set_fill));
-		L.RegVar("thickness", new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.get_thickness), new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.set_thickness));
+		L.RegFunction("IsRaycastLocationValid", IsRaycastLocationValid);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("fillPercent", get_fillPercent, set_fillPercent);
+		L.RegVar("fill", get_fill, set_fill);
+		L.RegVar("thickness", get_thickness, set_thickness);
 		// Scripts must use the spelling segements exactly as registered.
-		L.RegVar("segements", new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.get_segements), new LuaCSFunction(UnityKit_UI_Image_CircleImageWrap.set_segements));
+		L.RegVar("segements", get_segements, set_segements);
 		L.EndClass();
 	}
 

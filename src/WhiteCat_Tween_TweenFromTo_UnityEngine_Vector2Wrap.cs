@@ -18,18 +18,18 @@ public class WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap
 		// Tweener.TweenAnimation is registered as the Lua-side base, and the string is the class
 		// name scripts see.
 		L.BeginClass(typeof(TweenFromTo<Vector2>), typeof(Tweener.TweenAnimation), "TweenFromTo_UnityEngine_Vector2");
-		L.RegFunction("OnRecord", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.OnRecord));
-		L.RegFunction("OnRestore", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.OnRestore));
-		L.RegFunction("SetFromToCurrent", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.SetFromToCurrent));
-		L.RegFunction("SetToToCurrent", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.SetToToCurrent));
-		L.RegFunction("SetCurrentToFrom", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.SetCurrentToFrom));
-		L.RegFunction("SetCurrentToTo", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.SetCurrentToTo));
-		L.RegFunction("Reset", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.Reset));
-		L.RegFunction("__eq", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		L.RegVar("current", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.get_current), new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.set_current));
-		L.RegVar("from", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.get_from), new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.set_from));
-		L.RegVar("to", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.get_to), new LuaCSFunction(WhiteCat_Tween_TweenFromTo_UnityEngine_Vector2Wrap.set_to));
+		L.RegFunction("OnRecord", OnRecord);
+		L.RegFunction("OnRestore", OnRestore);
+		L.RegFunction("SetFromToCurrent", SetFromToCurrent);
+		L.RegFunction("SetToToCurrent", SetToToCurrent);
+		L.RegFunction("SetCurrentToFrom", SetCurrentToFrom);
+		L.RegFunction("SetCurrentToTo", SetCurrentToTo);
+		L.RegFunction("Reset", Reset);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("current", get_current, set_current);
+		L.RegVar("from", get_from, set_from);
+		L.RegVar("to", get_to, set_to);
 		L.EndClass();
 	}
 	/// <summary>

@@ -16,18 +16,18 @@ public class WhiteCat_Tween_TweenFromTo_floatWrap
 		// The second type registers Tweener.TweenAnimation as the Lua-side base of this class, and
 		// the string is the name scripts use.
 		L.BeginClass(typeof(TweenFromTo<float>), typeof(Tweener.TweenAnimation), "TweenFromTo_float");
-		L.RegFunction("OnRecord", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.OnRecord));
-		L.RegFunction("OnRestore", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.OnRestore));
-		L.RegFunction("SetFromToCurrent", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.SetFromToCurrent));
-		L.RegFunction("SetToToCurrent", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.SetToToCurrent));
-		L.RegFunction("SetCurrentToFrom", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.SetCurrentToFrom));
-		L.RegFunction("SetCurrentToTo", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.SetCurrentToTo));
-		L.RegFunction("Reset", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.Reset));
-		L.RegFunction("__eq", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		L.RegVar("current", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.get_current), new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.set_current));
-		L.RegVar("from", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.get_from), new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.set_from));
-		L.RegVar("to", new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.get_to), new LuaCSFunction(WhiteCat_Tween_TweenFromTo_floatWrap.set_to));
+		L.RegFunction("OnRecord", OnRecord);
+		L.RegFunction("OnRestore", OnRestore);
+		L.RegFunction("SetFromToCurrent", SetFromToCurrent);
+		L.RegFunction("SetToToCurrent", SetToToCurrent);
+		L.RegFunction("SetCurrentToFrom", SetCurrentToFrom);
+		L.RegFunction("SetCurrentToTo", SetCurrentToTo);
+		L.RegFunction("Reset", Reset);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("current", get_current, set_current);
+		L.RegVar("from", get_from, set_from);
+		L.RegVar("to", get_to, set_to);
 		L.EndClass();
 	}
 	/// <summary>
