@@ -6,44 +6,6 @@
 /// </summary>
 public class LuaFramework_PanelManagerWrap
 {
-	/// <summary>
-	/// These static delegate fields are never assigned or read; Register passes the method groups
-	/// directly.
-	/// </summary>
-	static LuaInterface.LuaCSFunction _CreatePanel;
-	static LuaInterface.LuaCSFunction _ClosePanel;
-	static LuaInterface.LuaCSFunction _DirectClosePanel;
-	static LuaInterface.LuaCSFunction _IsShowPanel;
-	static LuaInterface.LuaCSFunction _IsHavePanel;
-	static LuaInterface.LuaCSFunction _PrePanelLoadAsset;
-	static LuaInterface.LuaCSFunction _ShowResourceLoadingPanel;
-	static LuaInterface.LuaCSFunction _HideResourceLoadingPanel;
-	static LuaInterface.LuaCSFunction _OpenResourceLoadingPanel;
-	static LuaInterface.LuaCSFunction _ShowPanelAndHideAll;
-	static LuaInterface.LuaCSFunction _ShowPanelAndHideAllWithoutPanels;
-	static LuaInterface.LuaCSFunction _ShowPanelAndCloseAll;
-	static LuaInterface.LuaCSFunction _ShowPanelWithLoading;
-	static LuaInterface.LuaCSFunction _ShowPanelWithLoadingAndCallback;
-	static LuaInterface.LuaCSFunction _JustShowPanelWithLoading;
-	static LuaInterface.LuaCSFunction _ShowPanelWithCallback;
-	static LuaInterface.LuaCSFunction _RefreshPanelRecord;
-	static LuaInterface.LuaCSFunction _GetCurrentPanelRecord;
-	static LuaInterface.LuaCSFunction _GetLastPanelRecord;
-	static LuaInterface.LuaCSFunction _ShowPanel;
-	static LuaInterface.LuaCSFunction _UpdatePanel;
-	static LuaInterface.LuaCSFunction _HidePanel;
-	static LuaInterface.LuaCSFunction _HideAllPanel;
-	static LuaInterface.LuaCSFunction _HideAllPanelWithout;
-	static LuaInterface.LuaCSFunction _CloseAllPanelWithout;
-	static LuaInterface.LuaCSFunction _HideAllPanelWithoutPanels;
-	static LuaInterface.LuaCSFunction _CloseAll;
-	static LuaInterface.LuaCSFunction _GetPanelWidget;
-	static LuaInterface.LuaCSFunction _GetPanelItem;
-	static LuaInterface.LuaCSFunction _GetWidgetFromObj;
-	static LuaInterface.LuaCSFunction _IsOpenPanel;
-	static LuaInterface.LuaCSFunction _op_Equality;
-	static LuaInterface.LuaCSFunction _ToString;
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// Declaring Manager as the base type lets Lua lookups fall through to members bound on
