@@ -33,7 +33,7 @@ public class LocalDic : MonoBehaviour
 
         var label = gameObject.GetComponent<UnityEngine.UI.Text>();
 
-        LuaManager lua_manager = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+        LuaManager lua_manager = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
         if(lua_manager == null)
         {
             return;
@@ -53,7 +53,7 @@ public class LocalDic : MonoBehaviour
     /// </summary>
     public string GetLocalContent()
     {
-        LuaManager lua_manager = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+        LuaManager lua_manager = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
         if (lua_manager == null)
         {
             return string.Empty;

@@ -24,7 +24,7 @@ public class NetLoadingView
     {
         // If the registered PanelManager entry is not a PanelManager, panelManager is null and the
         // next line throws.
-        var panelManager = AppFacade.Instance.GetManager<Manager>("PanelManager") as PanelManager;
+        var panelManager = AppFacade.Instance.GetManager<Manager>(ManagerName.Panel) as PanelManager;
         // The resource loading panel is hidden first, so only one wait panel shows.
         panelManager.HidePanel("ResourceLoading", null);
         panelManager.ShowPanel("NetLoading", true, null);
@@ -32,7 +32,7 @@ public class NetLoadingView
 
     public void HideLoading()
     {
-        var panelManager = AppFacade.Instance.GetManager<Manager>("PanelManager") as PanelManager;
+        var panelManager = AppFacade.Instance.GetManager<Manager>(ManagerName.Panel) as PanelManager;
         panelManager.HidePanel("NetLoading", null);
     }
 }

@@ -25,7 +25,7 @@ public class ShieldFont {
         // Guards against loading twice. The flag is set before the asynchronous load finishes.
         if (!isInit) {
             isInit = true;
-            ResourceManager manager = AppFacade.Instance.GetManager<ResourceManager>("ResourceManager");
+            ResourceManager manager = AppFacade.Instance.GetManager<ResourceManager>(ManagerName.Resource);
             manager.LoadObjectT<TextAsset>("Shield", "shield", OnLoaded);
         }
     }
